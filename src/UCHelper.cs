@@ -1113,7 +1113,7 @@ namespace JiGuang.PersonalEdition.UC
             {
                 if (SendList.Count > 0)
                 {
-                    ExtraService Request = new ExtraService();
+                    cn.lanrator.webservice.ExtraService Request = new cn.lanrator.webservice.ExtraService();
                     DataSet dsReDetail;
                     DataTable dtReDetail = new DataTable();
                     //检查短信账户
@@ -1242,7 +1242,7 @@ namespace JiGuang.PersonalEdition.UC
             {
                 try
                 {
-                    ExtraService Request = new ExtraService();
+                    cn.lanrator.webservice.ExtraService Request = new cn.lanrator.webservice.ExtraService();
                     DataSet dsReDetail;
                     DataTable dtReDetail = new DataTable();
                     //检查短信账户
@@ -1377,7 +1377,7 @@ namespace JiGuang.PersonalEdition.UC
                 // Returns false when no key is configured or the service call fails.
                 if (!string.IsNullOrEmpty(AppParameter.CustomKey))
                 {
-                    ExtraService Request = new ExtraService();
+                    cn.lanrator.webservice.ExtraService Request = new cn.lanrator.webservice.ExtraService();
                     string CustomKey = string.IsNullOrEmpty(AppParameter.CustomKey) ? string.Empty : DEncrypt.Decrypt(AppParameter.CustomKey);
                     IsValidateCustomKey = Request.IsValidateCustomKey(CustomKey);
                 }

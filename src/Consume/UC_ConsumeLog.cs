@@ -47,8 +47,8 @@ namespace JiGuang.PersonalEdition.UC.Consume
             pager.InitPageInfo();
             // The page query reuses the same condition string, so grid rows and the exported table
             // share one filter.
-            string strSql = FastPaging.Paging(pager.PageSize, pager.CurrentPageIndex, pager.RecordCount, "Admin_Consume", "consume",
-                "ConsumeLogID", false, condition);
+            string strSql = FastPaging.Paging(pager.PageSize, pager.CurrentPageIndex, pager.RecordCount, "*", "ConsumeLogID",
+                "Admin_Consume consume", false, condition);
             DataTable dt = DbHelperOleDb.Query(strSql).Tables[0];
             dgvConsumeLog.DataSource = dt;
 

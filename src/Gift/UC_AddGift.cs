@@ -1,7 +1,7 @@
-using GarraRio.BLL;
-using GarraRio.Common;
-using GarraRio.DBUtility;
-using GarraRio.Model;
+using JiGuangPE.BLL;
+using JiGuangPE.Common;
+using JiGuangPE.DBUtility;
+using JiGuangPE.Model;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -149,18 +149,18 @@ namespace JiGuang.PersonalEdition.UC.Gift
                             // Every ticked ID goes to one DeleteList call, so success or failure
                             // is reported once for the whole set.
                             string ids = StringPlus.GetArrayStr(idsChecked, ",");
-                            if (new GarraRio.BLL.Gift().DeleteList(ids))
+                            if (new JiGuangPE.BLL.Gift().DeleteList(ids))
                             {
                                 #region 系统日志
                                 ArrayList al = new ArrayList();
-                                GarraRio.Model.SysLog log = new GarraRio.Model.SysLog();
-                                log.MasterID = GarraRio.Common.MasterInfo.MasterID;
+                                JiGuangPE.Model.SysLog log = new JiGuangPE.Model.SysLog();
+                                log.MasterID = JiGuangPE.Common.MasterInfo.MasterID;
                                 log.KeyWord = CommonEnumHelper.SysLogKeyWord.TMP_TongFan.ToString();
                                 log.Content = string.Format("删除礼品成功！礼品名称：【{0}】。", sbNames.ToString());
-                                log.ShopID = GarraRio.Common.MasterInfo.ShopID;
+                                log.ShopID = JiGuangPE.Common.MasterInfo.ShopID;
                                 // The log time is kept as text in this fixed 24-hour format.
                                 log.CreateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                                GarraRio.BLL.SysLog.AddSysLog(al, log);
+                                JiGuangPE.BLL.SysLog.AddSysLog(al, log);
                                 #endregion
                                 MessageBox.Show("删除成功！");
                                 // Rebinding reloads the rows from the table, which also clears
@@ -227,17 +227,17 @@ namespace JiGuang.PersonalEdition.UC.Gift
                     {
                         // Only the single right-clicked gift is deleted, unlike the toolbar
                         // delete, which uses the ticks.
-                        if (new GarraRio.BLL.Gift().Delete(int.Parse(rowSelected["ID"].ToString())))
+                        if (new JiGuangPE.BLL.Gift().Delete(int.Parse(rowSelected["ID"].ToString())))
                         {
                             #region 系统日志
                             ArrayList al = new ArrayList();
-                            GarraRio.Model.SysLog log = new GarraRio.Model.SysLog();
-                            log.MasterID = GarraRio.Common.MasterInfo.MasterID;
+                            JiGuangPE.Model.SysLog log = new JiGuangPE.Model.SysLog();
+                            log.MasterID = JiGuangPE.Common.MasterInfo.MasterID;
                             log.KeyWord = CommonEnumHelper.SysLogKeyWord.TMP_TongFan.ToString();
                             log.Content = string.Format("删除礼品成功！礼品名称：【{0}】。", rowSelected["礼品名"].ToString());
-                            log.ShopID = GarraRio.Common.MasterInfo.ShopID;
+                            log.ShopID = JiGuangPE.Common.MasterInfo.ShopID;
                             log.CreateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                            GarraRio.BLL.SysLog.AddSysLog(al, log);
+                            JiGuangPE.BLL.SysLog.AddSysLog(al, log);
                             #endregion
                             MessageBox.Show("删除成功！");
                             BindData();

@@ -418,7 +418,7 @@ private void InitializeComponent()
             this.Padding = new System.Windows.Forms.Padding(3, 26, 3, 3);
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.SysButton = Paway.Windows.Forms.ESysButton.CLOSEBUTTON;
+            this.SysButton = Paway.Windows.Forms.ESysButton.Close;
             this.Text = "调整余额-积分";
             this.Load += new System.EventHandler(this.Form_BalancePointChange_Load);
             this.panel1.ResumeLayout(false);

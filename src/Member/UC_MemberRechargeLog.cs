@@ -389,7 +389,7 @@ namespace JiGuang.PersonalEdition.UC.Member
             pager1.InitPageInfo();
 
             string sql = FastPaging.Paging(pager1.PageSize, pager1.CurrentPageIndex, pager1.RecordCount, JPESelectString.会员充值记录,
-                JPELimitString.会员充值记录, JPEOrderString.会员充值记录alias, false, condition);
+                JPEOrderString.会员充值记录alias, JPELimitString.会员充值记录, false, condition);
             DataTable dt = DbHelperOleDb.Query(sql).Tables[0];
             dataGridView1.DataSource = dt;
         }
@@ -436,8 +436,8 @@ namespace JiGuang.PersonalEdition.UC.Member
             UCHelper.DefaultDataGridViewStyle(dataGridView1, ColorList);
             this.Dock = DockStyle.Fill;
             this.ForeColor = Color.Black;
-            UCHelper UCHelper = new UCHelper();
-            UCHelper.SetMainFormCurrentPosition(this, CurrentText);
+            UCHelper ucHelper = new UCHelper();
+            ucHelper.SetMainFormCurrentPosition(this, CurrentText);
 
             // A selected operator is set before the first bind, so GetCondition never formats a
             // null operator into the money filter.

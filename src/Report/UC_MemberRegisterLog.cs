@@ -1,8 +1,6 @@
 using JiGuangPE.DBUtility;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using Paway.Helper;
-using JiGuang.PersonalEdition.Helper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -341,7 +339,7 @@ namespace JiGuang.PersonalEdition.UC.Report
             this._pagerCtrl.InitPageInfo();
             // The grid page is loaded from the raw table with "*", so it holds English column
             // names. The 卡号 card-id lookup is only in the export data.
-            string sql = FastPaging.Paging(this._pagerCtrl.PageSize, this._pagerCtrl.CurrentPageIndex, this._pagerCtrl.RecordCount, "tb_MemberTransactions", "AutoId", "*", false, condition2);
+            string sql = FastPaging.Paging(this._pagerCtrl.PageSize, this._pagerCtrl.CurrentPageIndex, this._pagerCtrl.RecordCount, "*", "AutoId", "tb_MemberTransactions", false, condition2);
             DataTable dtData = DbHelperOleDb.Query(sql).Tables[0];
             this.m_DataGridView.DataSource = dtData;
         }

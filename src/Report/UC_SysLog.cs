@@ -74,7 +74,7 @@ namespace JiGuang.PersonalEdition.UC.Report
             
             string temSql = FastPaging.Paging(pager1.PageSize, pager1.CurrentPageIndex, pager1.RecordCount,
                 "center, ComputerName, LoginName, IP, time,PerformTime,Remark,ID,`Class`", 
-                "sys_log", "ID", false, condition);
+                "ID", "sys_log", false, condition);
             DataTable dtcust = DbHelperOleDb.Query(temSql).Tables[0];
             dgvShow.DataSource = dtcust;
         }

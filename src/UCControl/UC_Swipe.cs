@@ -5,7 +5,7 @@ using JiGuangPE.Common;
 using JiGuangPE.DBUtility;
 using Paway.Class;
 using System.Data;
-using JiGuang.PersonalEdition.UCHelper;
+using static JiGuang.PersonalEdition.UC.UCHelper;
 using System.Text;
 using JiGuangPE.Model;
 
@@ -27,7 +27,7 @@ namespace JiGuang.PersonalEdition.UC.UCControl
         /// <summary>
         /// 当前显示的会员
         /// </summary>
-        public Member SwipeMember { get; set; }
+        public JiGuangPE.Model.Member SwipeMember { get; set; }
 
         private Boolean isSwipeCard = false;
         /// <summary>
@@ -217,7 +217,7 @@ namespace JiGuang.PersonalEdition.UC.UCControl
         private void uc_Swipe_Load(object sender, EventArgs e)
         {
             this.ForeColor = Color.Black;
-            this.SwipeMember = new Member();
+            this.SwipeMember = new JiGuangPE.Model.Member();
             this.IsSwipeCard = false;
             // A discount of 1 means the full price is charged, and 0 means no points are earned.
             // The cash-customer path uses the same defaults.
@@ -247,7 +247,7 @@ namespace JiGuang.PersonalEdition.UC.UCControl
             {
                 // A fresh Member with ID 0 stands for the walk-in customer. No Calculate call is
                 // made here.
-                this.SwipeMember = new Member();
+                this.SwipeMember = new JiGuangPE.Model.Member();
 
                 this.SwipeMember.ID = 0;
                 this.SwipeMember.Name = "散客";

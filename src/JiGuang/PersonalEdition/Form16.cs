@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using JiGuangPE.Common;
+using DEncrypt = JiGuangPE.Common.DEncrypt;
 using JiGuangPE.DBUtility;
 using Paway.Windows.Forms;
 using JiGuang.PersonalEdition.UC.UCControl;

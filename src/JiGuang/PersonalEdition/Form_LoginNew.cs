@@ -9,6 +9,7 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Windows.Forms;
 using JiGuangPE.Common;
+using DEncrypt = JiGuangPE.Common.DEncrypt;
 using JiGuangPE.DBUtility;
 using JiGuang.PersonalEdition.Properties;
 using JiGuang.PersonalEdition.UC;

@@ -1,0 +1,33 @@
+using System;
+using System.Windows.Forms;
+
+namespace JiGuang.PersonalEdition
+{
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点：显示登录窗体并运行消息循环，登录窗体关闭或程序退出时结束
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Form_LoginNew login = new Form_LoginNew(args);
+            ApplicationContext context = new ApplicationContext();
+            login.FormClosed += delegate { context.ExitThread(); };
+            try
+            {
+                login.Show();
+            }
+            catch (Exception err)
+            {
+                // Mono raises Shown while the window is first shown, outside the message loop, and
+                // raises it again on the next Show; an exception there is reported and the window
+                // stays open, as Windows does with an exception in an event handler.
+                Console.Error.WriteLine(err);
+            }
+            Application.Run(context);
+        }
+    }
+}
