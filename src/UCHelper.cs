@@ -1614,6 +1614,7 @@ namespace JiGuang.PersonalEdition.UC
             //设置选择模式:是整行选中还是单元格选中
             dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             DataGridViewCellStyle HeaderStyle = new DataGridViewCellStyle();
+            HeaderStyle.Font = dgv.Font;
             HeaderStyle.ForeColor = Color.FromArgb(102, 102, 102);
             // This replaces the whole default cell style. The lines below then adjust that new
             // object.
@@ -1665,17 +1666,19 @@ namespace JiGuang.PersonalEdition.UC
                 {
                     if (columnset.ContainsKey(item.Name))
                     {
-                        // A value of "fill" stretches the column with a 100 px minimum. Any other
-                        // value must be an integer width, or int.Parse throws.
+                        // A value of "fill" stretches the column with a 100 px minimum, an integer
+                        // sets the width; any other value (a header text or a type name) leaves
+                        // the column as the designer made it.
+                        int width;
                         if (columnset[item.Name].ToString().Equals("fill"))
                         {
                             item.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                             item.MinimumWidth = 100;
                         }
-                        else
+                        else if (int.TryParse(columnset[item.Name].ToString(), out width))
                         {
                             item.AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
-                            item.Width = int.Parse(columnset[item.Name].ToString());
+                            item.Width = width;
                         }
                     }
                 }

@@ -41,11 +41,11 @@ CREATE VIEW JG_MemberLevel AS SELECT Tid AS ID, LevelName AS Caption, Discount, 
 CREATE TABLE MemberState (State INTEGER PRIMARY KEY, StateName TEXT);
 
 -- 会员自定义字段（Field 为会员表中的列 Field1、Field2…）
-CREATE TABLE CustomField (ID INTEGER PRIMARY KEY, FieldName TEXT, Field TEXT, FieldType TEXT, IsNull INT DEFAULT 1,
+CREATE TABLE CustomField (ID INTEGER PRIMARY KEY, FieldName TEXT, Field TEXT, FieldType TEXT, [IsNull] INT DEFAULT 1,
   Remark TEXT DEFAULT '', Type INT DEFAULT 0, OrderID INT DEFAULT 0);
 CREATE VIEW Tlookup AS SELECT ID, Field AS DescriptionCode, FieldName AS DescriptionValue, CAST(1 AS BOOLEAN) AS IsDisplay,
   Type, CAST(0 AS BOOLEAN) AS IsDel FROM CustomField;
-CREATE VIEW CardRules AS SELECT Field, CASE IsNull WHEN 0 THEN '是' ELSE '否' END AS Required, FieldName AS FieldDesc,
+CREATE VIEW CardRules AS SELECT Field, CASE [IsNull] WHEN 0 THEN '是' ELSE '否' END AS Required, FieldName AS FieldDesc,
   FieldType, Remark FROM CustomField WHERE Type = 0;
 CREATE VIEW webt_field_setting AS SELECT Field AS OptionKey, 2 AS FieldKind FROM CustomField WHERE Type = 0;
 
@@ -147,7 +147,7 @@ CREATE VIEW TB_SysWildcard AS SELECT '{#' || WildKey || '}' AS ReplaceStr, Colum
   FROM SysWildcard;
 CREATE VIEW SmsMemberMapping AS SELECT WildKey AS Msg_Key, ColumnName AS Msg_Value FROM SysWildcard WHERE IsDel = 0;
 
--- 初始数据：门店、登录用操作员（admin/admin）、系统会员等级、单行配置、会员状态、通配符、权限菜单
+-- 初始数据：门店、登录用操作员（admin/admin）、系统会员等级、单行配置、会员状态、通配符、权限菜单（与 FormMain 的菜单编号一致）
 INSERT INTO Shop (ID, ShopName) VALUES (1, '本店');
 INSERT INTO SysMaster (MasterID, Account, Password, MasterName, ShopID, IsSuper, RoleID, Sex, Authority, CreateTime)
   VALUES (1, 'admin', '7A57A5A743894A0E', '总管理平台', 1, 1, 0, '1', '', '2024-01-01 00:00:00');
@@ -160,3 +160,12 @@ INSERT INTO SysWildcard (WildKey, ColumnName, Alias, Remark) VALUES
   ('姓名', 'Name', '会员姓名', '会员的姓名'), ('卡号', 'CardID', '会员卡号', '会员的卡号'),
   ('手机', 'Mobile', '手机号码', '会员的手机号码'), ('余额', 'RemainingSum', '卡内余额', '会员卡的余额'),
   ('积分', 'Point', '当前积分', '会员的当前积分'), ('发送时间', 'CreateTime', '发送时间', '短信的发送时间');
+INSERT INTO line (cid, pid, position, model) VALUES
+  (1, -1, '会员管理', 'menu'), (101, 1, '会员等级', 'menu'), (102, 1, '会员自定义字段', 'menu'), (103, 1, '会员充值记录', 'menu'),
+  (104, 1, '会员充值', 'menu'), (105, 1, '调整余额积分', 'menu'), (106, 1, '修改会员资料', 'menu'), (107, 1, '导入会员', 'menu'),
+  (2, -1, '消费管理', 'menu'), (201, 2, '快捷消费', 'menu'), (202, 2, '消费记录', 'menu'),
+  (3, -1, '礼品管理', 'menu'), (301, 3, '礼品列表', 'menu'), (302, 3, '礼品兑换', 'menu'), (303, 3, '礼品兑换记录', 'menu'),
+  (4, -1, '报表查询', 'menu'), (401, 4, '会员充值交易', 'menu'), (402, 4, '系统日志', 'menu'), (403, 4, '营业流水', 'menu'),
+  (5, -1, '系统设置', 'menu'), (501, 5, '系统配置', 'menu'), (502, 5, '商家管理', 'menu'), (503, 5, '权限列表', 'menu'),
+  (6, -1, '短信管理', 'menu'), (601, 6, '发送短信', 'menu'), (602, 6, '添加短信模板', 'menu'), (603, 6, '修改短信模板', 'menu'),
+  (604, 6, '通配符说明', 'menu');

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.Data.OleDb;
+using Mono.Data.Sqlite;
 using System.Windows.Forms;
 using JiGuangPE.Common;
 using JiGuangPE.DBUtility;
@@ -48,7 +48,7 @@ namespace JiGuang.PersonalEdition.UC.Consume
         private void Form_Pay_Load(object sender, EventArgs e)
         {
             DataTable dt = DbHelperOleDb.Query("SELECT CardID, Name, RemainingSum, Point FROM Member WHERE MemberID = @MemberID",
-                new OleDbParameter("@MemberID", MemberID)).Tables[0];
+                new SqliteParameter("@MemberID", MemberID)).Tables[0];
             member = dt.Rows.Count > 0 ? dt.Rows[0] : null;
             lblPayable.Text = string.Format("应付金额：{0:0.00}", DiscountMoney);
             lblBalance.Text = member == null ? "散客：现金支付" : string.Format("卡内余额：{0:0.00}", decimal.Parse(member["RemainingSum"].ToString()));
@@ -104,30 +104,30 @@ namespace JiGuang.PersonalEdition.UC.Consume
             ArrayList sqlList = new ArrayList();
             sqlList.Add(new CommandInfo("INSERT INTO Admin_Consume (MemberID, CustomerID, CustomerName, ConsumeMoney, RealPay, KeepTheChange, GetPoint, DailyConsumeCount, DailyConsumeMoney, DailyBalance, BeforeConsumeMoney, AfterConsumeMoney, OperateAdmin, Remark, ShopID, ConsumeDate) "
                 + "SELECT @MemberID, @CustomerID, @CustomerName, @ConsumeMoney, @RealPay, @KeepTheChange, @GetPoint, COUNT(*) + 1, IFNULL(SUM(RealPay), 0) + @RealPay, @After, @Before, @After, @OperateAdmin, @Remark, @ShopID, @Now FROM Admin_Consume WHERE MemberID = @MemberID AND ConsumeDate LIKE @Today",
-                new OleDbParameter[] {
-                    new OleDbParameter("@MemberID", MemberID),
-                    new OleDbParameter("@CustomerID", member == null ? "" : member["CardID"].ToString()),
-                    new OleDbParameter("@CustomerName", member == null ? "散客" : member["Name"].ToString()),
-                    new OleDbParameter("@ConsumeMoney", Math.Round((decimal)DiscountMoney, 2)),
-                    new OleDbParameter("@RealPay", realPay),
-                    new OleDbParameter("@KeepTheChange", keep),
-                    new OleDbParameter("@GetPoint", point),
-                    new OleDbParameter("@After", after),
-                    new OleDbParameter("@Before", before),
-                    new OleDbParameter("@OperateAdmin", MasterInfo.Name ?? ""),
-                    new OleDbParameter("@Remark", Remark ?? ""),
-                    new OleDbParameter("@ShopID", MasterInfo.ShopID),
-                    new OleDbParameter("@Now", now),
-                    new OleDbParameter("@Today", now.Substring(0, 10) + "%") }));
+                new SqliteParameter[] {
+                    new SqliteParameter("@MemberID", MemberID),
+                    new SqliteParameter("@CustomerID", member == null ? "" : member["CardID"].ToString()),
+                    new SqliteParameter("@CustomerName", member == null ? "散客" : member["Name"].ToString()),
+                    new SqliteParameter("@ConsumeMoney", Math.Round((decimal)DiscountMoney, 2)),
+                    new SqliteParameter("@RealPay", realPay),
+                    new SqliteParameter("@KeepTheChange", keep),
+                    new SqliteParameter("@GetPoint", point),
+                    new SqliteParameter("@After", after),
+                    new SqliteParameter("@Before", before),
+                    new SqliteParameter("@OperateAdmin", MasterInfo.Name ?? ""),
+                    new SqliteParameter("@Remark", Remark ?? ""),
+                    new SqliteParameter("@ShopID", MasterInfo.ShopID),
+                    new SqliteParameter("@Now", now),
+                    new SqliteParameter("@Today", now.Substring(0, 10) + "%") }));
             if (member != null)
             {
                 sqlList.Add(new CommandInfo("UPDATE Member SET RemainingSum = @After, Point = Point + @Point, TotalPoint = TotalPoint + @Point, TotalMoney = TotalMoney + @RealPay WHERE MemberID = @MemberID",
-                    new OleDbParameter[] { new OleDbParameter("@After", after), new OleDbParameter("@Point", point), new OleDbParameter("@RealPay", realPay), new OleDbParameter("@MemberID", MemberID) }));
+                    new SqliteParameter[] { new SqliteParameter("@After", after), new SqliteParameter("@Point", point), new SqliteParameter("@RealPay", realPay), new SqliteParameter("@MemberID", MemberID) }));
                 if (point > 0)
                     sqlList.Add(new CommandInfo("INSERT INTO T_Member_Point (MemberID, Amount, ActionType, Balance, Remark, ShopID, CreateDate) VALUES (@MemberID, @Point, '消费', @Balance, @Remark, @ShopID, @Now)",
-                        new OleDbParameter[] { new OleDbParameter("@MemberID", MemberID), new OleDbParameter("@Point", point),
-                            new OleDbParameter("@Balance", decimal.Parse(member["Point"].ToString()) + point), new OleDbParameter("@Remark", "消费赠送积分" + point),
-                            new OleDbParameter("@ShopID", MasterInfo.ShopID), new OleDbParameter("@Now", now) }));
+                        new SqliteParameter[] { new SqliteParameter("@MemberID", MemberID), new SqliteParameter("@Point", point),
+                            new SqliteParameter("@Balance", decimal.Parse(member["Point"].ToString()) + point), new SqliteParameter("@Remark", "消费赠送积分" + point),
+                            new SqliteParameter("@ShopID", MasterInfo.ShopID), new SqliteParameter("@Now", now) }));
             }
             JiGuangPE.Model.SysLog log = new JiGuangPE.Model.SysLog();
             log.MasterID = MasterInfo.MasterID;

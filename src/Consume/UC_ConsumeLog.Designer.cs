@@ -157,6 +157,8 @@ namespace JiGuang.PersonalEdition.UC.Consume
             // dtpStart
             // 
             this.dtpStart.Checked = false;
+            this.dtpStart.CustomFormat = "yyyy-MM-dd";
+            this.dtpStart.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpStart.Location = new System.Drawing.Point(91, 60);
             this.dtpStart.Name = "dtpStart";
             this.dtpStart.ShowCheckBox = true;
@@ -167,6 +169,8 @@ namespace JiGuang.PersonalEdition.UC.Consume
             // dtpEnd
             // 
             this.dtpEnd.Checked = false;
+            this.dtpEnd.CustomFormat = "yyyy-MM-dd";
+            this.dtpEnd.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpEnd.Location = new System.Drawing.Point(309, 60);
             this.dtpEnd.Name = "dtpEnd";
             this.dtpEnd.ShowCheckBox = true;

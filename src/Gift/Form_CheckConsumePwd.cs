@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using JiGuangPE.Common.DEncrypt;
 using JiGuangPE.DBUtility;
+using Mono.Data.Sqlite;
 using Paway.Windows.Forms;
 
 namespace JiGuang.PersonalEdition.UC.Gift
@@ -36,7 +37,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
                 return;
             }
             object secret = DbHelperOleDb.GetSingle("SELECT Secret FROM Member WHERE MemberID = @MemberID",
-                new System.Data.OleDb.OleDbParameter("@MemberID", CustomerID));
+                new SqliteParameter("@MemberID", CustomerID));
             bool pass = secret != null && secret.ToString() == MD5.md5_upper(txtPwd.Text, 16);
             if (!pass) MessageBox.Show("消费密码错误");
             if (CheckPwd != null) CheckPwd(pass);

@@ -105,7 +105,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 			UCHelper ucHelper = new UCHelper();
 			ucHelper.SetMainFormCurrentPosition(this, this.CurrentText);
 			ucHelper.FillDropDownList_CustomFieldType(this.drp_type);
-			ucHelper.SetCheckedItemByValue(this.drp_type, "TEXT");
+			ucHelper.SetCheckedItemByValue(this.drp_type, "STRING");
 			this.Reset();
 			this.BindData();
 		}
@@ -113,9 +113,9 @@ namespace JiGuang.PersonalEdition.UC.Member
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void drp_type_SelectedIndexChanged(object e, EventArgs o)
 		{
-			// Only single-choice ("Radio") fields take option values, so the options box is
+			// Only single-choice ("LIST") fields take option values, so the options box is
 			// enabled only for them.
-			if (this.drp_type.SelectedValue.ToString() == "Radio")
+			if (this.drp_type.SelectedValue.ToString() == "LIST")
 			{
 				this.tb_fieldValue.Enabled =true;
 			}
@@ -158,7 +158,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 				else
 				{
 					// A single-choice field cannot be saved without its option values.
-					if (this.drp_type.SelectedValue.ToString().Equals("Radio"))
+					if (this.drp_type.SelectedValue.ToString().Equals("LIST"))
 					{
 						if (string.IsNullOrEmpty(this.tb_fieldValue.Text))
 						{
@@ -194,7 +194,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 						customFieldModel.Field = this.tb_field.Text;
 						// Only single-choice fields keep option values, so the remark is cleared
 						// for any other type.
-						if (this.drp_type.SelectedValue.ToString() != "Radio")
+						if (this.drp_type.SelectedValue.ToString() != "LIST")
 						{
 							customFieldModel.Remark = string.Empty;
 						}

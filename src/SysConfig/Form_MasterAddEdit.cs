@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Data.OleDb;
+using Mono.Data.Sqlite;
 using System.Drawing;
 using System.Windows.Forms;
 using JiGuangPE.Common;
@@ -41,7 +41,7 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
         {
             Text = CurrentMode == UCHelper.ActionMode.Add ? "添加商家" : "修改商家";
             if (CurrentMode != UCHelper.ActionMode.Edit) return;
-            DataTable dt = DbHelperOleDb.Query("SELECT * FROM SysMaster WHERE MasterID = @MasterID", new OleDbParameter("@MasterID", EditID)).Tables[0];
+            DataTable dt = DbHelperOleDb.Query("SELECT * FROM SysMaster WHERE MasterID = @MasterID", new SqliteParameter("@MasterID", EditID)).Tables[0];
             if (dt.Rows.Count == 0) return;
             DataRow row = dt.Rows[0];
             txtAccount.Text = row["Account"].ToString();
@@ -65,7 +65,7 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
                 return;
             }
             object other = DbHelperOleDb.GetSingle("SELECT MasterID FROM SysMaster WHERE Account = @Account AND MasterID <> @MasterID",
-                new OleDbParameter("@Account", txtAccount.Text.Trim()), new OleDbParameter("@MasterID", CurrentMode == UCHelper.ActionMode.Edit ? EditID : 0));
+                new SqliteParameter("@Account", txtAccount.Text.Trim()), new SqliteParameter("@MasterID", CurrentMode == UCHelper.ActionMode.Edit ? EditID : 0));
             if (other != null)
             {
                 MessageBox.Show("该账号已存在!");
@@ -75,17 +75,17 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
                 ? "INSERT INTO SysMaster (Account, Password, MasterName, CompName, Abbreviate, WebSite, EMAIL, ShopID, Authority, CreateTime) VALUES (@Account, @Password, @MasterName, @CompName, @Abbreviate, @WebSite, @EMAIL, @ShopID, '', @CreateTime)"
                 : "UPDATE SysMaster SET Account = @Account, Password = CASE WHEN @Password = '' THEN Password ELSE @Password END, MasterName = @MasterName, CompName = @CompName, Abbreviate = @Abbreviate, WebSite = @WebSite, EMAIL = @EMAIL WHERE MasterID = @MasterID";
             ArrayList sqlList = new ArrayList();
-            sqlList.Add(new CommandInfo(sql, new OleDbParameter[] {
-                new OleDbParameter("@Account", txtAccount.Text.Trim()),
-                new OleDbParameter("@Password", txtPassword.Text.Length == 0 ? "" : JiGuangPE.Common.DEncrypt.MD5.md5_upper(txtPassword.Text.Trim(), 16)),
-                new OleDbParameter("@MasterName", txtMasterName.Text.Trim()),
-                new OleDbParameter("@CompName", txtCompName.Text.Trim()),
-                new OleDbParameter("@Abbreviate", txtAbbreviate.Text.Trim()),
-                new OleDbParameter("@WebSite", txtWebSite.Text.Trim()),
-                new OleDbParameter("@EMAIL", txtEmail.Text.Trim()),
-                new OleDbParameter("@ShopID", MasterInfo.ShopID),
-                new OleDbParameter("@CreateTime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")),
-                new OleDbParameter("@MasterID", EditID) }));
+            sqlList.Add(new CommandInfo(sql, new SqliteParameter[] {
+                new SqliteParameter("@Account", txtAccount.Text.Trim()),
+                new SqliteParameter("@Password", txtPassword.Text.Length == 0 ? "" : JiGuangPE.Common.DEncrypt.MD5.md5_upper(txtPassword.Text.Trim(), 16)),
+                new SqliteParameter("@MasterName", txtMasterName.Text.Trim()),
+                new SqliteParameter("@CompName", txtCompName.Text.Trim()),
+                new SqliteParameter("@Abbreviate", txtAbbreviate.Text.Trim()),
+                new SqliteParameter("@WebSite", txtWebSite.Text.Trim()),
+                new SqliteParameter("@EMAIL", txtEmail.Text.Trim()),
+                new SqliteParameter("@ShopID", MasterInfo.ShopID),
+                new SqliteParameter("@CreateTime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")),
+                new SqliteParameter("@MasterID", EditID) }));
             JiGuangPE.Model.SysLog syslog = new JiGuangPE.Model.SysLog();
             syslog.MasterID = MasterInfo.MasterID;
             syslog.KeyWord = Text;

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
+using Mono.Data.Sqlite;
 using System.Drawing;
 using System.Windows.Forms;
 using JiGuangPE.DBUtility;
@@ -39,7 +39,7 @@ namespace JiGuang.PersonalEdition.UC.UCControl
 
         private void btnQuery_Click(object sender, EventArgs e)
         {
-            DataTable dt = DbHelperOleDb.Query(MemberSql, new OleDbParameter("@Key", "%" + txtKey.Text.Trim() + "%")).Tables[0];
+            DataTable dt = DbHelperOleDb.Query(MemberSql, new SqliteParameter("@Key", "%" + txtKey.Text.Trim() + "%")).Tables[0];
             dgvMember.DataSource = dt.DefaultView;
             if (dt.Rows.Count == 0) MessageBox.Show("没有找到符合条件的会员");
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using Mono.Data.Sqlite;
 using JiGuangPE.DBUtility;
 
 namespace JiGuangPE.BLL
@@ -15,7 +15,7 @@ namespace JiGuangPE.BLL
         public static SortedList<string, string> GetCustomField(int type)
         {
             SortedList<string, string> list = new SortedList<string, string>();
-            DataTable dt = DbHelperOleDb.Query("SELECT FieldName, Field FROM CustomField WHERE Type = @Type", new OleDbParameter("@Type", type)).Tables[0];
+            DataTable dt = DbHelperOleDb.Query("SELECT FieldName, Field FROM CustomField WHERE Type = @Type", new SqliteParameter("@Type", type)).Tables[0];
             foreach (DataRow row in dt.Rows) list[row["FieldName"].ToString()] = row["Field"].ToString();
             return list;
         }
@@ -54,7 +54,7 @@ namespace JiGuangPE.BLL
         {
             AddColumn("Member", model.Field);
             AddColumn("MemberImportFail", model.Field);
-            return DbHelperOleDb.ExecuteSql("INSERT INTO CustomField (FieldName, Field, FieldType, IsNull, Remark, Type, OrderID) VALUES (@FieldName, @Field, @FieldType, @IsNull, @Remark, @Type, (SELECT IFNULL(MAX(OrderID), 0) + 1 FROM CustomField))",
+            return DbHelperOleDb.ExecuteSql("INSERT INTO CustomField (FieldName, Field, FieldType, [IsNull], Remark, Type, OrderID) VALUES (@FieldName, @Field, @FieldType, @IsNull, @Remark, @Type, (SELECT IFNULL(MAX(OrderID), 0) + 1 FROM CustomField))",
                 Parameters(model)) > 0;
         }
 
@@ -62,16 +62,16 @@ namespace JiGuangPE.BLL
         {
             AddColumn("Member", model.Field);
             AddColumn("MemberImportFail", model.Field);
-            OleDbParameter[] p = Parameters(model);
+            SqliteParameter[] p = Parameters(model);
             p[p.Length - 1].Value = fieldID;
-            return DbHelperOleDb.ExecuteSql("UPDATE CustomField SET FieldName = @FieldName, Field = @Field, FieldType = @FieldType, IsNull = @IsNull, Remark = @Remark, Type = @Type WHERE ID = @ID",
+            return DbHelperOleDb.ExecuteSql("UPDATE CustomField SET FieldName = @FieldName, Field = @Field, FieldType = @FieldType, [IsNull] = @IsNull, Remark = @Remark, Type = @Type WHERE ID = @ID",
                 p) > 0;
         }
 
         /// <summary>删除字段定义；会员表中的该列和数据保留</summary>
         public bool DeleteCustomField(string fieldName, int id)
         {
-            return DbHelperOleDb.ExecuteSql("DELETE FROM CustomField WHERE ID = @ID", new OleDbParameter("@ID", id)) > 0;
+            return DbHelperOleDb.ExecuteSql("DELETE FROM CustomField WHERE ID = @ID", new SqliteParameter("@ID", id)) > 0;
         }
 
         public void Dispose()
@@ -90,16 +90,16 @@ namespace JiGuangPE.BLL
             DbHelperOleDb.ExecuteSql("ALTER TABLE " + table + " ADD COLUMN " + column + " TEXT");
         }
 
-        private static OleDbParameter[] Parameters(Model.CustomField model)
+        private static SqliteParameter[] Parameters(Model.CustomField model)
         {
-            return new OleDbParameter[] {
-                new OleDbParameter("@FieldName", model.FieldName),
-                new OleDbParameter("@Field", model.Field),
-                new OleDbParameter("@FieldType", model.FieldType),
-                new OleDbParameter("@IsNull", model.IsNull),
-                new OleDbParameter("@Remark", model.Remark ?? string.Empty),
-                new OleDbParameter("@Type", model.Type),
-                new OleDbParameter("@ID", model.ID) };
+            return new SqliteParameter[] {
+                new SqliteParameter("@FieldName", model.FieldName),
+                new SqliteParameter("@Field", model.Field),
+                new SqliteParameter("@FieldType", model.FieldType),
+                new SqliteParameter("@IsNull", model.IsNull),
+                new SqliteParameter("@Remark", model.Remark ?? string.Empty),
+                new SqliteParameter("@Type", model.Type),
+                new SqliteParameter("@ID", model.ID) };
         }
     }
 }

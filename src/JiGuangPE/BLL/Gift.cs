@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
+using Mono.Data.Sqlite;
 using JiGuangPE.DBUtility;
 
 namespace JiGuangPE.BLL
@@ -12,7 +12,7 @@ namespace JiGuangPE.BLL
     {
         public Model.Gift GetModel(int ID)
         {
-            DataTable dt = DbHelperOleDb.Query("SELECT * FROM Gift WHERE ID = @ID", new OleDbParameter("@ID", ID)).Tables[0];
+            DataTable dt = DbHelperOleDb.Query("SELECT * FROM Gift WHERE ID = @ID", new SqliteParameter("@ID", ID)).Tables[0];
             if (dt.Rows.Count == 0) return null;
             DataRow row = dt.Rows[0];
             return new Model.Gift
@@ -43,7 +43,7 @@ namespace JiGuangPE.BLL
 
         public bool Delete(int ID)
         {
-            return DbHelperOleDb.ExecuteSql("DELETE FROM Gift WHERE ID = @ID", new OleDbParameter("@ID", ID)) > 0;
+            return DbHelperOleDb.ExecuteSql("DELETE FROM Gift WHERE ID = @ID", new SqliteParameter("@ID", ID)) > 0;
         }
 
         /// <summary>批量删除，IDlist 为逗号分隔的编号</summary>
@@ -56,18 +56,18 @@ namespace JiGuangPE.BLL
         {
         }
 
-        private static OleDbParameter[] Parameters(Model.Gift model)
+        private static SqliteParameter[] Parameters(Model.Gift model)
         {
-            return new OleDbParameter[] {
-                new OleDbParameter("@GiftName", model.GiftName),
-                new OleDbParameter("@GiftCode", model.GiftCode),
-                new OleDbParameter("@Point", model.Point),
-                new OleDbParameter("@Number", model.Number),
-                new OleDbParameter("@CreateTime", model.CreateTime),
-                new OleDbParameter("@ShopID", model.ShopID),
-                new OleDbParameter("@Photo", model.Photo ?? string.Empty),
-                new OleDbParameter("@IsDel", model.IsDel),
-                new OleDbParameter("@ID", model.ID) };
+            return new SqliteParameter[] {
+                new SqliteParameter("@GiftName", model.GiftName),
+                new SqliteParameter("@GiftCode", model.GiftCode),
+                new SqliteParameter("@Point", model.Point),
+                new SqliteParameter("@Number", model.Number),
+                new SqliteParameter("@CreateTime", model.CreateTime),
+                new SqliteParameter("@ShopID", model.ShopID),
+                new SqliteParameter("@Photo", model.Photo ?? string.Empty),
+                new SqliteParameter("@IsDel", model.IsDel),
+                new SqliteParameter("@ID", model.ID) };
         }
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using Mono.Data.Sqlite;
 using JiGuangPE.DBUtility;
 
 namespace JiGuangPE.BLL
@@ -19,7 +19,7 @@ namespace JiGuangPE.BLL
 
         public Model.Member GetModel(int MemberID)
         {
-            DataTable dt = DbHelperOleDb.Query("SELECT * FROM Member WHERE MemberID = @MemberID", new OleDbParameter("@MemberID", MemberID)).Tables[0];
+            DataTable dt = DbHelperOleDb.Query("SELECT * FROM Member WHERE MemberID = @MemberID", new SqliteParameter("@MemberID", MemberID)).Tables[0];
             if (dt.Rows.Count == 0) return null;
             DataRow row = dt.Rows[0];
             return new Model.Member
@@ -59,29 +59,29 @@ namespace JiGuangPE.BLL
         {
             List<string> fields = new List<string>();
             foreach (DataRow row in DbHelperOleDb.Query("SELECT Field FROM CustomField").Tables[0].Rows) fields.Add(row["Field"].ToString());
-            List<OleDbParameter> p = new List<OleDbParameter> {
-                new OleDbParameter("@CardID", model.CardID),
-                new OleDbParameter("@Name", model.Name),
-                new OleDbParameter("@Sex", model.Sex),
-                new OleDbParameter("@Birthday", model.Birth),
-                new OleDbParameter("@Mobile", model.Mobile),
-                new OleDbParameter("@Address", model.Address),
-                new OleDbParameter("@LevelID", model.LevelID),
-                new OleDbParameter("@Status", model.State),
-                new OleDbParameter("@IsExpiry", model.IsForEver == bool.TrueString ? 0 : 1),
-                new OleDbParameter("@ExpiryDate", model.PastTime),
-                new OleDbParameter("@RemainingSum", model.Money),
-                new OleDbParameter("@Point", (object)model.Point ?? DBNull.Value),
-                new OleDbParameter("@TotalMoney", model.TotalMoney),
-                new OleDbParameter("@TotalPoint", model.TotalPoint),
-                new OleDbParameter("@MemberID", model.ID) };
+            List<SqliteParameter> p = new List<SqliteParameter> {
+                new SqliteParameter("@CardID", model.CardID),
+                new SqliteParameter("@Name", model.Name),
+                new SqliteParameter("@Sex", model.Sex),
+                new SqliteParameter("@Birthday", model.Birth),
+                new SqliteParameter("@Mobile", model.Mobile),
+                new SqliteParameter("@Address", model.Address),
+                new SqliteParameter("@LevelID", model.LevelID),
+                new SqliteParameter("@Status", model.State),
+                new SqliteParameter("@IsExpiry", model.IsForEver == bool.TrueString ? 0 : 1),
+                new SqliteParameter("@ExpiryDate", model.PastTime),
+                new SqliteParameter("@RemainingSum", model.Money),
+                new SqliteParameter("@Point", (object)model.Point ?? DBNull.Value),
+                new SqliteParameter("@TotalMoney", model.TotalMoney),
+                new SqliteParameter("@TotalPoint", model.TotalPoint),
+                new SqliteParameter("@MemberID", model.ID) };
             string sql = "UPDATE Member SET CardID = @CardID, Name = @Name, Sex = @Sex, Birthday = @Birthday, Mobile = @Mobile, Address = @Address, LevelID = @LevelID, Status = @Status, IsExpiry = @IsExpiry, ExpiryDate = @ExpiryDate, RemainingSum = @RemainingSum, Point = @Point, TotalMoney = @TotalMoney, TotalPoint = @TotalPoint";
             int i = 0;
             foreach (KeyValuePair<string, string> kv in fieldValues)
             {
                 if (!fields.Contains(kv.Key)) continue;
                 sql += string.Format(", {0} = @F{1}", kv.Key, i);
-                p.Add(new OleDbParameter("@F" + i++, kv.Value));
+                p.Add(new SqliteParameter("@F" + i++, kv.Value));
             }
             return DbHelperOleDb.ExecuteSql(sql + " WHERE MemberID = @MemberID", p.ToArray()) > 0;
         }

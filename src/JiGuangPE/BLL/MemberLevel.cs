@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using Mono.Data.Sqlite;
 using System.Windows.Forms;
 using JiGuangPE.DBUtility;
 
@@ -27,7 +27,7 @@ namespace JiGuangPE.BLL
 
         public Model.MemberLevel GetModel(int Tid)
         {
-            DataTable dt = DbHelperOleDb.Query("SELECT * FROM MemberLevel WHERE Tid = @Tid", new OleDbParameter("@Tid", Tid)).Tables[0];
+            DataTable dt = DbHelperOleDb.Query("SELECT * FROM MemberLevel WHERE Tid = @Tid", new SqliteParameter("@Tid", Tid)).Tables[0];
             return dt.Rows.Count == 0 ? null : DataRowToModel(dt.Rows[0]);
         }
 
@@ -45,7 +45,7 @@ namespace JiGuangPE.BLL
 
         public bool Delete(int Tid)
         {
-            return DbHelperOleDb.ExecuteSql("DELETE FROM MemberLevel WHERE Tid = @Tid", new OleDbParameter("@Tid", Tid)) > 0;
+            return DbHelperOleDb.ExecuteSql("DELETE FROM MemberLevel WHERE Tid = @Tid", new SqliteParameter("@Tid", Tid)) > 0;
         }
 
         /// <summary>批量删除，Tidlist 为逗号分隔的编号</summary>
@@ -72,18 +72,18 @@ namespace JiGuangPE.BLL
             return string.Join(",", list.ToArray());
         }
 
-        private static OleDbParameter[] Parameters(Model.MemberLevel model)
+        private static SqliteParameter[] Parameters(Model.MemberLevel model)
         {
-            return new OleDbParameter[] {
-                new OleDbParameter("@LevelName", model.LevelName),
-                new OleDbParameter("@LevelPoint", model.LevelPoint),
-                new OleDbParameter("@LevelMoney", model.LevelMoney),
-                new OleDbParameter("@GetPoint", model.GetPoint),
-                new OleDbParameter("@Discount", model.Discount),
-                new OleDbParameter("@AllowAuto", model.AllowAuto),
-                new OleDbParameter("@IsSystem", model.IsSystem),
-                new OleDbParameter("@CreateTime", model.CreateTime ?? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")),
-                new OleDbParameter("@Tid", model.ID) };
+            return new SqliteParameter[] {
+                new SqliteParameter("@LevelName", model.LevelName),
+                new SqliteParameter("@LevelPoint", model.LevelPoint),
+                new SqliteParameter("@LevelMoney", model.LevelMoney),
+                new SqliteParameter("@GetPoint", model.GetPoint),
+                new SqliteParameter("@Discount", model.Discount),
+                new SqliteParameter("@AllowAuto", model.AllowAuto),
+                new SqliteParameter("@IsSystem", model.IsSystem),
+                new SqliteParameter("@CreateTime", model.CreateTime ?? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")),
+                new SqliteParameter("@Tid", model.ID) };
         }
 
         private static Model.MemberLevel DataRowToModel(DataRow row)

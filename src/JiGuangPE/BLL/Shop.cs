@@ -1,5 +1,5 @@
 using System.Data;
-using System.Data.OleDb;
+using Mono.Data.Sqlite;
 using JiGuangPE.DBUtility;
 
 namespace JiGuangPE.BLL
@@ -11,7 +11,7 @@ namespace JiGuangPE.BLL
     {
         public Model.Shop GetModel(int ID)
         {
-            DataTable dt = DbHelperOleDb.Query("SELECT ID, ShopName FROM Shop WHERE ID = @ID", new OleDbParameter("@ID", ID)).Tables[0];
+            DataTable dt = DbHelperOleDb.Query("SELECT ID, ShopName FROM Shop WHERE ID = @ID", new SqliteParameter("@ID", ID)).Tables[0];
             if (dt.Rows.Count == 0) return null;
             return new Model.Shop { ID = ID, ShopName = dt.Rows[0]["ShopName"].ToString() };
         }

@@ -1,5 +1,5 @@
 using System.Data;
-using System.Data.OleDb;
+using Mono.Data.Sqlite;
 using JiGuangPE.DBUtility;
 
 namespace JiGuangPE.BLL
@@ -11,7 +11,7 @@ namespace JiGuangPE.BLL
     {
         public Model.SmsTemplet GetModel(int Id)
         {
-            DataTable dt = DbHelperOleDb.Query("SELECT * FROM SmsTemplet WHERE Id = @Id", new OleDbParameter("@Id", Id)).Tables[0];
+            DataTable dt = DbHelperOleDb.Query("SELECT * FROM SmsTemplet WHERE Id = @Id", new SqliteParameter("@Id", Id)).Tables[0];
             if (dt.Rows.Count == 0) return null;
             DataRow row = dt.Rows[0];
             return new Model.SmsTemplet
@@ -37,15 +37,15 @@ namespace JiGuangPE.BLL
                 Parameters(model)) > 0;
         }
 
-        private static OleDbParameter[] Parameters(Model.SmsTemplet model)
+        private static SqliteParameter[] Parameters(Model.SmsTemplet model)
         {
-            return new OleDbParameter[] {
-                new OleDbParameter("@TempletType", model.TempletType),
-                new OleDbParameter("@TempletKey", model.TempletKey ?? string.Empty),
-                new OleDbParameter("@TempletName", model.TempletName),
-                new OleDbParameter("@TempletContent", model.TempletContent),
-                new OleDbParameter("@CreateTime", model.CreateTime),
-                new OleDbParameter("@Id", model.Id) };
+            return new SqliteParameter[] {
+                new SqliteParameter("@TempletType", model.TempletType),
+                new SqliteParameter("@TempletKey", model.TempletKey ?? string.Empty),
+                new SqliteParameter("@TempletName", model.TempletName),
+                new SqliteParameter("@TempletContent", model.TempletContent),
+                new SqliteParameter("@CreateTime", model.CreateTime),
+                new SqliteParameter("@Id", model.Id) };
         }
     }
 }

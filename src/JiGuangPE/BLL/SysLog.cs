@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using Mono.Data.Sqlite;
 using JiGuangPE.DBUtility;
 
 namespace JiGuangPE.BLL
@@ -20,12 +20,12 @@ namespace JiGuangPE.BLL
             List<CommandInfo> cmdList = new List<CommandInfo>();
             foreach (object sql in sqlList) cmdList.Add(sql as CommandInfo ?? new CommandInfo(sql.ToString(), null));
             cmdList.Add(new CommandInfo("INSERT INTO SysLog (MasterID, KeyWord, Content, ShopID, CreateTime) VALUES (@MasterID, @KeyWord, @Content, @ShopID, @CreateTime)",
-                new OleDbParameter[] {
-                    new OleDbParameter("@MasterID", (object)log.MasterID ?? DBNull.Value),
-                    new OleDbParameter("@KeyWord", log.KeyWord),
-                    new OleDbParameter("@Content", log.Content),
-                    new OleDbParameter("@ShopID", (object)log.ShopID ?? DBNull.Value),
-                    new OleDbParameter("@CreateTime", log.CreateTime) }));
+                new SqliteParameter[] {
+                    new SqliteParameter("@MasterID", (object)log.MasterID ?? DBNull.Value),
+                    new SqliteParameter("@KeyWord", log.KeyWord),
+                    new SqliteParameter("@Content", log.Content),
+                    new SqliteParameter("@ShopID", (object)log.ShopID ?? DBNull.Value),
+                    new SqliteParameter("@CreateTime", log.CreateTime) }));
             try
             {
                 DbHelperOleDb.ExecuteSqlTran(cmdList);

@@ -30,6 +30,7 @@ namespace JiGuangPE.Common.DEncrypt
 
         public static string Decrypt(string original)
         {
+            if (string.IsNullOrEmpty(original)) return string.Empty;
             byte[] data = new byte[original.Length / 2];
             for (int i = 0; i < data.Length; i++) data[i] = Convert.ToByte(original.Substring(i * 2, 2), 16);
             using (DES des = CreateDes())

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.Common;
 using System.IO;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
@@ -27,7 +27,7 @@ namespace JiGuangPE.DBUtility
         #region 执行SQL语句
 
         /// <summary>执行查询语句，返回DataSet</summary>
-        public static DataSet Query(string SQLString, params OleDbParameter[] cmdParms)
+        public static DataSet Query(string SQLString, params DbParameter[] cmdParms)
         {
             using (SqliteConnection connection = Open())
             using (SqliteDataAdapter command = new SqliteDataAdapter(Command(SQLString, connection, null, cmdParms)))
@@ -39,7 +39,7 @@ namespace JiGuangPE.DBUtility
         }
 
         /// <summary>执行SQL语句，返回影响的记录数</summary>
-        public static int ExecuteSql(string SQLString, params OleDbParameter[] cmdParms)
+        public static int ExecuteSql(string SQLString, params DbParameter[] cmdParms)
         {
             using (SqliteConnection connection = Open())
             using (SqliteCommand cmd = Command(SQLString, connection, null, cmdParms))
@@ -49,7 +49,7 @@ namespace JiGuangPE.DBUtility
         }
 
         /// <summary>执行一条计算查询结果语句，返回第一行第一列；没有结果时返回null</summary>
-        public static object GetSingle(string SQLString, params OleDbParameter[] cmdParms)
+        public static object GetSingle(string SQLString, params DbParameter[] cmdParms)
         {
             using (SqliteConnection connection = Open())
             using (SqliteCommand cmd = Command(SQLString, connection, null, cmdParms))
@@ -96,13 +96,13 @@ namespace JiGuangPE.DBUtility
 
         #endregion
 
-        /// <summary>建立命令，OleDbParameter 按名称交给 SQLite 参数</summary>
-        private static SqliteCommand Command(string SQLString, SqliteConnection connection, SqliteTransaction trans, OleDbParameter[] cmdParms)
+        /// <summary>建立命令，参数按名称交给 SQLite 参数</summary>
+        private static SqliteCommand Command(string SQLString, SqliteConnection connection, SqliteTransaction trans, DbParameter[] cmdParms)
         {
             SqliteCommand cmd = new SqliteCommand(Translate(SQLString), connection, trans);
             if (cmdParms != null)
             {
-                foreach (OleDbParameter p in cmdParms)
+                foreach (DbParameter p in cmdParms)
                     cmd.Parameters.Add(new SqliteParameter(p.ParameterName, p.Value ?? DBNull.Value));
             }
             return cmd;
@@ -118,9 +118,21 @@ namespace JiGuangPE.DBUtility
             if (create)
             {
                 string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "jiguangpos.sql");
-                using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(script), connection))
+                try
                 {
-                    cmd.ExecuteNonQuery();
+                    using (SqliteTransaction trans = connection.BeginTransaction())
+                    using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(script), connection, trans))
+                    {
+                        cmd.ExecuteNonQuery();
+                        trans.Commit();
+                    }
+                }
+                catch
+                {
+                    // 建库失败时不留下不完整的数据文件
+                    connection.Dispose();
+                    File.Delete(file);
+                    throw;
                 }
             }
             return connection;
@@ -141,7 +153,7 @@ namespace JiGuangPE.DBUtility
     /// </summary>
     public class CommandInfo
     {
-        public CommandInfo(string sqlText, OleDbParameter[] para)
+        public CommandInfo(string sqlText, DbParameter[] para)
         {
             CommandText = sqlText;
             Parameters = para;
@@ -149,6 +161,6 @@ namespace JiGuangPE.DBUtility
 
         public string CommandText { get; set; }
 
-        public OleDbParameter[] Parameters { get; set; }
+        public DbParameter[] Parameters { get; set; }
     }
 }

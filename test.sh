@@ -1,0 +1,17 @@
+#!/usr/bin/env bash
+# Builds the program, the stand-ins and the tests, then runs the tests under Mono and Xvfb.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build tests/JiGuang.PersonalEdition.Tests -c Release -nologo -v q
+PACKAGES="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"
+RUNNER="$PACKAGES/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+LOG="$(mktemp)"
+status=0
+MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x800x24" \
+  mono "$RUNNER" tests/JiGuang.PersonalEdition.Tests/bin/Release/net48/JiGuang.PersonalEdition.Tests.dll -noshadow -parallel none \
+  2>&1 | tee "$LOG" || status=$?
+# The runner's summary as the plain closing line: N passed, N failed
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$LOG" |
+  awk '{ printf "%d passed, %d failed, %d skipped\n", $1 - $2 - $3 - $4, $2 + $3, $4 }'
+rm -f "$LOG"
+exit $status

@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using JiGuangPE.Common;
+using JiGuangPE.DBUtility;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace JiGuang.PersonalEdition.Tests
+{
+    /// <summary>
+    /// Starts behind the login (whose strings are hidden): a fresh data file, MasterInfo and
+    /// AppParameter loaded from it as the login loads them, and FormMain.
+    /// </summary>
+    public static class BehindLogin
+    {
+        /// <summary>Points the program at a new data file, created from the schema on first use.</summary>
+        public static string FreshDatabase()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "jiguang-test-" + Guid.NewGuid().ToString("N") + ".db");
+            DbHelperOleDb.DataFile = file;
+            return file;
+        }
+
+        /// <summary>Loads the operator and the settings from the database, as the login does.</summary>
+        public static void LogIn(string account = "admin")
+        {
+            JiGuangPE.Model.SysMaster master = new JiGuangPE.BLL.SysMaster().GetModelList("Account = '" + account + "'").Single();
+            JiGuangPE.Model.Shop shop = new JiGuangPE.BLL.Shop().GetModel(master.ShopID);
+            MasterInfo.Account = account;
+            MasterInfo.IsSuper = master.IsSuper == 1;
+            MasterInfo.MasterID = master.ID;
+            MasterInfo.Name = master.Name;
+            MasterInfo.RoleID = master.RoleID;
+            MasterInfo.Sex = master.Sex;
+            MasterInfo.ShopID = shop.ID;
+            MasterInfo.ShopName = shop.ShopName;
+            MasterInfo.Telephone = master.Mobile;
+            MasterInfo.Authority = master.Authority;
+            DataRow row = DbHelperOleDb.Query("SELECT * FROM AppParameter").Tables[0].Rows[0];
+            AppParameter.CustomKey = row["CustomKey"].ToString();
+            AppParameter.EnableConsumePwd = short.Parse(row["EnableConsumePwd"].ToString());
+            AppParameter.EnableClearSysLog = short.Parse(row["EnableClearSysLog"].ToString());
+            AppParameter.ClearBefore = short.Parse(row["ClearBefore"].ToString());
+            AppParameter.EnableAutoBackup = short.Parse(row["EnableAutoBackup"].ToString());
+            AppParameter.BackupPath = row["BackupPath"].ToString();
+            AppParameter.EnableAutoUpgrade = short.Parse(row["EnableAutoUpgrade"].ToString());
+            AppParameter.UpgradeBy = row["UpgradeBy"].ToString();
+            AppParameter.RechargeGetPoint = decimal.Parse(row["RechargeGetPoint"].ToString());
+            AppParameter.TicketHeader = row["TicketHeader"].ToString();
+            AppParameter.TicketFooter = row["TicketFooter"].ToString();
+        }
+
+        /// <summary>A fresh database, the login, and FormMain shown.</summary>
+        public static FormMain Start()
+        {
+            FreshDatabase();
+            LogIn();
+            FormMain main = new FormMain();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        /// <summary>Clicks the menu entry with this text.</summary>
+        public static void Menu(FormMain main, string text)
+        {
+            MenuStrip menu = main.Controls.OfType<MenuStrip>().Single();
+            ToolStripMenuItem item = menu.Items.Cast<ToolStripMenuItem>().SelectMany(g => g.DropDownItems.Cast<ToolStripItem>()).OfType<ToolStripMenuItem>().Single(i => i.Text == text);
+            item.PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>The control of this type and name inside parent.</summary>
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+    }
+}
