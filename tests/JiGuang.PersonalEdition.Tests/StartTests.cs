@@ -1,5 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
+using JiGuangPE.Common;
+using JiGuangPE.DBUtility;
 using Xunit;
 
 namespace JiGuang.PersonalEdition.Tests
@@ -21,6 +23,22 @@ namespace JiGuang.PersonalEdition.Tests
             finally
             {
                 main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void OperatorWhoIsNotSuperSeesOnlyThePermittedMenuEntries()
+        {
+            BehindLogin.FreshDatabase();
+            DbHelperOleDb.ExecuteSql("INSERT INTO SysMaster (Account, MasterName, ShopID, IsSuper, Authority) VALUES ('clerk', '店员', 1, 0, '" + JiGuangPE.Common.DEncrypt.DEncrypt.Encrypt("201,202") + "')");
+            BehindLogin.LogIn("clerk");
+            using (FormMain main = new FormMain())
+            {
+                main.Show();
+                MenuStrip menu = main.Controls.OfType<MenuStrip>().Single();
+                Assert.Equal(new[] { "消费管理" }, menu.Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text));
+                ToolStripMenuItem consume = (ToolStripMenuItem)menu.Items.Cast<ToolStripItem>().Single(i => i.Available);
+                Assert.Equal(new[] { "快捷消费", "消费记录" }, consume.DropDownItems.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text));
             }
         }
     }

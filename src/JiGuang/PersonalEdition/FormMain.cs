@@ -87,10 +87,10 @@ namespace JiGuang.PersonalEdition
                 bool any = false;
                 foreach (ToolStripItem item in group.DropDownItems)
                 {
-                    item.Visible = MasterInfo.IsSuper || UCHelper.IsPermission(MasterInfo.Authority, item.Tag.ToString());
-                    any |= item.Visible;
+                    item.Available = MasterInfo.IsSuper || UCHelper.IsPermission(MasterInfo.Authority, item.Tag.ToString());
+                    any |= item.Available;
                 }
-                group.Visible = any;
+                group.Available = any;
             }
         }
 
