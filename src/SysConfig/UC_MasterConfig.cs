@@ -72,16 +72,13 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
         {
             string linktext = e.ClickedItem.Name;
 
-            // SelectedRows[0] is read before the button is known, so Add also needs a selected
-            // row; with an empty grid or no selection this throws before the dialog opens.
-            DataRowView drv = dataGridView1.SelectedRows[0].DataBoundItem as DataRowView;
+            // Add needs no selected row; edit and delete act on the selected merchant.
+            DataRowView drv = dataGridView1.SelectedRows.Count > 0 ? dataGridView1.SelectedRows[0].DataBoundItem as DataRowView : null;
 
             #region 操作按钮
             Form_MasterAddEdit childform = new Form_MasterAddEdit();
             childform.RefreshHandle += new UCHelper.ParentFormRefreshHandle(ThisRefresh);
-            // EditID is taken from the selected row even in Add mode, so any change to this line
-            // affects Add as well as Edit.
-            childform.EditID = int.Parse(drv["MasterID"].ToString());
+            if (drv != null) childform.EditID = int.Parse(drv["MasterID"].ToString());
 
             switch (linktext)
             {

@@ -42,6 +42,7 @@ namespace JiGuang.PersonalEdition.UC.UCControl
             DataTable dt = DbHelperOleDb.Query(MemberSql, new SqliteParameter("@Key", "%" + txtKey.Text.Trim() + "%")).Tables[0];
             dgvMember.DataSource = dt.DefaultView;
             if (dt.Rows.Count == 0) MessageBox.Show("没有找到符合条件的会员");
+            else dgvMember.CurrentCell = dgvMember.Rows[0].Cells[0];
         }
 
         private void btnOk_Click(object sender, EventArgs e)
