@@ -377,6 +377,8 @@ namespace JiGuang.PersonalEdition.UC.Member
 			this.cmbMemberStateName.Name = "cmbMemberStateName";
 			this.cmbMemberStateName.Size = new Size(178, 20);
 			this.cmbMemberStateName.TabIndex = 82;
+			this.dtmPastTime.CustomFormat = "yyyy-MM-dd";
+			this.dtmPastTime.Format = DateTimePickerFormat.Custom;
 			this.dtmPastTime.Location = new Point(364, 154);
 			this.dtmPastTime.Name = "dtmPastTime";
 			this.dtmPastTime.Size = new Size(178, 21);
@@ -406,6 +408,8 @@ namespace JiGuang.PersonalEdition.UC.Member
 			this.tbxMobile.WaterColor = Color.DarkGray;
 			this.tbxMobile.WaterText = "";
 			this.tbxMobile.WordWrap = true;
+			this.dtmBirth.CustomFormat = "yyyy-MM-dd";
+			this.dtmBirth.Format = DateTimePickerFormat.Custom;
 			this.dtmBirth.Location = new Point(364, 67);
 			this.dtmBirth.Name = "dtmBirth";
 			this.dtmBirth.Size = new Size(178, 21);
