@@ -1097,7 +1097,7 @@ namespace JiGuang.PersonalEdition.UC
             foreach (string item in mobileList)
             {
                 // Each entry is "MemberID:mobile". An entry without a colon part makes args[1]
-                // throw, and the catch below turns that into the network message.
+                // throw here, before the try below.
                 string[] args = item.Split(new char[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
                 info = new SendInfo();
                 info.MemberID = int.Parse(args[0]);
@@ -1336,15 +1336,15 @@ namespace JiGuang.PersonalEdition.UC
                     {
                         if (dr["Msg_Value"].ToString().Equals("CreateTime"))
                         {
-                            // Placeholders have the form #key#. The key mapped to CreateTime is
-                            // filled with the send time.
-                            templete = templete.Replace(string.Format("#{0}#", dr["Msg_Key"]), createtime);
+                            // Placeholders have the form {#key}, as the template editor inserts
+                            // them. The key mapped to CreateTime is filled with the send time.
+                            templete = templete.Replace(string.Format("{{#{0}}}", dr["Msg_Key"]), createtime);
                         }
                         else
                         {
                             // Every other key is replaced by the Member column named in Msg_Value.
                             // If no row has this MemberID, [0] throws.
-                            templete = templete.Replace(string.Format("#{0}#", dr["Msg_Key"]), dt.Select(string.Format("MemberID={0}", memberID))[0][dr["Msg_Value"].ToString()].ToString());
+                            templete = templete.Replace(string.Format("{{#{0}}}", dr["Msg_Key"]), dt.Select(string.Format("MemberID={0}", memberID))[0][dr["Msg_Value"].ToString()].ToString());
                         }
                     }
                 }

@@ -47,7 +47,6 @@ CREATE VIEW Tlookup AS SELECT ID, Field AS DescriptionCode, FieldName AS Descrip
   Type, CAST(0 AS BOOLEAN) AS IsDel FROM CustomField;
 CREATE VIEW CardRules AS SELECT Field, CASE [IsNull] WHEN 0 THEN '是' ELSE '否' END AS Required, FieldName AS FieldDesc,
   FieldType, Remark FROM CustomField WHERE Type = 0;
-CREATE VIEW webt_field_setting AS SELECT Field AS OptionKey, 2 AS FieldKind FROM CustomField WHERE Type = 0;
 
 -- 会员（余额 RemainingSum、当前积分 Point、状态 Status、介绍人 RootID、密码 Secret、限期 IsExpiry）
 CREATE TABLE Member (MemberID INTEGER PRIMARY KEY, CardID TEXT DEFAULT '', Name TEXT, Sex TEXT, Birthday TEXT, Tel TEXT,
@@ -145,6 +144,8 @@ CREATE VIEW MBBL AS SELECT WildKey AS ColumnName, Alias AS ColumnNameAlias, '{#'
   ParentColumnName FROM SysWildcard WHERE IsDel = 0;
 CREATE VIEW TB_SysWildcard AS SELECT '{#' || WildKey || '}' AS ReplaceStr, ColumnName AS ReplaceValue, Remark, IsDel, ReplaceType
   FROM SysWildcard;
+-- 非会员短信要去掉的会员变量 {#Key}
+CREATE VIEW webt_field_setting AS SELECT '#' || WildKey AS OptionKey, 2 AS FieldKind FROM SysWildcard WHERE IsDel = 0;
 CREATE VIEW SmsMemberMapping AS SELECT WildKey AS Msg_Key, ColumnName AS Msg_Value FROM SysWildcard WHERE IsDel = 0;
 
 -- 初始数据：门店、登录用操作员（admin/admin）、系统会员等级、单行配置、会员状态、通配符、权限菜单（与 FormMain 的菜单编号一致）

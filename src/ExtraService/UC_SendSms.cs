@@ -984,8 +984,8 @@ namespace JiGuang.PersonalEdition.UC.ExtraService
                 StringBuilder mobiles = new StringBuilder();
                 foreach (DataGridViewRow dr in dgvMemberList.Rows)
                 {
-                    // Each recipient is written as "phone【name】;". For example, 13800000000【Li】;
-                    mobiles.AppendFormat("{0}【{1}】;", dr.Cells["手机"].Value, dr.Cells["姓名"].Value);
+                    // Each recipient is written as "MemberID:mobile,", as SendMemberSms reads it.
+                    mobiles.AppendFormat("{0}:{1},", dr.Cells["流水号"].Value, dr.Cells["手机"].Value);
                 }
 
                 // The balance is reloaded after sending so both labels show what is left.

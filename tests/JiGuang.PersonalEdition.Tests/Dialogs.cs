@@ -16,6 +16,7 @@ namespace JiGuang.PersonalEdition.Tests
         public readonly List<string> Messages = new List<string>();
         public DialogResult Answer = DialogResult.Yes;
         private readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
+        private string fileName;
         private readonly HashSet<Form> handled = new HashSet<Form>();
         private readonly Timer timer = new Timer { Interval = 30 };
 
@@ -32,6 +33,13 @@ namespace JiGuang.PersonalEdition.Tests
             return this;
         }
 
+        /// <summary>Chooses this file in the next open or save file dialog.</summary>
+        public Dialogs OnFile(string path)
+        {
+            fileName = path;
+            return this;
+        }
+
         private void Tick()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
@@ -41,6 +49,14 @@ namespace JiGuang.PersonalEdition.Tests
                     if (!handled.Add(form)) continue;
                     Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
                     form.DialogResult = Answer;
+                }
+                else if (form.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm" && fileName != null && form.Visible && handled.Add(form))
+                {
+                    // Mono's file dialog: type the name into its file-name box and press Open
+                    ComboBox name = form.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                    Button open = form.Controls.OfType<Button>().Single(b => b.Text == "Open" || b.Text == "Save");
+                    string file = fileName;
+                    form.BeginInvoke((MethodInvoker)delegate { name.Text = file; open.PerformClick(); });
                 }
                 else if (handlers.ContainsKey(form.GetType()) && form.Visible && handled.Add(form))
                 {

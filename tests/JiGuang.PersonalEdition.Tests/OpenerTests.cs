@@ -56,6 +56,16 @@ namespace JiGuang.PersonalEdition.Tests
         }
 
         [Fact]
+        public void WildcardListShowsTheTokensTheSendsFill()
+        {
+            FormMain main = BehindLogin.Start();
+            BehindLogin.Menu(main, "通配符说明");
+            DataGridView grid = BehindLogin.Find<DataGridView>(main, "dataGridView1");
+            Assert.Contains(new[] { "{#姓名}", "会员的姓名" }, grid.Rows.Cast<DataGridViewRow>().Select(r => new[] { r.Cells["col_ReplaceStr"].Value.ToString(), r.Cells["col_Remark"].Value.ToString() }));
+            main.Dispose();
+        }
+
+        [Fact]
         public void AuthorityListShowsTheMenuTree()
         {
             FormMain main = BehindLogin.Start();

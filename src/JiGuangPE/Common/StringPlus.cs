@@ -41,11 +41,11 @@ namespace JiGuangPE.Common
             return !string.IsNullOrEmpty(mobile) && Regex.IsMatch(mobile, @"^1\d{10}$");
         }
 
-        /// <summary>过滤SQL和脚本中的危险字符</summary>
+        /// <summary>过滤SQL和脚本中的危险字符（换成全角字符，可重复过滤）</summary>
         public static string FilterString(this string str)
         {
             if (string.IsNullOrEmpty(str)) return string.Empty;
-            return str.Replace("'", "''").Replace("<", "＜").Replace(">", "＞").Replace(";", "；");
+            return str.Replace("'", "’").Replace("<", "＜").Replace(">", "＞");
         }
 
         /// <summary>四舍五入到指定的小数位</summary>
