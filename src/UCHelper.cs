@@ -364,7 +364,7 @@ namespace JiGuang.PersonalEdition.UC
             }
             if (repeatColumns != "")
             {
-                string[] RepeatArr = repeatColumns.Split(',');
+                string[] RepeatArr = repeatColumns.Split(new string[] { " , " }, StringSplitOptions.None);
                 foreach (string s in RepeatArr)
                 {
                     dtImport.Columns.Remove(s);
@@ -401,10 +401,8 @@ namespace JiGuang.PersonalEdition.UC
             #endregion
 
             #region[构造卡号规则]
-            // CardRules is emptied before the rows are checked. dtRules then supplies the
-            // custom-field rules that are checked for each row.
-            DbHelperOleDb.ExecuteSql("DELETE FROM CardRules");
-            DataTable dtRules = DbHelperOleDb.Query("SELECT IDENTITY_CURRENT('CardRules')").Tables[0];
+            // dtRules supplies the custom-field rules that are checked for each row.
+            DataTable dtRules = DbHelperOleDb.Query("SELECT * FROM CardRules").Tables[0];
             #endregion
 
             #region 创建导入结果表
@@ -433,7 +431,7 @@ namespace JiGuang.PersonalEdition.UC
             List<string> columnsList = new List<string>();
             XmlDocument Doc = new XmlDocument();                                                    //引用XMLDocument类    
             Doc.Load(ExportTemplateHelper.TemplatePath);                 //装载数据
-            XmlNodeList xnl = Doc.DocumentElement.SelectNodes("/Header/ColumnHeader");              //选取所有的列头节点
+            XmlNodeList xnl = Doc.DocumentElement.SelectNodes("Header/ColumnHeader");              //选取所有的列头节点
             foreach (XmlNode node in xnl)
             {
                 columnsList.Add(node.InnerText);                                                    //列头增加到Files列表    
@@ -455,13 +453,17 @@ namespace JiGuang.PersonalEdition.UC
             #region 检查Excel表
             Hashtable htCardMob = new Hashtable();
             Hashtable MobHas = new Hashtable();
-            DataTable mobTable = DbHelperOleDb.Query("SELECT CardID, Mobile From Member").Tables[0];
+            Dictionary<string, string> dicMember = new Dictionary<string, string>();
+            DataTable mobTable = DbHelperOleDb.Query("SELECT MemberID, Name, Mobile From Member").Tables[0];
 
             if (mobTable.Rows.Count > 0)
             {
                 foreach (DataRow item in mobTable.Rows)
                 {
-                    MobHas.Add(item["CardID"].ToString(), item["Mobile"].ToString());
+                    // Existing members by name: their mobile for the duplicate checks, their ID for
+                    // the referrer.
+                    MobHas[item["Name"].ToString()] = item["Mobile"].ToString();
+                    dicMember[item["Name"].ToString()] = item["MemberID"].ToString();
                 }
             }
 
@@ -586,14 +588,10 @@ namespace JiGuang.PersonalEdition.UC
                         IsCanSave = false;
                         sbError.Append(",出生日期为空");
                     }
-                    if (string.IsNullOrEmpty(RootID))
+                    // The referrer is an existing member, named in the sheet; it may be empty.
+                    if (!string.IsNullOrEmpty(RootID))
                     {
-                        // An empty referrer falls back to the level name marked IsSystem = 1.
-                        RootID = RootLevelName;
-                    }
-                    else
-                    {
-                        if (!dicMemLevelPoint.ContainsKey(RootID))
+                        if (!dicMember.ContainsKey(RootID))
                         {
                             IsCanSave = false;
                             sbError.Append(",介绍人不存在");
@@ -632,10 +630,10 @@ namespace JiGuang.PersonalEdition.UC
                             {
                                 if (item["FieldType"].Equals("LIST"))
                                 {
-                                    // Both the allowed list and the value are wrapped in commas,
-                                    // so a value matches only as a whole comma-separated item and
-                                    // not as part of a longer one.
-                                    if (string.Format(",{0},", item["Remark"]).IndexOf(string.Format(",{0},", dr[item["Field"].ToString()])) == -1)
+                                    // Both the allowed list and the value are wrapped in "|", the
+                                    // separator of the options, so a value matches only as a
+                                    // whole item and not as part of a longer one.
+                                    if (string.Format("|{0}|", item["Remark"]).IndexOf(string.Format("|{0}|", dr[item["Field"].ToString()])) == -1)
                                     {
                                         IsCanSave = false;
                                         sbError.Append(string.Format(",{0}必须在范围:{1}", item["FieldDesc"], item["Remark"].ToString().Replace("|", "、")));
@@ -689,7 +687,7 @@ namespace JiGuang.PersonalEdition.UC
                     if (IsCanSave)
                     {
                         //转换介绍人及级别
-                        row["介绍人"] = CheckValue("int", dicMemLevelPoint[RootID].ToString(), "0");
+                        row["介绍人"] = CheckValue("int", string.IsNullOrEmpty(RootID) ? "0" : dicMember[RootID], "0");
                         row["级别"] = CheckValue("int", htMemberLevel[LevelID].ToString(), "0");
 
                         dtSuccess.Rows.Add(row);
@@ -729,7 +727,7 @@ namespace JiGuang.PersonalEdition.UC
                     // writes the value placeholders, so each FieldN column lines up with its
                     // '@FieldN' value.
                     strFail.AppendFormat(",{0}", string.Format("Field{0}", fieldIndex));
-                    failFieldMap.Add(kv.Value, string.Format("Field{0}", fieldIndex));
+                    failFieldMap.Add(string.Format("F{0}", kv.Value), string.Format("Field{0}", fieldIndex));
                     fieldIndex++;
                 }
                 strMem.Append(") VALUES('@姓名','@性别','@出生日期','@座机','@手机','@QQ','@有效期',@现金帐户,@总消费,@总积分,@总充值,"
@@ -807,12 +805,12 @@ namespace JiGuang.PersonalEdition.UC
                     logInfo.KeyWord = CommonEnumHelper.SysLogKeyWord.导入会员.ToString();
                     // The totals in this message are sheet rows, rows written to Member, and rows
                     // written to MemberImportFail, in that order.
-                    logInfo.Content = string.Format("导入会员总数【{0}】，导入成功【{1}】条，导入成功【{2}】条", dtImport.Rows.Count, dtSuccess.Rows.Count, dtFail.Rows.Count);
+                    logInfo.Content = string.Format("导入会员总数【{0}】，导入成功【{1}】条，导入失败【{2}】条", dtImport.Rows.Count, dtSuccess.Rows.Count, dtFail.Rows.Count);
                     logInfo.ShopID = MasterInfo.ShopID;
                     logInfo.CreateTime = CreateTime;
                     BLL.SysLog.AddSysLog(logArr, logInfo);
 
-                    msg.Text = string.Format("导入会员总数【{0}】，导入成功【{1}】条，导入成功【{2}】条", dtImport.Rows.Count, dtSuccess.Rows.Count, dtFail.Rows.Count);
+                    msg.Text = string.Format("导入会员总数【{0}】，导入成功【{1}】条，导入失败【{2}】条", dtImport.Rows.Count, dtSuccess.Rows.Count, dtFail.Rows.Count);
                     MessageBox.Show(msg.Text);
                 }
                 catch (Exception ex)
@@ -1017,9 +1015,8 @@ namespace JiGuang.PersonalEdition.UC
                         else
                         {
                             SpendMoneySql = string.Format("SELECT TOP 1 LevelID FROM T_MemberLevel where IsSystem = 0 and IsSystem <> 1 and SpendMoney <= (SELECT TotalMoney FROM Member WHERE MemberID = {0}) ORDER BY LevelID DESC", MemberID);
-                            // GetSingle returns null when no level qualifies, and ToString on that
-                            // throws.
-                            CustomLevelID = short.Parse(DbHelperOleDb.GetSingle(SpendMoneySql).ToString());
+                            // GetSingle returns null when no level qualifies; the member keeps its level.
+                            CustomLevelID = short.Parse((DbHelperOleDb.GetSingle(SpendMoneySql) ?? member.LevelID).ToString());
                             if (member.LevelID < CustomLevelID)
                             {
                                 member.LevelID = CustomLevelID;
@@ -1049,7 +1046,7 @@ namespace JiGuang.PersonalEdition.UC
                         else
                         {
                             SpendMoneySql = string.Format("SELECT TOP 1 LevelID FROM T_MemberLevel where IsSystem = 0 and IsSystem <> 1 and Point <= (SELECT TotalPoint FROM Member WHERE MemberID = {0}) ORDER BY LevelID DESC", MemberID);
-                            CustomLevelID = short.Parse(DbHelperOleDb.GetSingle(SpendMoneySql).ToString());
+                            CustomLevelID = short.Parse((DbHelperOleDb.GetSingle(SpendMoneySql) ?? member.LevelID).ToString());
                             if (member.LevelID < CustomLevelID)
                             {
                                 member.LevelID = CustomLevelID;

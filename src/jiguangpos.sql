@@ -45,7 +45,8 @@ CREATE TABLE CustomField (ID INTEGER PRIMARY KEY, FieldName TEXT, Field TEXT, Fi
   Remark TEXT DEFAULT '', Type INT DEFAULT 0, OrderID INT DEFAULT 0);
 CREATE VIEW Tlookup AS SELECT ID, Field AS DescriptionCode, FieldName AS DescriptionValue, CAST(1 AS BOOLEAN) AS IsDisplay,
   Type, CAST(0 AS BOOLEAN) AS IsDel FROM CustomField;
-CREATE VIEW CardRules AS SELECT Field, CASE [IsNull] WHEN 0 THEN '是' ELSE '否' END AS Required, FieldName AS FieldDesc,
+-- 导入会员时各自定义字段的规则（Field 为导入表中的列名，即字段的显示名称）
+CREATE VIEW CardRules AS SELECT FieldName AS Field, CASE [IsNull] WHEN 0 THEN '是' ELSE '否' END AS Required, FieldName AS FieldDesc,
   FieldType, Remark FROM CustomField WHERE Type = 0;
 
 -- 会员（余额 RemainingSum、当前积分 Point、状态 Status、介绍人 RootID、密码 Secret、限期 IsExpiry）

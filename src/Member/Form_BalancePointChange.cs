@@ -29,7 +29,7 @@ namespace JiGuang.PersonalEdition.UC.Member
                 labMobilephone.Text = CurrentDataRow["MobilePhone"].ToString();//手机号
                 labCode.Text = CurrentDataRow["PaperType"].ToString();//证件类型
                 // The column holds a boolean, and only its "True" text maps to the first choice.
-                labSex.Text = CurrentDataRow["Sex"].ToString().Equals("True") ? "男" : "女";//性别
+                labSex.Text = CurrentDataRow["Sex"].ToString().Equals("1") ? "男" : "女";//性别
                 labEMail.Text = CurrentDataRow["PaperNumber"].ToString();//证件号
                 labBirthday.Text = DateTime.Parse(CurrentDataRow["BirthDay"].ToString()).ToString("yyyy-MM-dd");//出生日期
                 // F2 always shows two decimals, so 12.5 is displayed as 12.50.
@@ -98,7 +98,7 @@ namespace JiGuang.PersonalEdition.UC.Member
             listSql.Add(sql);
 
 
-            if (cx == 1)
+            if (cx == 2)
             {
                 decimal balance = 0.00M;
                 if (dx == 1)
@@ -135,7 +135,7 @@ values ({0},{1},{2},'{3}','{4}',{5},'{6}')"
             logModel.CreateTime = createtime;
 
             // All statements are built before asking; choosing No leaves the database untouched.
-            if (MessageBox.Show(string.Format("是否确定对会员 {0} 的{1} 进行 {2} 操作？", this.labMemberName.Text, this.rbAdd.Checked == true ? "加上" : "减去", this.rbBalance.Checked == true ? "余额" : "积分")
+            if (MessageBox.Show(string.Format("是否确定对会员 {0} 的{1} 进行 {2} 操作？", this.labMemberName.Text, this.rbBalance.Checked == true ? "余额" : "积分", this.rbAdd.Checked == true ? "加上" : "减去")
                 , "确定？", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
                 // The update, the log inserts and the system log are handed over together as one

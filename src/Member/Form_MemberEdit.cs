@@ -139,6 +139,14 @@ namespace JiGuang.PersonalEdition.UC.Member
 			}
 		}
 
+		/// <summary>
+		/// 永久有效的卡没有有效期
+		/// </summary>
+		private void ckbForever_Click(object e, EventArgs o)
+		{
+			this.dtmPastTime.Enabled = !this.ckbForever.Checked;
+		}
+
 		protected void BindData()
 		{
 			// With no row, the designer defaults stay, with male checked and the expiry date
@@ -163,7 +171,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 				this.ckbMale.Checked = false;
 				this.ckbFemale.Checked = true;
 			}
-			if (CurrentDataRow["IsForEver"].ToString().Equals("True"))
+			if (CurrentDataRow["IsForEver"].ToString().Equals("False"))
 			{
 				this.dtmPastTime.Text = CurrentDataRow["PastTime"].ToString();
 			}
@@ -188,7 +196,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 				// Both dropdowns need a selected item; a null SelectedValue throws here.
 				model.LevelID = short.Parse(this.cmbMemberLevelName.SelectedValue.ToString());
 				model.State = short.Parse(this.cmbMemberStateName.SelectedValue.ToString());
-				model.Sex = ((!this.ckbMale.Checked) ? bool.FalseString : bool.TrueString);
+				model.Sex = ((!this.ckbMale.Checked) ? "0" : "1");
 				// Custom-field values are collected now so they are saved in the same UpdateMember
 				// call as the model.
 				FieldValueList = new UCHelper().GetCustomFieldValue(this.tabCustomField);
@@ -346,6 +354,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 			this.ckbForever.TabIndex = 85;
 			this.ckbForever.Text = "永久有效";
 			this.ckbForever.UseVisualStyleBackColor = false;
+			this.ckbForever.Click += new EventHandler(this.ckbForever_Click);
 			this.tbxAddress.BackColor = Color.Transparent;
 			this.tbxAddress.Icon = null;
 			this.tbxAddress.IconIsButton = false;

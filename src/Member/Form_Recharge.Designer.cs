@@ -309,21 +309,29 @@ namespace JiGuang.PersonalEdition.UC.Member
             // 
             // Column1
             // 
+            this.Column1.DataPropertyName = "ConsumeDate";
+            this.Column1.HeaderText = "消费时间";
             this.Column1.Name = "Column1";
             this.Column1.Width = 120;
             // 
             // Column2
             // 
+            this.Column2.DataPropertyName = "ConsumeMoney";
+            this.Column2.HeaderText = "消费金额";
             this.Column2.Name = "Column2";
             this.Column2.Width = 120;
             // 
             // Column3
             // 
+            this.Column3.DataPropertyName = "RealPay";
+            this.Column3.HeaderText = "实付金额";
             this.Column3.Name = "Column3";
             this.Column3.Width = 120;
             // 
             // Column4
             // 
+            this.Column4.DataPropertyName = "OperateAdmin";
+            this.Column4.HeaderText = "操作员";
             this.Column4.Name = "Column4";
             this.Column4.Width = 120;
             // 

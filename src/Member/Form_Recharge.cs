@@ -208,8 +208,8 @@ namespace JiGuang.PersonalEdition.UC.Member
             log.KeyWord = CommonEnumHelper.SysLogKeyWord.Member_Recharge.ToString();
             log.MasterID = MasterInfo.MasterID;
             log.ShopID = MasterInfo.ShopID;
-            log.Content = string.Format("会员卡号为'{0}'的会员'{1}'充值，充值金额为'{2}'赠送金额为'{3}'赠送积分为'{4}",
-                code, origalcode, rechargeamount, presentamount, givepoint);
+            log.Content = string.Format("会员卡号为'{0}'的会员'{1}'充值，充值金额为'{2}'赠送金额为'{3}'赠送积分为'{4}'",
+                origalcode, lb_MemberName.Text, rechargeamount, presentamount, givepoint);
             log.CreateTime = currenttime;
 
             // Everything above is only prepared; nothing is written until the user confirms.
@@ -251,7 +251,7 @@ namespace JiGuang.PersonalEdition.UC.Member
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
             TicketInfoCZ ticketinfo = new TicketInfoCZ(AppParameter.TicketHeader,
-                lb_CardNO.Text, lb_MemberPhone.Text, txt_RechargeMount.Text, txt_PresentAmount.Text, lb_GivePoint.Text, MasterInfo.Name);
+                lb_MemberName.Text, lb_CardNO.Text, txt_RechargeMount.Text, txt_PresentAmount.Text, lb_GivePoint.Text, MasterInfo.Name);
 
             UCHelper.PrintTicket_CZ(ticketinfo, ref e);
         }

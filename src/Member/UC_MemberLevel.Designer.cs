@@ -222,7 +222,7 @@ namespace JiGuang.PersonalEdition.UC.Member
             this.qqButton2.NormalImage = ((System.Drawing.Image)(resources.GetObject("qqButton2.NormalImage")));
             this.qqButton2.Size = new System.Drawing.Size(77, 28);
             this.qqButton2.TabIndex = 2;
-            this.qqButton2.Text = "清空";
+            this.qqButton2.Text = "保存";
             this.qqButton2.UseVisualStyleBackColor = false;
             this.qqButton2.Click += new System.EventHandler(this.btnAdd_Click);
             // 
@@ -267,7 +267,7 @@ namespace JiGuang.PersonalEdition.UC.Member
             // label7
             // 
             this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(479, 31);
+            this.label7.Location = new System.Drawing.Point(479, 78);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(155, 12);
             this.label7.TabIndex = 17;
@@ -389,7 +389,7 @@ namespace JiGuang.PersonalEdition.UC.Member
             this.lblGetPoint.Name = "lblGetPoint";
             this.lblGetPoint.Size = new System.Drawing.Size(41, 12);
             this.lblGetPoint.TabIndex = 10;
-            this.lblGetPoint.Text = "名称：";
+            this.lblGetPoint.Text = "会员折扣：";
             // 
             // lblLevelMoney
             // 
@@ -398,7 +398,7 @@ namespace JiGuang.PersonalEdition.UC.Member
             this.lblLevelMoney.Name = "lblLevelMoney";
             this.lblLevelMoney.Size = new System.Drawing.Size(113, 12);
             this.lblLevelMoney.TabIndex = 9;
-            this.lblLevelMoney.Text = "等级所需消费金额 ：";
+            this.lblLevelMoney.Text = "每消费1元积分：";
             // 
             // lblLevelPoint
             // 
@@ -416,7 +416,7 @@ namespace JiGuang.PersonalEdition.UC.Member
             this.lblLevelName.Name = "lblLevelName";
             this.lblLevelName.Size = new System.Drawing.Size(65, 12);
             this.lblLevelName.TabIndex = 7;
-            this.lblLevelName.Text = "会员等级：";
+            this.lblLevelName.Text = "所需消费金额：";
             // 
             // txtLevelName
             // 
@@ -447,7 +447,7 @@ namespace JiGuang.PersonalEdition.UC.Member
             this.lblTid.Name = "lblTid";
             this.lblTid.Size = new System.Drawing.Size(65, 12);
             this.lblTid.TabIndex = 5;
-            this.lblTid.Text = "会员折扣：";
+            this.lblTid.Text = "会员等级：";
             // 
             // lblAllowAuto
             // 

@@ -154,16 +154,10 @@ namespace JiGuang.PersonalEdition.UC.Member
             {
                 if (CheckExists(tb, "LevelMoney", dec))
                 {
-                    // A matching amount is tolerated only when the entered name maps to the tier
-                    // in EditID. In that case the match is taken to be the tier's own current
-                    // value.
-                    if (!hashTableStation.ContainsKey(txtLevelName.Text) || EditID != int.Parse(hashTableStation[txtLevelName.Text].ToString()))
-                    {
-                        blCheck = false;
-                        MessageBox.Show("所需累计消费金额值重复，请更换别的值");
-                        txtLevelMoney.Focus();
-                        return blCheck;
-                    }
+                    blCheck = false;
+                    MessageBox.Show("所需累计消费金额值重复，请更换别的值");
+                    txtLevelMoney.Focus();
+                    return blCheck;
                 }
             }
             else
@@ -173,19 +167,16 @@ namespace JiGuang.PersonalEdition.UC.Member
                 txtLevelMoney.Focus();
                 return blCheck;
             }
-            if (string.IsNullOrEmpty(txtLevelPoint.Text))
+            if (!string.IsNullOrEmpty(txtLevelPoint.Text))
             {
                 if (decimal.TryParse(txtLevelPoint.Text, out dec))
                 {
                     if (CheckExists(tb, "LevelPoint", dec))
                     {
-                        if (EditID != int.Parse(hashTableStation[txtLevelName.Text].ToString()))
-                        {
-                            blCheck = false;
-                            MessageBox.Show("所需累计积分值重复，请更换别的值");
-                            txtLevelPoint.Focus();
-                            return blCheck;
-                        }
+                        blCheck = false;
+                        MessageBox.Show("所需累计积分值重复，请更换别的值");
+                        txtLevelPoint.Focus();
+                        return blCheck;
                     }
                 }
                 else
@@ -244,8 +235,9 @@ namespace JiGuang.PersonalEdition.UC.Member
             foreach (DataRow dr in dt.Rows)
             {
                 // Every row's value is parsed as a decimal. An empty or non-numeric cell in the
-                // column throws FormatException instead of returning false.
-                if (decimal.Parse(dr[ColumnName].ToString()) == Value)
+                // column throws FormatException instead of returning false. The tier being edited
+                // may keep its own value.
+                if (dr["Tid"].ToString() != EditID.ToString() && decimal.Parse(dr[ColumnName].ToString()) == Value)
                 {
                     blException = true;
                     break;
@@ -323,7 +315,7 @@ namespace JiGuang.PersonalEdition.UC.Member
                     {
                         JiGuangPE.Model.MemberLevel model = new JiGuangPE.Model.MemberLevel();
                         model.LevelName = txtLevelName.Text;
-                        model.LevelPoint =  decimal.Parse(txtLevelMoney.Text);
+                        model.LevelPoint = txtLevelPoint.Text.Length == 0 ? 0 : decimal.Parse(txtLevelPoint.Text);
                         model.LevelMoney = decimal.Parse(txtLevelMoney.Text);
                         model.GetPoint = decimal.Parse(txtGetPoint.Text);
                         model.Discount = decimal.Parse(txtDiscount.Text);
@@ -350,7 +342,7 @@ namespace JiGuang.PersonalEdition.UC.Member
                         // saved values, including CreateTime.
                         JiGuangPE.Model.MemberLevel model = bll.GetModel(EditID);
                         model.LevelName = txtLevelName.Text;
-                        model.LevelPoint = decimal.Parse(txtLevelMoney.Text);
+                        model.LevelPoint = txtLevelPoint.Text.Length == 0 ? 0 : decimal.Parse(txtLevelPoint.Text);
                         model.LevelMoney = decimal.Parse(txtLevelMoney.Text);
                         model.GetPoint = decimal.Parse(txtGetPoint.Text);
                         model.Discount = decimal.Parse(txtDiscount.Text);

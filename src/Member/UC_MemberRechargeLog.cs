@@ -139,6 +139,8 @@ namespace JiGuang.PersonalEdition.UC.Member
             // 
             // dtpEndDate
             // 
+            this.dtpEndDate.CustomFormat = "yyyy-MM-dd";
+            this.dtpEndDate.Format = DateTimePickerFormat.Custom;
             this.dtpEndDate.Location = new Point(332, 59);
             this.dtpEndDate.Name = "dtpEndDate";
             this.dtpEndDate.ShowCheckBox = true;
@@ -148,6 +150,8 @@ namespace JiGuang.PersonalEdition.UC.Member
             // 
             // dtpStartDate
             // 
+            this.dtpStartDate.CustomFormat = "yyyy-MM-dd";
+            this.dtpStartDate.Format = DateTimePickerFormat.Custom;
             this.dtpStartDate.Location = new Point(94, 59);
             this.dtpStartDate.Name = "dtpStartDate";
             this.dtpStartDate.ShowCheckBox = true;

@@ -93,6 +93,31 @@ namespace JiGuang.PersonalEdition.Tests
             return (Control)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
         }
 
+        /// <summary>Types into a box: sets its text and raises KeyUp, as a keystroke does.</summary>
+        public static void Type(Control owner, string name, string text)
+        {
+            Control box = Field(owner, name);
+            box.Text = text;
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
+        /// <summary>Clicks a check box or radio button.</summary>
+        public static void Check(Control owner, string name, bool value)
+        {
+            ButtonBase box = (ButtonBase)Field(owner, name);
+            bool isChecked = box is CheckBox ? ((CheckBox)box).Checked : ((RadioButton)box).Checked;
+            if (isChecked != value) box.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Selects the grid row whose cell in the column holds the text.</summary>
+        public static void SelectRow(DataGridView grid, string column, string text)
+        {
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[column].Value) == text);
+            grid.ClearSelection();
+            grid.CurrentCell = row.Cells[column];
+            row.Selected = true;
+        }
+
         /// <summary>Lets the message loop run.</summary>
         public static void Pump()
         {

@@ -49,11 +49,11 @@ namespace JiGuangPE.BLL
             return list;
         }
 
-        /// <summary>添加字段，会员表和导入失败表中没有该列时加上</summary>
+        /// <summary>添加字段：会员表中没有该列时加上；导入失败表按字段个数存 Field1..FieldN</summary>
         public bool AddCustomField(Model.CustomField model)
         {
             AddColumn("Member", model.Field);
-            AddColumn("MemberImportFail", model.Field);
+            AddColumn("MemberImportFail", "Field" + (int.Parse(DbHelperOleDb.GetSingle("SELECT COUNT(*) FROM CustomField").ToString()) + 1));
             return DbHelperOleDb.ExecuteSql("INSERT INTO CustomField (FieldName, Field, FieldType, [IsNull], Remark, Type, OrderID) VALUES (@FieldName, @Field, @FieldType, @IsNull, @Remark, @Type, (SELECT IFNULL(MAX(OrderID), 0) + 1 FROM CustomField))",
                 Parameters(model)) > 0;
         }
@@ -61,7 +61,6 @@ namespace JiGuangPE.BLL
         public bool UpdateCustomField(Model.CustomField model, int fieldID)
         {
             AddColumn("Member", model.Field);
-            AddColumn("MemberImportFail", model.Field);
             SqliteParameter[] p = Parameters(model);
             p[p.Length - 1].Value = fieldID;
             return DbHelperOleDb.ExecuteSql("UPDATE CustomField SET FieldName = @FieldName, Field = @Field, FieldType = @FieldType, [IsNull] = @IsNull, Remark = @Remark, Type = @Type WHERE ID = @ID",
