@@ -18,6 +18,13 @@ namespace JiGuang.PersonalEdition.Tests
     /// </summary>
     public static class BehindLogin
     {
+        static BehindLogin()
+        {
+            // The template path is the base directory + file name, as the program's own folder
+            // ends in a separator; the test runner's base directory does not.
+            UC.ExportTemplateHelper.TemplatePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExportTemplate.xml");
+        }
+
         /// <summary>Points the program at a new data file, created from the schema on first use.</summary>
         public static string FreshDatabase()
         {

@@ -225,6 +225,7 @@ namespace JiGuang.PersonalEdition
             pBarImport.Location = new Point(640, 6);
             pBarImport.Size = new Size(150, 20);
             pBarImport.Visible = false;
+            lb_ImportMsg.Name = "lb_ImportMsg";
             lb_ImportMsg.AutoSize = true;
             lb_ImportMsg.Location = new Point(640, 30);
             lb_ImportMsg.Visible = false;
