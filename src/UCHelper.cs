@@ -287,12 +287,12 @@ namespace JiGuang.PersonalEdition.UC
             e.Graphics.DrawString("实付金额："+info.RealPay, font, Brushes.Blue, 10, 135);
             e.Graphics.DrawString("免零金额："+info.KeepTheChange, font, Brushes.Blue, 10, 160);
             e.Graphics.DrawString("积分："+info.GetPoint, font, Brushes.Blue, 10, 185);
-            e.Graphics.DrawLine(Pens.Blue, 10, 155, 300, 205);
+            e.Graphics.DrawLine(Pens.Blue, 10, 205, 300, 205);
             e.Graphics.DrawString("操作人："+info.MasterName, font, Brushes.Blue, 10, 210);
             e.Graphics.DrawString("打印时间："+System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), font, Brushes.Blue, 10, 235);
             //小票页脚
             e.Graphics.DrawString(AppParameter.TicketFooter, font, Brushes.Blue, (200 - AppParameter.TicketFooter.Length*12) / 2, 260);
-            e.Graphics.DrawLine(Pens.Blue, 10, 230, 300, 280);
+            e.Graphics.DrawLine(Pens.Blue, 10, 280, 300, 280);
         }
 
         /// <summary>

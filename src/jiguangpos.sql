@@ -126,7 +126,7 @@ CREATE VIEW View_T_Member_ConsumeRecord AS SELECT * FROM Admin_Consume;
 
 -- 礼品与兑换
 CREATE TABLE Gift (ID INTEGER PRIMARY KEY, GiftName TEXT, GiftCode TEXT, Point DECIMAL DEFAULT 0, Number INT DEFAULT 0,
-  OutNumber INT DEFAULT 0, LinkMan TEXT, LinkTel TEXT, Photo TEXT, ShopID INT, IsDel INT DEFAULT 0, CreateTime TEXT,
+  OutNumber INT DEFAULT 0, LinkMan TEXT, LinkTel TEXT, Photo TEXT, ShopID INT DEFAULT 1, IsDel INT DEFAULT 0, CreateTime TEXT,
   ConvertInteger DECIMAL GENERATED ALWAYS AS (Point) VIRTUAL);
 CREATE TABLE CustomerGiftGet (ID INTEGER PRIMARY KEY, CustomerID INT, GiftID INT, GiftName TEXT, Number INT, Point DECIMAL,
   MasterID INT, CreateTime TEXT, ShopID INT);

@@ -90,17 +90,17 @@ namespace JiGuang.PersonalEdition.UC.Gift
             // colLinkMan
             // 
             this.colLinkMan.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colLinkMan.DataPropertyName = "联系人";
-            this.colLinkMan.HeaderText = "联系人";
-            this.colLinkMan.Name = "联系人";
+            this.colLinkMan.DataPropertyName = "礼品编号";
+            this.colLinkMan.HeaderText = "礼品编号";
+            this.colLinkMan.Name = "礼品编号";
             this.colLinkMan.ReadOnly = true;
             // 
             // colLinkTel
             // 
             this.colLinkTel.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colLinkTel.DataPropertyName = "联系电话";
-            this.colLinkTel.HeaderText = "联系电话";
-            this.colLinkTel.Name = "联系电话";
+            this.colLinkTel.DataPropertyName = "库存";
+            this.colLinkTel.HeaderText = "库存";
+            this.colLinkTel.Name = "库存";
             this.colLinkTel.ReadOnly = true;
             // 
             // colConvertInteger

@@ -51,7 +51,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
             // The aliases must equal the DataPropertyName and Name of the designer columns. The
             // delete code reads cells by these names, so renaming an alias leaves a column blank
             // and breaks those lookups.
-            string sql = @"SELECT ID,GiftName as 礼品名,LinkMan as 联系人,LinkTel as 联系电话,ConvertInteger as 兑换积分 FROM gift";
+            string sql = @"SELECT ID,GiftName as 礼品名,GiftCode as 礼品编号,Number as 库存,ConvertInteger as 兑换积分 FROM gift";
             DataTable dtBind = DbHelperOleDb.Query(sql).Tables[0];
             pDataGrid.DataSource = dtBind;
         }
@@ -77,8 +77,8 @@ namespace JiGuang.PersonalEdition.UC.Gift
             // how each column is styled.
             columnDicDate.Add("兑换积分", "int");
             columnDicDate.Add("礼品名", "string");
-            columnDicDate.Add("联系电话", "string");
-            columnDicDate.Add("联系人", "string");
+            columnDicDate.Add("库存", "int");
+            columnDicDate.Add("礼品编号", "string");
             columnDicDate.Add("备注", "string");
             UCHelper.DefaultDataGridViewStyle(pDataGrid, columnDicDate);
             BindData();

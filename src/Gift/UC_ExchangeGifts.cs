@@ -184,7 +184,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
             {
                 if (int.TryParse(dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString(), out number))
                 {
-                    if (number > 0)
+                    if (number >= 0)
                     {
                         string giftID = dgv.Rows[e.RowIndex].Cells["GiftID1"].Value.ToString();
                         if (form_choose.GiftExchangePoint.ContainsKey(giftID))
@@ -315,11 +315,13 @@ namespace JiGuang.PersonalEdition.UC.Gift
                     syslog.CreateTime = dtNow;
                     syslog.MasterID = MasterInfo.MasterID;
                     syslog.ShopID = MasterInfo.ShopID;
-                    if (MessageBox.Show(string.Format("操作人 :{0} ，可能正在私自兑换门店会员礼品", pointEnd), "兑换确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                    if (MessageBox.Show(string.Format("操作人 :{0} ，可能正在私自兑换门店会员礼品", MasterInfo.Name), "兑换确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
                         IsPass = true;
                         if (AppParameter.EnableConsumePwd == 1)
                         {
+                            // Only a password the dialog confirms lets the exchange go on.
+                            IsPass = false;
                             Form_CheckConsumePwd form_checkConsumePwd = new Form_CheckConsumePwd();
                             form_checkConsumePwd.CustomerID = uc_swipe.SwipeMember.ID;
                             form_checkConsumePwd.CheckPwd += new UCHelper.ReturnObjectToParentForm(CheckPwdHandle);//消费密码验证消息传递
@@ -332,6 +334,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
                         if (JiGuangPE.BLL.SysLog.AddSysLog(sqlList, syslog))//执行成功
                         {
                             MessageBox.Show("兑换成功");
+                            ExchangeDataTable.Rows.Clear();
                             if (uc_swipe.SwipeMember.ID != 0)
                             {
                                 uc_swipe.ReFreshSwipeCard(uc_swipe.SwipeMember.CardID);

@@ -108,17 +108,19 @@ namespace JiGuang.PersonalEdition.UC.UCControl
             this.LabelTelephone.Text = SwipeMember.Mobile;
             this.LabelBirth.Text = SwipeMember.Birth;
             this.LabelDiscount.Text = tempdataRow["LevelDiscount"].ToString();
-            // When IsForEver holds the same text as the expiry caption, the term is shown as
-            // unlimited instead of PastTime.
-            this.LabelTime.Text = SwipeMember.IsForEver == "有效期至" ? "无限期" : SwipeMember.PastTime;
+            // A permanent card (IsForEver "True") shows an unlimited term instead of PastTime.
+            this.LabelTime.Text = SwipeMember.IsForEver == "True" ? "无限期" : SwipeMember.PastTime;
             this.LabelShopName.Text = MasterInfo.ShopName;
 
             this.txtSwipeCardCode.Text = SwipeMember.CardID;
             // Labels are already filled at this point, even for a blocked card. Only state 0
-            // changes discount, points and IsSwipeCard and triggers a recalculation. States 1 to 3
-            // just warn, so the previous pricing values stay in effect.
+            // sets the member's discount and points and triggers a recalculation; a blocked card
+            // is not a swiped card and prices at the cash rate.
             if (SwipeMember.State != 0)
             {
+                IsSwipeCard = false;
+                CurrentDiscount = 1;
+                CurrentGetPoint = 0;
                 if (SwipeMember.State == 3)
                 {
                     MessageBox.Show("该卡卡片已挂失！");
