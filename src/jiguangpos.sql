@@ -91,10 +91,14 @@ CREATE TABLE MemberImportFail (ID INTEGER PRIMARY KEY, Name TEXT, Sex TEXT, Birt
 CREATE TABLE T_Member_Recharge (ID INTEGER PRIMARY KEY, SheetCode TEXT, MemberID INT, SAmount DECIMAL DEFAULT 0,
   PAmount DECIMAL DEFAULT 0, Remark1 TEXT, Originator TEXT, CreateDate TEXT, Status INT DEFAULT 1, ShopID INT,
   EmployeeID TEXT, GivePoint DECIMAL DEFAULT 0);
+-- 会员交易（类型 2 为充值），列名也以报表显示的中文名给出
 CREATE VIEW tb_MemberTransactions AS SELECT r.ID AS AutoId, r.MemberID AS MemCardno, r.SAmount + r.PAmount AS TotalMoney,
   r.SAmount AS RealMoney, r.CreateDate AS AccountDate, r.CreateDate AS AddMoneyDate, m.MasterName AS OperUserName,
-  '' AS CashierDesk, s.ShopName AS BranchName, r.Remark1 AS Remark, 2 AS 类型
-  FROM T_Member_Recharge r LEFT JOIN SysMaster m ON r.Originator = m.MasterID LEFT JOIN Shop s ON r.ShopID = s.ID;
+  '' AS CashierDesk, s.ShopName AS BranchName, r.Remark1 AS Remark, 2 AS 类型,
+  c.CardID AS 卡号, r.SAmount + r.PAmount AS 充值金额, r.SAmount AS 金额, r.CreateDate AS 账期, r.CreateDate AS 充值时间,
+  m.MasterName AS 操作员, '' AS 充值柜台, s.ShopName AS 充值门店编码, r.Remark1 AS 备注
+  FROM T_Member_Recharge r LEFT JOIN SysMaster m ON r.Originator = m.MasterID LEFT JOIN Shop s ON r.ShopID = s.ID
+  LEFT JOIN Member c ON r.MemberID = c.MemberID;
 
 -- 积分变动记录
 CREATE TABLE T_Member_Point (ID INTEGER PRIMARY KEY, MemberID INT, Amount DECIMAL, ActionType TEXT, Balance DECIMAL,

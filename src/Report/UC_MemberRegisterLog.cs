@@ -145,6 +145,8 @@ namespace JiGuang.PersonalEdition.UC.Report
             this.lblRegDateRange.TabIndex = 0x1e;
             this.lblRegDateRange.Text = "登记日期：";
 
+            this.begDate.CustomFormat = "yyyy-MM-dd";
+            this.begDate.Format = DateTimePickerFormat.Custom;
             this.begDate.Location = new Point(0x62, 0x12);
             this.begDate.Name = "begDate";
             this.begDate.ShowCheckBox = true;
@@ -152,6 +154,8 @@ namespace JiGuang.PersonalEdition.UC.Report
             this.begDate.TabIndex = 0x1f;
             this.begDate.Value = new DateTime(0x7de, 2, 27, 16, 3, 31, 0);
 
+            this.endDate.CustomFormat = "yyyy-MM-dd";
+            this.endDate.Format = DateTimePickerFormat.Custom;
             this.endDate.Location = new Point(0x150, 0x12);
             this.endDate.Name = "endDate";
             this.endDate.ShowCheckBox = true;
@@ -337,8 +341,8 @@ namespace JiGuang.PersonalEdition.UC.Report
             int totalCount = this.m_ExcelData.Rows.Count;
             this._pagerCtrl.RecordCount = totalCount;
             this._pagerCtrl.InitPageInfo();
-            // The grid page is loaded from the raw table with "*", so it holds English column
-            // names. The 卡号 card-id lookup is only in the export data.
+            // The grid page is loaded with "*"; tb_MemberTransactions also gives its columns under
+            // the Chinese names the grid is bound to.
             string sql = FastPaging.Paging(this._pagerCtrl.PageSize, this._pagerCtrl.CurrentPageIndex, this._pagerCtrl.RecordCount, "*", "AutoId", "tb_MemberTransactions", false, condition2);
             DataTable dtData = DbHelperOleDb.Query(sql).Tables[0];
             this.m_DataGridView.DataSource = dtData;

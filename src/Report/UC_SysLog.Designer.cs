@@ -144,6 +144,8 @@ namespace JiGuang.PersonalEdition.UC.Report
             // 
             // dtTimeStart
             // 
+            this.dtTimeStart.CustomFormat = "yyyy-MM-dd";
+            this.dtTimeStart.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtTimeStart.Location = new System.Drawing.Point(98, 65);
             this.dtTimeStart.Name = "dtTimeStart";
             this.dtTimeStart.ShowCheckBox = true;
@@ -153,6 +155,8 @@ namespace JiGuang.PersonalEdition.UC.Report
             // 
             // dtTimeEnd
             // 
+            this.dtTimeEnd.CustomFormat = "yyyy-MM-dd";
+            this.dtTimeEnd.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtTimeEnd.Location = new System.Drawing.Point(336, 65);
             this.dtTimeEnd.Name = "dtTimeEnd";
             this.dtTimeEnd.ShowCheckBox = true;

@@ -73,7 +73,7 @@ namespace JiGuang.PersonalEdition.UC.Report
 
             
             string temSql = FastPaging.Paging(pager1.PageSize, pager1.CurrentPageIndex, pager1.RecordCount,
-                "center, ComputerName, LoginName, IP, time,PerformTime,Remark,ID,`Class`", 
+                "center, ComputerName, LoginName, IP, time,PerformTime,Remark,ID,`Class`,CreateTime,UserName", 
                 "ID", "sys_log", false, condition);
             DataTable dtcust = DbHelperOleDb.Query(temSql).Tables[0];
             dgvShow.DataSource = dtcust;
@@ -128,7 +128,7 @@ namespace JiGuang.PersonalEdition.UC.Report
                     {
                         XmlDocument doc = new XmlDocument();
                         doc.Load(ExportTemplateHelper.TemplatePath);
-                        XmlNode dataNode = doc.DocumentElement.SelectSingleNode("/NPOITemplate2/DataTable");
+                        XmlNode dataNode = doc.DocumentElement.SelectSingleNode("NPOITemplate2/DataTable");
                         // The template's DataTable node drives the layout of ExcelData in the
                         // written file.
                         NPOIHelper.Export(ExcelData, dataNode, fileName);

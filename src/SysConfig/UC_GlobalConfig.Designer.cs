@@ -58,7 +58,7 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
                     chkBlbz.Checked = false;
                 }
 
-                if (row["WXDefaultMzYhfs"].ToString().Equals("0"))
+                if (row["WXDefaultMzYhfs"].ToString().Equals("1"))
                 {
                     chkYhfs.Checked = true;
                 }
@@ -181,7 +181,7 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
                 iPrice = 1;
             }
 
-            if (this.cmbPriceType.SelectedItem.ToString().Equals("手工"))
+            if ("手工".Equals(this.cmbPriceType.SelectedItem))
             {
                 strcmbPriceType = "1";
             }

@@ -33,7 +33,7 @@ namespace JiGuang.PersonalEdition.Tests
             return file;
         }
 
-        /// <summary>Loads the operator and the settings from the database, as the login does.</summary>
+        /// <summary>Loads the operator and the settings from the database and clears the old system log when set, as the login does.</summary>
         public static void LogIn(string account = "admin")
         {
             JiGuangPE.Model.SysMaster master = new JiGuangPE.BLL.SysMaster().GetModelList("Account = '" + account + "'").Single();
@@ -60,6 +60,7 @@ namespace JiGuang.PersonalEdition.Tests
             AppParameter.RechargeGetPoint = decimal.Parse(row["RechargeGetPoint"].ToString());
             AppParameter.TicketHeader = row["TicketHeader"].ToString();
             AppParameter.TicketFooter = row["TicketFooter"].ToString();
+            if (AppParameter.EnableClearSysLog == 1) new UC.UCHelper().ClearSysLog();
         }
 
         /// <summary>A fresh database, the login, and FormMain shown.</summary>

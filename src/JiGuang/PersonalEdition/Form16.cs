@@ -133,9 +133,9 @@ namespace JiGuang.PersonalEdition
 					DataRow dataRow = array[i];
 					TreeNode value = new TreeNode();
 					value.Text = dataRow["position"].ToString();
-					// The Tag holds the row's pid as a string, and that string is what the
-					// selection collects.
-					value.Tag = dataRow["pid"].ToString();
+					// The Tag holds the row's cid (its menu number) as a string, and that string is
+					// what the selection collects.
+					value.Tag = dataRow["cid"].ToString();
 					tv.Nodes.Add(value);
 					this.BindTreeView(dt, null, value, dataRow["cid"].ToString());
 				}
@@ -147,7 +147,7 @@ namespace JiGuang.PersonalEdition
 				DataRow dataRow2 = array2[j];
 				TreeNode value2 = new TreeNode();
 				value2.Text = dataRow2["position"].ToString();
-				value2.Tag = dataRow2["pid"].ToString();
+				value2.Tag = dataRow2["cid"].ToString();
 				node.Nodes.Add(value2);
 				this.BindTreeView(dt, null, value2, dataRow2["cid"].ToString());
 			}
