@@ -74,6 +74,12 @@ namespace JiGuang.PersonalEdition.Tests
             return main;
         }
 
+        /// <summary>The first value of the query's first row, as text.</summary>
+        public static string Value(string sql)
+        {
+            return Convert.ToString(DbHelperOleDb.GetSingle(sql));
+        }
+
         /// <summary>Clicks the menu entry with this text.</summary>
         public static void Menu(FormMain main, string text)
         {

@@ -13,11 +13,6 @@ namespace JiGuang.PersonalEdition.Tests
 {
     public class ConsumeGiftTests
     {
-        private static string Single(string sql)
-        {
-            return Convert.ToString(DbHelperOleDb.GetSingle(sql));
-        }
-
         /// <summary>A gold level (discount 0.9, 2 points a yuan) and a member on it with card 8001.</summary>
         private static int GoldMember(string card, int state = 0)
         {
@@ -84,8 +79,8 @@ namespace JiGuang.PersonalEdition.Tests
                 Assert.Equal(new[] { "0.50", "89.50" }, new[] { sale.KeepTheChange, sale.RealPay });
                 Assert.Equal("", Dialogs.Field(sale, "txt_TotalMoney").Text);
             }
-            Assert.Equal("10.5|250|200|89.5", Single("SELECT RemainingSum || '|' || Point || '|' || TotalPoint || '|' || TotalMoney FROM Member WHERE MemberID = " + id));
-            Assert.Equal("8001|90|89.5|1|89.5|100|10.5", Single("SELECT CustomerID || '|' || ConsumeMoney || '|' || RealPay || '|' || DailyConsumeCount || '|' || DailyConsumeMoney || '|' || BeforeConsumeMoney || '|' || AfterConsumeMoney FROM Admin_Consume"));
+            Assert.Equal("10.5|250|200|89.5", BehindLogin.Value("SELECT RemainingSum || '|' || Point || '|' || TotalPoint || '|' || TotalMoney FROM Member WHERE MemberID = " + id));
+            Assert.Equal("8001|90|89.5|1|89.5|100|10.5", BehindLogin.Value("SELECT CustomerID || '|' || ConsumeMoney || '|' || RealPay || '|' || DailyConsumeCount || '|' || DailyConsumeMoney || '|' || BeforeConsumeMoney || '|' || AfterConsumeMoney FROM Admin_Consume"));
             main.Dispose();
         }
 
@@ -109,7 +104,7 @@ namespace JiGuang.PersonalEdition.Tests
                 new UC.Consume.Form_Pay { MemberID = id, DiscountMoney = 150, GetPoint = 0 }.ShowDialog();
                 Assert.Equal(new[] { "卡内余额不足，请充值或用现金支付！", "收到的现金不足！" }, dialogs.Messages);
             }
-            Assert.Equal("100|150", Single("SELECT RemainingSum || '|' || TotalMoney FROM Member WHERE MemberID = " + id));
+            Assert.Equal("100|150", BehindLogin.Value("SELECT RemainingSum || '|' || TotalMoney FROM Member WHERE MemberID = " + id));
         }
 
         [Fact]

@@ -9,11 +9,6 @@ namespace JiGuang.PersonalEdition.Tests
 {
     public class GiftTests
     {
-        private static string Single(string sql)
-        {
-            return Convert.ToString(DbHelperOleDb.GetSingle(sql));
-        }
-
         private static Action<UC.Gift.Form_GiftAddEdit> Fill(string name, string code, string point, string number)
         {
             return f =>
@@ -114,10 +109,10 @@ namespace JiGuang.PersonalEdition.Tests
                 Assert.Equal(new[] { "操作人 :总管理平台 ，可能正在私自兑换门店会员礼品", "兑换成功" }, dialogs.Messages.Where(m => !m.StartsWith("确定")));
                 Assert.Equal(0, screen.ExchangeDataTable.Rows.Count);
             }
-            Assert.Equal("90|120", Single("SELECT Point || '|' || LastPoint FROM Member WHERE MemberID = " + member));
-            Assert.Equal("2|3|9", Single("SELECT group_concat(Number, '|') FROM (SELECT Number FROM Gift ORDER BY ID)"));
-            Assert.Equal("水杯:3:30", Single("SELECT GiftName || ':' || Number || ':' || Point FROM CustomerGiftGet WHERE CustomerID = " + member + " AND Number > 0"));
-            Assert.Equal("30|90|积分兑换礼品", Single("SELECT Amount || '|' || Balance || '|' || ActionType FROM T_Member_Point WHERE MemberID = " + member));
+            Assert.Equal("90|120", BehindLogin.Value("SELECT Point || '|' || LastPoint FROM Member WHERE MemberID = " + member));
+            Assert.Equal("2|3|9", BehindLogin.Value("SELECT group_concat(Number, '|') FROM (SELECT Number FROM Gift ORDER BY ID)"));
+            Assert.Equal("水杯:3:30", BehindLogin.Value("SELECT GiftName || ':' || Number || ':' || Point FROM CustomerGiftGet WHERE CustomerID = " + member + " AND Number > 0"));
+            Assert.Equal("30|90|积分兑换礼品", BehindLogin.Value("SELECT Amount || '|' || Balance || '|' || ActionType FROM T_Member_Point WHERE MemberID = " + member));
             main.Dispose();
         }
 
@@ -140,12 +135,12 @@ namespace JiGuang.PersonalEdition.Tests
                 Dialogs.Click(screen, "btn_confirm");
                 dialogs.On<UC.Gift.Form_CheckConsumePwd>(f => { Dialogs.Field(f, "txtPwd").Text = "123456"; Dialogs.Click(f, "btnOk"); });
                 Dialogs.Click(screen, "btn_confirm");
-                Assert.Equal("120", Single("SELECT Point FROM Member WHERE MemberID = " + member));
+                Assert.Equal("120", BehindLogin.Value("SELECT Point FROM Member WHERE MemberID = " + member));
                 dialogs.On<UC.Gift.Form_CheckConsumePwd>(f => { Dialogs.Field(f, "txtPwd").Text = "000000"; Dialogs.Click(f, "btnOk"); });
                 Dialogs.Click(screen, "btn_confirm");
                 Assert.Equal(new[] { "会员积分不足", "雨伞库存不足,不能赠送", "消费密码错误", "兑换成功" }, dialogs.Messages.Where(m => !m.StartsWith("操作人")));
             }
-            Assert.Equal("60", Single("SELECT Point FROM Member WHERE MemberID = " + member));
+            Assert.Equal("60", BehindLogin.Value("SELECT Point FROM Member WHERE MemberID = " + member));
             main.Dispose();
         }
 

@@ -11,11 +11,6 @@ namespace JiGuang.PersonalEdition.Tests
 {
     public class MemberDialogTests
     {
-        private static string Single(string sql)
-        {
-            return Convert.ToString(DbHelperOleDb.GetSingle(sql));
-        }
-
         private static Dialogs PickMember(string key)
         {
             return new Dialogs().On<UC.UCControl.Form_MemberQuickSearch>(f => { Dialogs.Field(f, "txtKey").Text = key; Dialogs.Click(f, "btnQuery"); Dialogs.Click(f, "btnOk"); });
@@ -48,11 +43,11 @@ namespace JiGuang.PersonalEdition.Tests
                 Assert.Equal(new[] { "请输入充值金额", "确认给'8001'充值吗?", "保存成功" }, dialogs.Messages);
             }
             Assert.Equal(1, history);
-            Assert.Equal("250|10|200|150", Single("SELECT RemainingSum || '|' || VipBalance || '|' || Point || '|' || TotalPoint FROM Member WHERE MemberID = " + id));
-            Assert.Equal("150|10|150", Single("SELECT SAmount || '|' || PAmount || '|' || GivePoint FROM T_Member_Recharge WHERE MemberID = " + id));
-            Assert.Equal("150|200", Single("SELECT Amount || '|' || Balance FROM T_Member_Point WHERE MemberID = " + id));
-            Assert.Equal("会员卡号为'8001'的会员'张三'充值，充值金额为'150'赠送金额为'10'赠送积分为'150'", Single("SELECT Content FROM SysLog WHERE KeyWord = 'Member_Recharge'"));
-            Assert.Equal("银卡", Single("SELECT l.LevelName FROM Member m JOIN MemberLevel l ON m.LevelID = l.Tid WHERE m.MemberID = " + id));
+            Assert.Equal("250|10|200|150", BehindLogin.Value("SELECT RemainingSum || '|' || VipBalance || '|' || Point || '|' || TotalPoint FROM Member WHERE MemberID = " + id));
+            Assert.Equal("150|10|150", BehindLogin.Value("SELECT SAmount || '|' || PAmount || '|' || GivePoint FROM T_Member_Recharge WHERE MemberID = " + id));
+            Assert.Equal("150|200", BehindLogin.Value("SELECT Amount || '|' || Balance FROM T_Member_Point WHERE MemberID = " + id));
+            Assert.Equal("会员卡号为'8001'的会员'张三'充值，充值金额为'150'赠送金额为'10'赠送积分为'150'", BehindLogin.Value("SELECT Content FROM SysLog WHERE KeyWord = 'Member_Recharge'"));
+            Assert.Equal("银卡", BehindLogin.Value("SELECT l.LevelName FROM Member m JOIN MemberLevel l ON m.LevelID = l.Tid WHERE m.MemberID = " + id));
             main.Dispose();
         }
 
@@ -68,7 +63,7 @@ namespace JiGuang.PersonalEdition.Tests
                 DbHelperOleDb.ExecuteSql("DELETE FROM Member");
                 DbHelperOleDb.ExecuteSql("INSERT INTO Member (MemberID, CardID, Name, TotalMoney) VALUES (1, '8001', '张三', " + total + ")");
                 new UC.UCHelper().AutoUpgradeMemberLevel(1);
-                return Single("SELECT LevelID FROM Member WHERE MemberID = 1");
+                return BehindLogin.Value("SELECT LevelID FROM Member WHERE MemberID = 1");
             };
             Assert.Equal("1", upgrade(100));
             Assert.Equal("2", upgrade(700));
@@ -93,18 +88,18 @@ namespace JiGuang.PersonalEdition.Tests
                 BehindLogin.Menu(main, "调整余额积分");
                 Assert.Equal(new[] { "请输入金额或积分!", "是否确定对会员 张三 的积分 进行 减去 操作？", "操作成功!" }, dialogs.Messages);
             }
-            Assert.Equal("100|30", Single("SELECT RemainingSum || '|' || Point FROM Member WHERE MemberID = " + id));
-            Assert.Equal("20|2|2", Single("SELECT Amount || '|' || AmountType || '|' || AmountChangeType FROM CRD_AmountLog"));
-            Assert.Equal("-20|30|调整积分", Single("SELECT Amount || '|' || Balance || '|' || ActionType FROM T_Member_Point"));
-            Assert.Equal("1", Single("SELECT COUNT(*) FROM SysLog WHERE KeyWord = '会员余额积分'"));
+            Assert.Equal("100|30", BehindLogin.Value("SELECT RemainingSum || '|' || Point FROM Member WHERE MemberID = " + id));
+            Assert.Equal("20|2|2", BehindLogin.Value("SELECT Amount || '|' || AmountType || '|' || AmountChangeType FROM CRD_AmountLog"));
+            Assert.Equal("-20|30|调整积分", BehindLogin.Value("SELECT Amount || '|' || Balance || '|' || ActionType FROM T_Member_Point"));
+            Assert.Equal("1", BehindLogin.Value("SELECT COUNT(*) FROM SysLog WHERE KeyWord = '会员余额积分'"));
 
             using (Dialogs dialogs = PickMember("张三"))
             {
                 dialogs.On<UC.Member.Form_BalancePointChange>(f => { Dialogs.Field(f, "tbxChangeValue").Text = "5"; Dialogs.Click(f, "btnOk"); });
                 BehindLogin.Menu(main, "调整余额积分");
             }
-            Assert.Equal("105|30", Single("SELECT RemainingSum || '|' || Point FROM Member WHERE MemberID = " + id));
-            Assert.Equal("1", Single("SELECT COUNT(*) FROM T_Member_Point"));
+            Assert.Equal("105|30", BehindLogin.Value("SELECT RemainingSum || '|' || Point FROM Member WHERE MemberID = " + id));
+            Assert.Equal("1", BehindLogin.Value("SELECT COUNT(*) FROM T_Member_Point"));
             main.Dispose();
         }
 
@@ -134,7 +129,7 @@ namespace JiGuang.PersonalEdition.Tests
                 Assert.Equal("修改会员卡成功，正在返回会员列表……", dialogs.Messages.Single());
             }
             Assert.False(termEnabled);
-            Assert.Equal("张小三|2|3|0|1|2030-01-31|钓鱼", Single("SELECT Name || '|' || LevelID || '|' || Status || '|' || Sex || '|' || IsExpiry || '|' || ExpiryDate || '|' || Field1 FROM Member WHERE MemberID = " + id));
+            Assert.Equal("张小三|2|3|0|1|2030-01-31|钓鱼", BehindLogin.Value("SELECT Name || '|' || LevelID || '|' || Status || '|' || Sex || '|' || IsExpiry || '|' || ExpiryDate || '|' || Field1 FROM Member WHERE MemberID = " + id));
             main.Dispose();
         }
 
@@ -171,7 +166,7 @@ namespace JiGuang.PersonalEdition.Tests
                 Assert.Equal(new[] { "导入会员总数【3】，导入成功【1】条，导入失败【2】条" }, dialogs.Messages);
             }
             Assert.Equal("导入会员总数【3】，导入成功【1】条，导入失败【2】条", BehindLogin.Find<Label>(main, "lb_ImportMsg").Text);
-            Assert.Equal("13800000011|1|B|100|2030-12-31|1", Single("SELECT Mobile || '|' || RootID || '|' || Field1 || '|' || RemainingSum || '|' || ExpiryDate || '|' || LevelID FROM Member WHERE Name = '张三'"));
+            Assert.Equal("13800000011|1|B|100|2030-12-31|1", BehindLogin.Value("SELECT Mobile || '|' || RootID || '|' || Field1 || '|' || RemainingSum || '|' || ExpiryDate || '|' || LevelID FROM Member WHERE Name = '张三'"));
             Assert.Equal(new[] { "李四:,手机格式不正确:O", "王五:,会员级别不存在,血型必须在范围:A、B、O:C" },
                 DbHelperOleDb.Query("SELECT Name || ':' || FailReason || ':' || Field1 FROM MemberImportFail ORDER BY ID").Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             main.Dispose();

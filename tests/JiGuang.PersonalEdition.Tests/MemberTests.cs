@@ -11,11 +11,6 @@ namespace JiGuang.PersonalEdition.Tests
 {
     public class MemberTests
     {
-        private static string Single(string sql)
-        {
-            return Convert.ToString(DbHelperOleDb.GetSingle(sql));
-        }
-
         private static void FillLevel(Control screen, string name, string money, string point, string getPoint, string discount)
         {
             Dialogs.Field(screen, "txtLevelName").Text = name;
@@ -40,7 +35,7 @@ namespace JiGuang.PersonalEdition.Tests
                 FillLevel(screen, "银卡", "500", "50", "1", "0.95");
                 FillLevel(screen, "铜卡", "200", "", "1", "1.5");
                 Assert.Equal(new[] { "添加成功！", "所需累计消费金额值重复，请更换别的值", "添加成功！", "会员优惠折扣不是有效数值，值介于0~1之间" }, dialogs.Messages);
-                Assert.Equal("100", Single("SELECT LevelPoint FROM MemberLevel WHERE LevelName = '金卡'"));
+                Assert.Equal("100", BehindLogin.Value("SELECT LevelPoint FROM MemberLevel WHERE LevelName = '金卡'"));
 
                 Dialogs.SelectRow(grid, "LevelName", "金卡");
                 Dialogs.ClickItem(screen, "EditMenuStrip");
@@ -48,9 +43,9 @@ namespace JiGuang.PersonalEdition.Tests
                 Dialogs.Field(screen, "txtDiscount").Text = "0.8";
                 Dialogs.Click(screen, "qqButton2");
                 Assert.Equal("修改成功！", dialogs.Messages.Last());
-                Assert.Equal("0.8", Single("SELECT Discount FROM MemberLevel WHERE LevelName = '金卡'"));
+                Assert.Equal("0.8", BehindLogin.Value("SELECT Discount FROM MemberLevel WHERE LevelName = '金卡'"));
 
-                string gold = Single("SELECT Tid FROM MemberLevel WHERE LevelName = '金卡'");
+                string gold = BehindLogin.Value("SELECT Tid FROM MemberLevel WHERE LevelName = '金卡'");
                 DbHelperOleDb.ExecuteSql("INSERT INTO Member (CardID, Name, LevelID) VALUES ('8001', '张三', " + gold + ")");
                 Dialogs.SelectRow(grid, "LevelName", "金卡");
                 Dialogs.ClickItem(screen, "DeleteMenuStrip");

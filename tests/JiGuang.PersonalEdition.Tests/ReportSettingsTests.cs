@@ -11,11 +11,6 @@ namespace JiGuang.PersonalEdition.Tests
 {
     public class ReportSettingsTests
     {
-        private static string Single(string sql)
-        {
-            return Convert.ToString(DbHelperOleDb.GetSingle(sql));
-        }
-
         private static string[] Sheet(string file)
         {
             using (FileStream fs = File.OpenRead(file))
@@ -103,7 +98,7 @@ namespace JiGuang.PersonalEdition.Tests
             DbHelperOleDb.ExecuteSql("INSERT INTO SysLog (KeyWord, CreateTime) VALUES ('old', '" + old + "'), ('recent', '" + recent + "')");
             BehindLogin.LogIn();
             Assert.Equal(new[] { "recent", "清理系统日志_UCTools" }, DbHelperOleDb.Query("SELECT KeyWord FROM SysLog ORDER BY ID").Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString()));
-            Assert.Equal("成功清理系统日志-保留【30】天内", Single("SELECT Content FROM SysLog WHERE KeyWord = '清理系统日志_UCTools'"));
+            Assert.Equal("成功清理系统日志-保留【30】天内", BehindLogin.Value("SELECT Content FROM SysLog WHERE KeyWord = '清理系统日志_UCTools'"));
         }
 
         [Fact]
@@ -133,7 +128,7 @@ namespace JiGuang.PersonalEdition.Tests
             }
             Assert.False(main.Visible);
             Assert.True(login.Visible);
-            Assert.Equal("二号店|15|1|1", Single("SELECT s.SysName || '|' || u.WXTcbl || '|' || u.WXDefaultMzYhfs || '|' || u.MzxzDefaultPriceType FROM SysConfig s, UserConfig u"));
+            Assert.Equal("二号店|15|1|1", BehindLogin.Value("SELECT s.SysName || '|' || u.WXTcbl || '|' || u.WXDefaultMzYhfs || '|' || u.MzxzDefaultPriceType FROM SysConfig s, UserConfig u"));
             login.Dispose();
             main.Dispose();
         }
@@ -157,8 +152,8 @@ namespace JiGuang.PersonalEdition.Tests
                 Dialogs.ClickItem(screen, "toolStripButton_delete");
                 Assert.Equal(new[] { "保存成功", "总管理平台不可删除", "确定删除商家[二号店]", "删除成功" }, dialogs.Messages);
             }
-            Assert.Equal("1", Single("SELECT COUNT(*) FROM SysMaster"));
-            Assert.Equal("1", Single("SELECT COUNT(*) FROM SysLog WHERE Content LIKE '删除商家[%][二号店]'"));
+            Assert.Equal("1", BehindLogin.Value("SELECT COUNT(*) FROM SysMaster"));
+            Assert.Equal("1", BehindLogin.Value("SELECT COUNT(*) FROM SysLog WHERE Content LIKE '删除商家[%][二号店]'"));
             main.Dispose();
         }
 
@@ -202,7 +197,7 @@ namespace JiGuang.PersonalEdition.Tests
             }
             string backup = Directory.GetFiles(folder).Single();
             Assert.StartsWith("闪电会员", Path.GetFileName(backup));
-            Assert.Equal("成功创建备份文件", Single("SELECT Content FROM SysLog WHERE KeyWord = '自动备份软件_UCTools'"));
+            Assert.Equal("成功创建备份文件", BehindLogin.Value("SELECT Content FROM SysLog WHERE KeyWord = '自动备份软件_UCTools'"));
         }
     }
 }

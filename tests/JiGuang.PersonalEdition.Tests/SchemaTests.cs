@@ -10,8 +10,9 @@ namespace JiGuang.PersonalEdition.Tests
     {
         private static int AddMember(string card, int levelId)
         {
-            DbHelperOleDb.ExecuteSql(string.Format("INSERT INTO Member (CardID, Name, Mobile, LevelID, RemainingSum, Point) VALUES ('{0}', '会员{0}', '13800000000', {1}, 100, 50)", card, levelId));
-            return int.Parse(DbHelperOleDb.GetSingle("SELECT MemberID FROM Member WHERE CardID = '" + card + "'").ToString());
+            int id = DialogTests.AddMember(card, "会员" + card);
+            DbHelperOleDb.ExecuteSql("UPDATE Member SET LevelID = " + levelId + " WHERE MemberID = " + id);
+            return id;
         }
 
         [Fact]
