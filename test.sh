@@ -7,7 +7,7 @@ PACKAGES="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //
 RUNNER="$PACKAGES/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 LOG="$(mktemp)"
 status=0
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x800x24" \
+MONO_IOMAP=all timeout 900 xvfb-run -a -s "-screen 0 1280x800x24" \
   mono "$RUNNER" tests/JiGuang.PersonalEdition.Tests/bin/Release/net48/JiGuang.PersonalEdition.Tests.dll -noshadow -parallel none \
   2>&1 | tee "$LOG" || status=$?
 # The runner's summary as the plain closing line: N passed, N failed
