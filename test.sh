@@ -4,11 +4,14 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/JiGuang.PersonalEdition.Tests -c Release -nologo -v q
 PACKAGES="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"
-RUNNER="$PACKAGES/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+OUT=tests/JiGuang.PersonalEdition.Tests/bin/Release/net48
+# The runner runs from the tests' own folder in the tests' AppDomain: nothing is unloaded at the
+# end (an unload could spin on a thread still busy), and the base directory stays the tests' own.
+cp "$PACKAGES"/xunit.runner.console/2.9.3/tools/net472/{xunit.console.exe,xunit.runner.*.dll} "$OUT/"
 LOG="$(mktemp)"
 status=0
 MONO_IOMAP=all timeout 900 xvfb-run -a -s "-screen 0 1280x800x24" \
-  mono "$RUNNER" tests/JiGuang.PersonalEdition.Tests/bin/Release/net48/JiGuang.PersonalEdition.Tests.dll -noshadow -parallel none \
+  mono "$OUT/xunit.console.exe" "$OUT/JiGuang.PersonalEdition.Tests.dll" -noshadow -noappdomain -parallel none \
   2>&1 | tee "$LOG" || status=$?
 # The runner's summary as the plain closing line: N passed, N failed
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$LOG" |

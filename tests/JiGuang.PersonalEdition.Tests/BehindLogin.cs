@@ -74,6 +74,38 @@ namespace JiGuang.PersonalEdition.Tests
             return main;
         }
 
+        /// <summary>
+        /// Starts the program at its entry point, as a user does; inside its message loop the
+        /// operator is logged in as the login does, FormMain is shown and the steps run on it.
+        /// Closing FormMain ends the program; a failed step is raised here.
+        /// </summary>
+        public static void RunProgram(Action<FormMain> steps)
+        {
+            FreshDatabase();
+            Exception failure = null;
+            Timer start = new Timer { Interval = 50 };
+            start.Tick += delegate
+            {
+                start.Dispose();
+                LogIn();
+                FormMain main = new FormMain();
+                try
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    steps(main);
+                }
+                catch (Exception err)
+                {
+                    failure = err;
+                }
+                main.Close();
+            };
+            start.Start();
+            typeof(FormMain).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
+            if (failure != null) throw failure;
+        }
+
         /// <summary>The first value of the query's first row, as text.</summary>
         public static string Value(string sql)
         {

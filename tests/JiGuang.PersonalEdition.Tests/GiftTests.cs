@@ -143,26 +143,5 @@ namespace JiGuang.PersonalEdition.Tests
             Assert.Equal("60", BehindLogin.Value("SELECT Point FROM Member WHERE MemberID = " + member));
             main.Dispose();
         }
-
-        [Fact]
-        public void ExchangeLogScreenOpens()
-        {
-            FormMain main = BehindLogin.Start();
-            Exception hidden = null;
-            System.Threading.ThreadExceptionEventHandler report = (s, e) => hidden = e.Exception;
-            Application.ThreadException += report;
-            try
-            {
-                BehindLogin.Menu(main, "礼品兑换记录");
-            }
-            finally
-            {
-                Application.ThreadException -= report;
-            }
-            Control screen = BehindLogin.Find<Panel>(main, "p_Content").Controls.Cast<Control>().Single();
-            Assert.IsType<UC.Gift.UC_GiftExchangeLog>(screen);
-            Assert.True(screen.Visible);
-            main.Dispose();
-        }
     }
 }

@@ -72,24 +72,6 @@ namespace JiGuang.PersonalEdition.Tests
         }
 
         [Fact]
-        public void TurnoverLogScreenOpens()
-        {
-            FormMain main = BehindLogin.Start();
-            System.Threading.ThreadExceptionEventHandler report = (s, e) => { };
-            Application.ThreadException += report;
-            try
-            {
-                BehindLogin.Menu(main, "营业流水");
-            }
-            finally
-            {
-                Application.ThreadException -= report;
-            }
-            Assert.IsType<UC.Report.UC_TurnoverLog>(BehindLogin.Find<Panel>(main, "p_Content").Controls.Cast<Control>().Single());
-            main.Dispose();
-        }
-
-        [Fact]
         public void LoginClearsSystemLogOlderThanTheSetDays()
         {
             BehindLogin.FreshDatabase();

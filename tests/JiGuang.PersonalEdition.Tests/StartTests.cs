@@ -27,6 +27,25 @@ namespace JiGuang.PersonalEdition.Tests
         }
 
         [Fact]
+        public void ScreenThatFailsShowsItsErrorAndTheProgramGoesOn()
+        {
+            BehindLogin.RunProgram(main =>
+            {
+                using (Dialogs dialogs = new Dialogs())
+                {
+                    // both screens fail in their Load: their strings are hidden
+                    BehindLogin.Menu(main, "礼品兑换记录");
+                    BehindLogin.Menu(main, "营业流水");
+                    Dialogs.Pump();
+                    Assert.Equal(2, dialogs.Messages.Count(m => m.Length > 0));
+                }
+                Assert.True(main.Visible);
+                BehindLogin.Menu(main, "会员等级");
+                Assert.IsType<UC.Member.UC_MemberLevel>(BehindLogin.Find<Panel>(main, "p_Content").Controls.Cast<Control>().Single());
+            });
+        }
+
+        [Fact]
         public void OperatorWhoIsNotSuperSeesOnlyThePermittedMenuEntries()
         {
             BehindLogin.FreshDatabase();

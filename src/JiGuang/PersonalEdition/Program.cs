@@ -1,5 +1,7 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
+using JiGuangPE.Common;
 
 namespace JiGuang.PersonalEdition
 {
@@ -13,6 +15,7 @@ namespace JiGuang.PersonalEdition
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.ThreadException += Application_ThreadException;
             Form_LoginNew login = new Form_LoginNew(args);
             ApplicationContext context = new ApplicationContext();
             login.FormClosed += delegate { context.ExitThread(); };
@@ -28,6 +31,14 @@ namespace JiGuang.PersonalEdition
                 Console.Error.WriteLine(err);
             }
             Application.Run(context);
+        }
+
+        /// <summary>
+        /// 界面事件中未处理的异常：显示异常信息，程序继续运行（同 Windows 的默认处理）
+        /// </summary>
+        private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            MessageBox.Show(e.Exception.Message, AppInfo.SystemName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 }
