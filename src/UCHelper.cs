@@ -650,7 +650,8 @@ namespace JiGuang.PersonalEdition.UC
                     DataRow rowFail = dtFail.NewRow();
 
                     rowFail["姓名"] = row["姓名"] = Name;
-                    rowFail["性别"] = row["性别"] = Sex;
+                    rowFail["性别"] = Sex;
+                    row["性别"] = Sex == "男" ? "1" : Sex == "女" ? "0" : Sex;   // 会员表以 "1" 为男、"0" 为女
                     rowFail["出生日期"] = row["出生日期"] = Birthday;
                     rowFail["座机"] = row["座机"] = Tel;
                     rowFail["手机"] = row["手机"] = Mobile;
@@ -1420,6 +1421,8 @@ namespace JiGuang.PersonalEdition.UC
                             DateTimePicker dtpCustom = new DateTimePicker();
                             dtpCustom.Name = cl.Field;
                             dtpCustom.Width = 140;
+                            dtpCustom.Format = DateTimePickerFormat.Custom;
+                            dtpCustom.CustomFormat = "yyyy-MM-dd";
                             // An unchecked picker means no date. GetCustomFieldValue reads Checked
                             // and returns empty text in that case.
                             dtpCustom.ShowCheckBox = true;
@@ -1502,6 +1505,8 @@ namespace JiGuang.PersonalEdition.UC
                             break;
                         case "DATETIME":
                             ((DateTimePicker)Container.Controls.Find(c.Field, false)[0]).Text = fieldValue;
+                            // 有日期即勾选（Windows 设置日期时自动勾选，Mono 不会），保存时才取得这个日期
+                            ((DateTimePicker)Container.Controls.Find(c.Field, false)[0]).Checked = fieldValue != string.Empty;
                             break;
                         case "LIST":
                             ((ComboBox)Container.Controls.Find(c.Field, false)[0]).SelectedItem = fieldValue;

@@ -58,6 +58,10 @@ CREATE TABLE Member (MemberID INTEGER PRIMARY KEY, CardID TEXT DEFAULT '', Name 
   LevelID SMALLINT DEFAULT 1, MasterID SMALLINT DEFAULT 0, ShopID SMALLINT DEFAULT 1, StaffID SMALLINT DEFAULT 0,
   Secret TEXT DEFAULT '', InfoFrom TEXT DEFAULT '', Photo TEXT DEFAULT '', Remark TEXT DEFAULT '', Activate INT DEFAULT 0,
   IsDel SMALLINT DEFAULT 0, OpenTime TEXT, CreateTime TEXT);
+-- 写入时没有卡号的会员以其 MemberID 为卡号
+CREATE TRIGGER Member_CardID AFTER INSERT ON Member WHEN IFNULL(NEW.CardID, '') = '' BEGIN
+  UPDATE Member SET CardID = printf('%06d', NEW.MemberID) WHERE MemberID = NEW.MemberID;
+END;
 CREATE VIEW JG_Member AS SELECT MemberID AS ID, CardID, Name, Birthday AS Birth, LevelID, Mobile,
   CASE WHEN IsExpiry = 1 THEN 'False' ELSE 'True' END AS IsForever, IsDel, MasterID, RemainingSum AS Money, Secret AS Password,
   InfoFrom, ExpiryDate AS PastTime, Photo, Point, RootID AS RefererID, Sex, ShopID, StaffID, Status AS State, TotalMoney,

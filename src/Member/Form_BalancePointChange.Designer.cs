@@ -340,7 +340,7 @@ private void InitializeComponent()
             // label6
             // 
             this.label6.AutoSize = true;
-            this.label6.Location = new System.Drawing.Point(210, 81);
+            this.label6.Location = new System.Drawing.Point(42, 81);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(65, 12);
             this.label6.TabIndex = 2;
@@ -383,7 +383,7 @@ private void InitializeComponent()
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(42, 81);
+            this.label3.Location = new System.Drawing.Point(210, 81);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(65, 12);
             this.label3.TabIndex = 1;

@@ -462,7 +462,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 			this.label5.Name = "label5";
 			this.label5.Size = new Size(335, 12);
 			this.label5.TabIndex = 10;
-			this.label5.Text = "单选字段方便程序设计人调用，字段之间用[/]号分隔开来  例:a/b/c";
+			this.label5.Text = "单选字段方便程序设计人调用，字段之间用[|]号分隔开来  例:a|b|c";
 			this.cbx_isMust.AutoSize = true;
 			this.cbx_isMust.BackColor = Color.Transparent;
 			this.cbx_isMust.Checked =true;

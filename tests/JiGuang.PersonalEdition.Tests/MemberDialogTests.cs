@@ -133,6 +133,78 @@ namespace JiGuang.PersonalEdition.Tests
             main.Dispose();
         }
 
+        /// <summary>Imports 张三 (男) and 李四 (女) through the menu, as the shop's sheet gives them.</summary>
+        private static void ImportTwo(FormMain main)
+        {
+            string file = Sheet(new string[0],
+                new[] { "张三", "男", "1990-01-01", "", "13800000011", "", "", "100", "0", "50", "100", "普通会员", "" },
+                new[] { "李四", "女", "1991-02-02", "", "13800000012", "", "", "100", "0", "50", "100", "普通会员", "" });
+            using (new Dialogs().OnFile(file)) BehindLogin.Menu(main, "导入会员");
+        }
+
+        [Fact]
+        public void RechargeOfOneImportedMemberLeavesTheOtherUnchanged()
+        {
+            FormMain main = BehindLogin.Start();
+            ImportTwo(main);
+            string card = BehindLogin.Value("SELECT CardID FROM Member WHERE Name = '张三'");
+            using (Dialogs dialogs = PickMember("张三"))
+            {
+                dialogs.On<UC.Member.Form_Recharge>(f =>
+                {
+                    Dialogs.Type(f, "txt_RechargeMount", "200");
+                    Dialogs.Check(f, "chk_PrintMoney", false);
+                    Dialogs.Click(f, "btn_OK");
+                });
+                BehindLogin.Menu(main, "会员充值");
+                Assert.Equal("确认给'" + card + "'充值吗?", dialogs.Messages.First());
+            }
+            Assert.NotEqual(card, BehindLogin.Value("SELECT CardID FROM Member WHERE Name = '李四'"));
+            Assert.Equal("300|100", BehindLogin.Value("SELECT (SELECT RemainingSum FROM Member WHERE Name = '张三') || '|' || RemainingSum FROM Member WHERE Name = '李四'"));
+            main.Dispose();
+        }
+
+        [Fact]
+        public void ImportedMaleShowsAsMaleAndStaysMaleAfterAnEdit()
+        {
+            FormMain main = BehindLogin.Start();
+            ImportTwo(main);
+            string shown = null;
+            bool male = false;
+            using (Dialogs dialogs = PickMember("张三"))
+            {
+                dialogs.On<UC.Member.Form_Recharge>(f => { shown = Dialogs.Field(f, "lb_Sex").Text; f.Close(); });
+                BehindLogin.Menu(main, "会员充值");
+            }
+            using (Dialogs dialogs = PickMember("张三"))
+            {
+                dialogs.On<UC.Member.Form_MemberEdit>(f => { male = ((CheckBox)Dialogs.Field(f, "ckbMale")).Checked; Dialogs.Click(f, "btnSave"); });
+                BehindLogin.Menu(main, "修改会员资料");
+            }
+            Assert.Equal("男", shown);
+            Assert.True(male);
+            Assert.Equal("1|0", BehindLogin.Value("SELECT (SELECT Sex FROM Member WHERE Name = '张三') || '|' || Sex FROM Member WHERE Name = '李四'"));
+            main.Dispose();
+        }
+
+        [Fact]
+        public void DateCustomFieldShowsTheStoredDateAndSavesItBackUnchanged()
+        {
+            FormMain main = BehindLogin.Start();
+            new JiGuangPE.BLL.CustomField().AddCustomField(new JiGuangPE.Model.CustomField { FieldName = "入会日", Field = "Field1", FieldType = "DATETIME", IsNull = 1 });
+            int id = DialogTests.AddMember("8001", "张三");
+            DbHelperOleDb.ExecuteSql("UPDATE Member SET Field1 = '2020-05-06' WHERE MemberID = " + id);
+            string shown = null;
+            using (Dialogs dialogs = PickMember("8001"))
+            {
+                dialogs.On<UC.Member.Form_MemberEdit>(f => { shown = Dialogs.Field(f, "tabCustomField").Controls["Field1"].Text; Dialogs.Click(f, "btnSave"); });
+                BehindLogin.Menu(main, "修改会员资料");
+            }
+            Assert.Equal("2020-05-06", shown);
+            Assert.Equal("2020-05-06", BehindLogin.Value("SELECT Field1 FROM Member WHERE MemberID = " + id));
+            main.Dispose();
+        }
+
         /// <summary>Writes a member sheet with the template's headers and the custom fields' names.</summary>
         internal static string Sheet(string[] extraHeaders, params string[][] rows)
         {
