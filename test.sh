@@ -1,8 +1,10 @@
 #!/usr/bin/env bash
-# Builds the program, the stand-ins and the tests, then runs the tests under Mono and Xvfb.
+# Builds the program, the stand-ins and the tests, makes sure a default printer exists, then runs
+# the tests under Mono and Xvfb.
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/JiGuang.PersonalEdition.Tests -c Release -nologo -v q
+./printer.sh
 PACKAGES="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"
 OUT=tests/JiGuang.PersonalEdition.Tests/bin/Release/net48
 # The runner runs from the tests' own folder in the tests' AppDomain: nothing is unloaded at the

@@ -68,7 +68,6 @@ namespace JiGuang.PersonalEdition.Tests
             {
                 BehindLogin.Menu(main, "快捷消费");
                 UC.Consume.UC_RapidCosume sale = BehindLogin.Find<UC.Consume.UC_RapidCosume>(main, "UC_RapidCosume");
-                Dialogs.Check(sale, "chk_AutoPrintTicket", false);
                 Dialogs.Click(sale, "btn_Succeed");
                 Assert.Equal("请输入现金！", dialogs.Messages.Single());
                 Swipe(sale.uc_swipe, "8001");
@@ -77,7 +76,10 @@ namespace JiGuang.PersonalEdition.Tests
                 dialogs.On<UC.Consume.Form_Pay>(f => { Dialogs.Field(f, "txtKeepTheChange").Text = "0.5"; Dialogs.Click(f, "btnOk"); });
                 Dialogs.Click(sale, "btn_Succeed");
                 Assert.Equal(new[] { "0.50", "89.50" }, new[] { sale.KeepTheChange, sale.RealPay });
+                // the ticket printed, then the card refreshed and the boxes cleared
+                Assert.Equal("10.5", Dialogs.Field(sale.uc_swipe, "LabelBalance").Text);
                 Assert.Equal("", Dialogs.Field(sale, "txt_TotalMoney").Text);
+                Assert.Single(dialogs.Messages);
             }
             Assert.Equal("10.5|250|200|89.5", BehindLogin.Value("SELECT RemainingSum || '|' || Point || '|' || TotalPoint || '|' || TotalMoney FROM Member WHERE MemberID = " + id));
             Assert.Equal("8001|90|89.5|1|89.5|100|10.5", BehindLogin.Value("SELECT CustomerID || '|' || ConsumeMoney || '|' || RealPay || '|' || DailyConsumeCount || '|' || DailyConsumeMoney || '|' || BeforeConsumeMoney || '|' || AfterConsumeMoney FROM Admin_Consume"));

@@ -28,6 +28,7 @@ namespace JiGuang.PersonalEdition.Tests
             int id = DialogTests.AddMember("8001", "张三");
             DbHelperOleDb.ExecuteSql("INSERT INTO Admin_Consume (MemberID, ConsumeMoney, ConsumeDate) VALUES (" + id + ", 20, '2024-05-01 10:00:00')");
             int history = -1;
+            string printError = null;
             using (Dialogs dialogs = PickMember("8001"))
             {
                 dialogs.On<UC.Member.Form_Recharge>(f =>
@@ -36,12 +37,13 @@ namespace JiGuang.PersonalEdition.Tests
                     Dialogs.Click(f, "btn_OK");
                     Dialogs.Type(f, "txt_RechargeMount", "150");
                     Dialogs.Field(f, "txt_PresentAmount").Text = "10";
-                    Dialogs.Check(f, "chk_PrintMoney", false);
-                    Dialogs.Click(f, "btn_OK");
+                    // printed (the box is ticked), then upgraded and closed; a failed print leaves it open
+                    try { Dialogs.Click(f, "btn_OK"); } catch (Exception err) { printError = err.Message; f.Close(); }
                 });
                 BehindLogin.Menu(main, "会员充值");
                 Assert.Equal(new[] { "请输入充值金额", "确认给'8001'充值吗?", "保存成功" }, dialogs.Messages);
             }
+            Assert.Null(printError);
             Assert.Equal(1, history);
             Assert.Equal("250|10|200|150", BehindLogin.Value("SELECT RemainingSum || '|' || VipBalance || '|' || Point || '|' || TotalPoint FROM Member WHERE MemberID = " + id));
             Assert.Equal("150|10|150", BehindLogin.Value("SELECT SAmount || '|' || PAmount || '|' || GivePoint FROM T_Member_Recharge WHERE MemberID = " + id));
