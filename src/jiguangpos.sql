@@ -64,7 +64,8 @@ CREATE TRIGGER Member_CardID AFTER INSERT ON Member WHEN IFNULL(NEW.CardID, '') 
 END;
 CREATE VIEW JG_Member AS SELECT MemberID AS ID, CardID, Name, Birthday AS Birth, LevelID, Mobile,
   CASE WHEN IsExpiry = 1 THEN 'False' ELSE 'True' END AS IsForever, IsDel, MasterID, RemainingSum AS Money, Secret AS Password,
-  InfoFrom, ExpiryDate AS PastTime, Photo, Point, RootID AS RefererID, Sex, ShopID, StaffID, Status AS State, TotalMoney,
+  InfoFrom, ExpiryDate AS PastTime, Photo, Point, RootID AS RefererID,
+  CASE Sex WHEN '1' THEN '男' WHEN '0' THEN '女' ELSE Sex END AS Sex, ShopID, StaffID, Status AS State, TotalMoney,
   TotalPoint, OpenTime, CardFee FROM Member;
 CREATE VIEW ViewMember AS SELECT MemberID AS ID, MemberID, CardID, Name AS MemberName, Mobile AS MobilePhone, Sex,
   Birthday AS BirthDay, LevelID AS MemberLevelId, Status AS State, RemainingSum AS Balance, Point, Remark FROM Member WHERE IsDel = 0;

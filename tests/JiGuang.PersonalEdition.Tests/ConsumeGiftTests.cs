@@ -40,7 +40,7 @@ namespace JiGuang.PersonalEdition.Tests
                 BehindLogin.Menu(main, "快捷消费");
                 UC.UCControl.UC_Swipe swipe = BehindLogin.Find<UC.Consume.UC_RapidCosume>(main, "UC_RapidCosume").uc_swipe;
                 Swipe(swipe, "8001");
-                Assert.Equal(new[] { "会员8001", "金卡", "0.9", "无限期" }, new[] { "LabelName", "LabelCardLevel", "LabelDiscount", "LabelTime" }.Select(l => Dialogs.Field(swipe, l).Text));
+                Assert.Equal(new[] { "会员8001", "金卡", "0.9", "无限期", "男" }, new[] { "LabelName", "LabelCardLevel", "LabelDiscount", "LabelTime", "LabelSex" }.Select(l => Dialogs.Field(swipe, l).Text));
                 Assert.True(swipe.IsSwipeCard);
                 Swipe(swipe, "8002");
                 Assert.Equal("该卡卡片已挂失！", dialogs.Messages.Single());
