@@ -308,7 +308,7 @@ namespace JiGuang.PersonalEdition.UC.Report
             }
             if (this.endDate.Checked)
             {
-                builder.AppendFormat(" and (充值时间<='{0}')", this.endDate.Text);
+                builder.AppendFormat(" and (充值时间<='{0} 23:59:59')", this.endDate.Text);
             }
             return builder.ToString();
         }

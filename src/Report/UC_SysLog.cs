@@ -48,7 +48,7 @@ namespace JiGuang.PersonalEdition.UC.Report
             }
             if (dtTimeEnd.Checked)
             {
-                sb.AppendFormat(" AND [Time] <='{0}' ", dtTimeEnd.Text);
+                sb.AppendFormat(" AND [Time] <='{0} 23:59:59' ", dtTimeEnd.Text);
             }
             return sb.ToString();
         }
@@ -116,7 +116,7 @@ namespace JiGuang.PersonalEdition.UC.Report
             pnlMainShow.Filter = "Excel文件|*.Xls";
             pnlMainShow.RestoreDirectory = true;
             pnlMainShow.FilterIndex = 1;
-            pnlMainShow.FileName = string.Format("{0} 系统日志", DateTime.Now.ToString("yyyyMdHhmmss"));
+            pnlMainShow.FileName = string.Format("{0} 系统日志", DateTime.Now.ToString("yyyyMMddHHmmss"));
             if (pnlMainShow.ShowDialog() == DialogResult.OK)
             {
                 string fileName = pnlMainShow.FileName;

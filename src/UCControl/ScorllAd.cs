@@ -114,7 +114,7 @@ namespace JiGuang.PersonalEdition.UC.UCControl
             {
                 _document = null;
             }
-            if (_document != null && _document.DocumentElement.ChildNodes.Count > 0)
+            if (_document != null && _document.DocumentElement.SelectNodes("*").Count > 0)
             {
                 FormMessageHandler messageHandler = DataBind;
                 if (this.IsHandleCreated)
@@ -147,9 +147,9 @@ namespace JiGuang.PersonalEdition.UC.UCControl
         #region 计数器
         private void _scorllTimer_Tick(object sender, EventArgs e)
         {
-            if (_indexTemp >= _document.DocumentElement.ChildNodes.Count)
+            if (_indexTemp >= _document.DocumentElement.SelectNodes("*").Count)
                 _indexTemp = 0;
-            XmlNode node = _document.DocumentElement.ChildNodes[_indexTemp];
+            XmlNode node = _document.DocumentElement.SelectNodes("*")[_indexTemp];
             llbContent.Text = (node.Attributes["text"] != null) ? node.Attributes["text"].Value.ToString() : "";
             llbContent.LinkColor = (node.Attributes["color"] != null) ? Color.FromName(node.Attributes["color"].Value.ToString()) : Color.Black;
             llbContent.Tag = (node.Attributes["url"] != null) ? HttpUtility.UrlDecode(node.Attributes["url"].Value.ToString()) : "";
@@ -162,7 +162,7 @@ namespace JiGuang.PersonalEdition.UC.UCControl
         /// </summary>
         private void llbContent_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (Regex.IsMatch((llbContent.Tag as string).ToLower(), @"^(http://|https://|ftp://|file://)"))
+            if (Regex.IsMatch((llbContent.Tag as string).ToLower(), @"^(http://|https://|ftp://)"))
             {
                 Process.Start(llbContent.Tag as string);
             }

@@ -37,6 +37,9 @@ namespace JiGuang.PersonalEdition.Tests
                 DateTimePicker start = (DateTimePicker)Dialogs.Field(screen, "begDate");
                 start.Value = new DateTime(2024, 5, 2);
                 start.Checked = true;
+                DateTimePicker end = (DateTimePicker)Dialogs.Field(screen, "endDate");
+                end.Value = new DateTime(2024, 5, 3);
+                end.Checked = true;
                 Dialogs.Click(screen, "btnSearch");
                 Assert.Equal(new[] { "8001:200:200" }, rows());
                 Dialogs.Click(screen, "btnExport");
@@ -59,15 +62,18 @@ namespace JiGuang.PersonalEdition.Tests
                 Func<string[]> rows = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + ":" + r.Cells[2].Value).ToArray();
                 Assert.Equal(new[] { "2024-05-03 10:00:00:登录系统", "2024-05-02 10:00:00:删除商家", "2024-05-01 10:00:00:登录系统" }, rows());
                 Dialogs.Field(screen, "txbSearchCondition").Text = "登录";
+                DateTimePicker start = (DateTimePicker)Dialogs.Field(screen, "dtTimeStart");
+                start.Value = new DateTime(2024, 5, 2);
+                start.Checked = true;
                 DateTimePicker end = (DateTimePicker)Dialogs.Field(screen, "dtTimeEnd");
-                end.Value = new DateTime(2024, 5, 2);
+                end.Value = new DateTime(2024, 5, 3);
                 end.Checked = true;
                 Dialogs.Click(screen, "btnQuery");
-                Assert.Equal(new[] { "2024-05-01 10:00:00:登录系统" }, rows());
+                Assert.Equal(new[] { "2024-05-03 10:00:00:登录系统" }, rows());
                 Dialogs.Click(screen, "QQremoteSearch");
                 Assert.Equal("导出Excel成功！", dialogs.Messages.Single());
             }
-            Assert.Equal(new[] { "操作时间|操作事件|执行总共时间|备注", "2024-05-01 10:00:00|登录系统|2024-05-01 10:00:00|Login" }, Sheet(file));
+            Assert.Equal(new[] { "操作时间|操作事件|执行总共时间|备注", "2024-05-03 10:00:00|登录系统|2024-05-03 10:00:00|Login" }, Sheet(file));
             main.Dispose();
         }
 
