@@ -85,24 +85,31 @@ namespace JiGuang.PersonalEdition.UC
         {
             try
             {
-                // When the port cannot be opened the body is skipped, but ClosePrinter still runs
-                // on null writers; the resulting exception is caught and the method returns false.
+                // When the port cannot be opened nothing is printed and the method returns false;
+                // a port opened here is closed by this call, also when writing fails.
                 if (OpenPrinter())
                 {
-                    WriteSW(@"------------------------------------------" + "\n");
-                    WriteSW(@"          易记发票     消费管理系统" + "\n");
-                    // A missing key throws KeyNotFoundException, which is caught and turns into a
-                    // false return.
-                    WriteSW(@"机器编号:                      " + dic["mac_num"].ToString());
-                    WriteSW(@"记录类型:                      " + dic["m_type"].ToString());
-                    WriteSW(@"交易流水:                      " + dic["order_num"].ToString());
-                    WriteSW(@"店铺名:                        " + dic["store_name"].ToString());
-                    WriteSW(@"交易日期:                      " + dic["order_date"].ToString());
-                    WriteSW(@"消费品名:                      " + dic["goods_name"].ToString());
-                    WriteSW(@"------------------------------------------");
+                    try
+                    {
+                        WriteSW(@"------------------------------------------" + "\n");
+                        WriteSW(@"          易记发票     消费管理系统" + "\n");
+                        // A missing key throws KeyNotFoundException, which is caught and turns into a
+                        // false return.
+                        WriteSW(@"机器编号:                      " + dic["mac_num"].ToString());
+                        WriteSW(@"记录类型:                      " + dic["m_type"].ToString());
+                        WriteSW(@"交易流水:                      " + dic["order_num"].ToString());
+                        WriteSW(@"店铺名:                        " + dic["store_name"].ToString());
+                        WriteSW(@"交易日期:                      " + dic["order_date"].ToString());
+                        WriteSW(@"消费品名:                      " + dic["goods_name"].ToString());
+                        WriteSW(@"------------------------------------------");
+                    }
+                    finally
+                    {
+                        ClosePrinter();
+                    }
+                    return true;
                 }
-                ClosePrinter();
-                return true;
+                return false;
             }
             catch
             {
@@ -148,9 +155,15 @@ namespace JiGuang.PersonalEdition.UC
             Byte[] byteBuf = new Byte[80];
             for (int i = 0; i < Buf.Length; i++)
                 byteBuf[i] = (byte)Buf[i];
-            m_fs.Write(byteBuf, 0, byteBuf.Length);
-            // Closing the FileStream releases the port handle opened above.
-            m_fs.Close();
+            try
+            {
+                m_fs.Write(byteBuf, 0, byteBuf.Length);
+            }
+            finally
+            {
+                // Closing the FileStream releases the port handle opened above, also when the write fails.
+                m_fs.Close();
+            }
         }//PrintESC() 函数*end* 
         #endregion 打印命令
     }

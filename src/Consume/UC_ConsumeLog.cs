@@ -84,9 +84,9 @@ namespace JiGuang.PersonalEdition.UC.Consume
             }
             if (dtpEnd.Checked)
             {
-                // The end bound is exclusive: with the picker showing 2014-02-27, records at
-                // 2014-02-27 00:00 or later are excluded.
-                sb.AppendFormat(" and consume.ConsumeDate<'{0}'", dtpEnd.Text);
+                // The end bound takes in the whole day shown: with the picker showing 2014-02-27,
+                // records up to 2014-02-27 23:59:59 are included.
+                sb.AppendFormat(" and consume.ConsumeDate<='{0} 23:59:59'", dtpEnd.Text);
             }
             return sb.ToString();
         }

@@ -178,17 +178,30 @@ namespace JiGuang.PersonalEdition.UC.Consume
                     this.txt_TotalMoney.Focus();
                     return;
                 }
+                // The discount and point boxes can be edited by hand, so they are checked first.
+                double discountMoney, getPoint;
+                if (!double.TryParse(this.txt_Discount.Text, out discountMoney))
+                {
+                    MessageBox.Show("请输入优惠金额！");
+                    this.txt_Discount.Focus();
+                    return;
+                }
+                if (!double.TryParse(this.txt_GetPoint.Text, out getPoint))
+                {
+                    MessageBox.Show("请输入赠送积分！");
+                    this.txt_GetPoint.Focus();
+                    return;
+                }
                 Form_Pay pay = new Form_Pay();
                 pay.Success += new UCHelper.ReturnObjectToParentForm(SendSmsAndPrintTicket);
                 pay.MemberID = this.uc_swipe.SwipeMember.ID;
-                // The discount and point boxes can be edited by hand; if either is empty,
-                // double.Parse throws here.
-                pay.DiscountMoney = double.Parse(this.txt_Discount.Text);
-                pay.GetPoint = double.Parse(this.txt_GetPoint.Text);
+                pay.DiscountMoney = discountMoney;
+                pay.GetPoint = getPoint;
                 pay.Remark = this.qqTextBox_Remark.Text;
                 // SendSmsAndPrintTicket runs only if the dialog raises Success, so a cancelled
                 // payment leaves the inputs in place.
                 pay.ShowDialog();
+                pay.Dispose();
             }
             else
             {

@@ -74,7 +74,8 @@ namespace JiGuang.PersonalEdition.UC.Gift
             // In Add mode the fields start empty; EditID is read only in Edit mode.
             if (CurrentMode == ActionMode.Edit)
             {
-                JiGuangPE.Model.Gift gift = new JiGuangPE.BLL.Gift().GetModel(EditID);
+                JiGuangPE.Model.Gift gift;
+                using (JiGuangPE.BLL.Gift bll = new JiGuangPE.BLL.Gift()) gift = bll.GetModel(EditID);
                 this.txt_GiftName.Text = gift.GiftName;
                 this.txt_GiftCode.Text = gift.GiftCode;
                 this.txt_Point.Text = gift.Point.ToString();
@@ -103,8 +104,6 @@ namespace JiGuang.PersonalEdition.UC.Gift
                 this.txt_GiftCode.Focus();
                 return;
             }
-            // Only emptiness is checked here; non-numeric points or stock, or stock outside the
-            // short range (-32768 to 32767), throws at the Parse calls below.
             if (string.IsNullOrEmpty(this.txt_Point.Text))
             {
                 MessageBox.Show("礼品积分不能为空！");
@@ -117,6 +116,20 @@ namespace JiGuang.PersonalEdition.UC.Gift
                 this.txt_Number.Focus();
                 return;
             }
+            decimal point;
+            if (!decimal.TryParse(this.txt_Point.Text, out point))
+            {
+                MessageBox.Show("礼品积分必须为数字！");
+                this.txt_Point.Focus();
+                return;
+            }
+            short number;
+            if (!short.TryParse(this.txt_Number.Text, out number))
+            {
+                MessageBox.Show("礼品库存必须为不大于32767的整数！");
+                this.txt_Number.Focus();
+                return;
+            }
             using (JiGuangPE.BLL.Gift gift = new JiGuangPE.BLL.Gift())
             {
                 // The parsed values and creation time are used directly in Add mode; in Edit mode
@@ -125,8 +138,8 @@ namespace JiGuang.PersonalEdition.UC.Gift
                 {
                     GiftName = this.txt_GiftName.Text,
                     GiftCode = this.txt_GiftCode.Text,
-                    Number = short.Parse(this.txt_Number.Text),
-                    Point = decimal.Parse(this.txt_Point.Text),
+                    Number = number,
+                    Point = point,
                     CreateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
                     ShopID = MasterInfo.ShopID,
                     Photo = string.Empty,
@@ -160,11 +173,11 @@ namespace JiGuang.PersonalEdition.UC.Gift
                     // Reloads the stored gift so fields not on this form, such as ShopID, Photo
                     // and IsDel, keep their saved values; only name, code, points and stock are
                     // overwritten.
-                    updataModel = new JiGuangPE.BLL.Gift().GetModel(EditID);
+                    updataModel = gift.GetModel(EditID);
                     updataModel.GiftName = this.txt_GiftName.Text;
                     updataModel.GiftCode = this.txt_GiftCode.Text;
-                    updataModel.Number = short.Parse(this.txt_Number.Text);
-                    updataModel.Point = decimal.Parse(this.txt_Point.Text);
+                    updataModel.Number = number;
+                    updataModel.Point = point;
                     if (gift.Update(updataModel))
                     {
                         JiGuangPE.Model.SysLog sLog = new JiGuangPE.Model.SysLog()

@@ -216,6 +216,8 @@ namespace JiGuang.PersonalEdition.UC.Gift
             if (e.Control.GetType().BaseType.Name == "TextBox")
             {
                 textBox = (TextBox)e.Control;
+                // The grid reuses its editing box, so the handler is added once.
+                textBox.KeyPress -= new KeyPressEventHandler(textBox_Number_KeyPress);
                 textBox.KeyPress += new KeyPressEventHandler(textBox_Number_KeyPress);
             }
         }
@@ -269,7 +271,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
                 {
                     string dtNow = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     object pointEnd = ExchangeDataTable.Compute("SUM(Point)", "");
-                    if (uc_swipe.SwipeMember.Point < decimal.Parse(pointEnd.ToString()) && uc_swipe.SwipeMember.Point != null)
+                    if (uc_swipe.SwipeMember.Point == null || uc_swipe.SwipeMember.Point < decimal.Parse(pointEnd.ToString()))
                     {
                         MessageBox.Show("会员积分不足");
                         return;
@@ -326,6 +328,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
                             form_checkConsumePwd.CustomerID = uc_swipe.SwipeMember.ID;
                             form_checkConsumePwd.CheckPwd += new UCHelper.ReturnObjectToParentForm(CheckPwdHandle);//消费密码验证消息传递
                             form_checkConsumePwd.ShowDialog();
+                            form_checkConsumePwd.Dispose();
                         }
                         if (!IsPass)
                         {

@@ -69,7 +69,8 @@ namespace JiGuang.PersonalEdition.UC.UCControl
             // value must be a DataRowView carrying every column selected in BindData plus
             // LevelCaption, LevelDiscount, PointScale, SpendType and Depreciate. The
             // advanced-search form calls this too, so its rows need the same columns. Any empty
-            // numeric cell makes Parse throw before any label changes.
+            // numeric member cell makes Parse throw before any label changes; the level columns
+            // are empty for a member without a level row.
             DataRowView tempdataRow = (DataRowView)value;
             // SwipeMember is overwritten in place and must already exist; the Load handler creates
             // it.
@@ -103,7 +104,8 @@ namespace JiGuang.PersonalEdition.UC.UCControl
             this.LabelIntegra.Text = SwipeMember.Point.ToString();
             // SpendType 1 shows the per-visit caption; any other value shows the level's
             // Depreciate text.
-            this.LabelIsTimes.Text = Decimal.Parse(tempdataRow["SpendType"].ToString()) == 1 ? "按次消费" : tempdataRow["Depreciate"].ToString();
+            decimal spendType;
+            this.LabelIsTimes.Text = Decimal.TryParse(tempdataRow["SpendType"].ToString(), out spendType) && spendType == 1 ? "按次消费" : tempdataRow["Depreciate"].ToString();
             this.LabelSex.Text = SwipeMember.Sex;
             this.LabelTelephone.Text = SwipeMember.Mobile;
             this.LabelBirth.Text = SwipeMember.Birth;
@@ -137,13 +139,13 @@ namespace JiGuang.PersonalEdition.UC.UCControl
             else
             {
                 // These must be set before Calculate(true) runs, because the parent reads them to
-                // price the order. LevelDiscount and PointScale come from a LEFT JOIN, so a member
-                // without a level makes double.Parse throw here.
+                // price the order. LevelDiscount and PointScale come from a LEFT JOIN; a member
+                // without a level row pays full price and earns no points.
                 IsSwipeCard = true ;
                 this.chkCashConsume.Checked = false ;
                 //折扣和积分设置
-                CurrentDiscount = double.Parse(tempdataRow["LevelDiscount"].ToString());
-                CurrentGetPoint = double.Parse(tempdataRow["PointScale"].ToString());
+                CurrentDiscount = tempdataRow["LevelDiscount"] is DBNull ? 1 : double.Parse(tempdataRow["LevelDiscount"].ToString());
+                CurrentGetPoint = tempdataRow["PointScale"] is DBNull ? 0 : double.Parse(tempdataRow["PointScale"].ToString());
 
                 //刷卡后要计算
                 Calculate(true);

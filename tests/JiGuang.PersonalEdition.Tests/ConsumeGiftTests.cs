@@ -48,6 +48,11 @@ namespace JiGuang.PersonalEdition.Tests
                 Assert.Equal(1d, swipe.CurrentDiscount);
                 Swipe(swipe, "9999");
                 Assert.Equal("该卡号不存在!", dialogs.Messages.Last());
+                // a member whose level row is missing pays full price
+                DbHelperOleDb.ExecuteSql("UPDATE Member SET LevelID = 9 WHERE MemberID = " + DialogTests.AddMember("8003", "会员8003"));
+                Swipe(swipe, "8003");
+                Assert.True(swipe.IsSwipeCard);
+                Assert.Equal(1d, swipe.CurrentDiscount);
 
                 dialogs.On<UC.UCControl.Form_MemberQuickSearch>(f => { Dialogs.Field(f, "txtKey").Text = "会员8001"; Dialogs.Click(f, "btnQuery"); Dialogs.Click(f, "btnOk"); });
                 Dialogs.Click(swipe, "BtnAdvanceSearch");
@@ -73,13 +78,17 @@ namespace JiGuang.PersonalEdition.Tests
                 Swipe(sale.uc_swipe, "8001");
                 Dialogs.Type(sale, "txt_TotalMoney", "100");
                 Assert.Equal(new[] { "90", "200" }, new[] { Dialogs.Field(sale, "txt_Discount").Text, Dialogs.Field(sale, "txt_GetPoint").Text });
+                Dialogs.Field(sale, "txt_Discount").Text = "";
+                Dialogs.Click(sale, "btn_Succeed");
+                Assert.Equal("请输入优惠金额！", dialogs.Messages.Last());
+                Dialogs.Field(sale, "txt_Discount").Text = "90";
                 dialogs.On<UC.Consume.Form_Pay>(f => { Dialogs.Field(f, "txtKeepTheChange").Text = "0.5"; Dialogs.Click(f, "btnOk"); });
                 Dialogs.Click(sale, "btn_Succeed");
                 Assert.Equal(new[] { "0.50", "89.50" }, new[] { sale.KeepTheChange, sale.RealPay });
                 // the ticket printed, then the card refreshed and the boxes cleared
                 Assert.Equal("10.5", Dialogs.Field(sale.uc_swipe, "LabelBalance").Text);
                 Assert.Equal("", Dialogs.Field(sale, "txt_TotalMoney").Text);
-                Assert.Single(dialogs.Messages);
+                Assert.Equal(2, dialogs.Messages.Count);
             }
             Assert.Equal("10.5|250|200|89.5", BehindLogin.Value("SELECT RemainingSum || '|' || Point || '|' || TotalPoint || '|' || TotalMoney FROM Member WHERE MemberID = " + id));
             Assert.Equal("8001|90|89.5|1|89.5|100|10.5", BehindLogin.Value("SELECT CustomerID || '|' || ConsumeMoney || '|' || RealPay || '|' || DailyConsumeCount || '|' || DailyConsumeMoney || '|' || BeforeConsumeMoney || '|' || AfterConsumeMoney FROM Admin_Consume"));
@@ -128,7 +137,7 @@ namespace JiGuang.PersonalEdition.Tests
                 Assert.Equal(new[] { "张三:30", "张三:20" }, rows());
                 DateTimePicker start = (DateTimePicker)Dialogs.Field(screen, "dtpStart"), end = (DateTimePicker)Dialogs.Field(screen, "dtpEnd");
                 start.Value = new DateTime(2024, 5, 2);
-                end.Value = new DateTime(2024, 5, 4);
+                end.Value = new DateTime(2024, 5, 3);
                 start.Checked = end.Checked = true;
                 Dialogs.Click(screen, "btnQuery");
                 Assert.Equal(new[] { "张三:30" }, rows());

@@ -32,12 +32,12 @@ namespace JiGuang.PersonalEdition.Tests
                 Control screen = BehindLogin.Find<UC.Gift.UC_AddGift>(main, "UC_AddGift");
                 DataGridView grid = (DataGridView)Dialogs.Field(screen, "pDataGrid");
                 Func<string[]> rows = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["礼品名"].Value + "|" + r.Cells["礼品编号"].Value + "|" + r.Cells["库存"].Value + "|" + r.Cells["兑换积分"].Value).ToArray();
-                foreach (var gift in new[] { Fill("水杯", "", "10", "5"), Fill("水杯", "G1", "10", "5"), Fill("雨伞", "G2", "30", "3"), Fill("毛巾", "G3", "5", "9") })
+                foreach (var gift in new[] { Fill("水杯", "", "10", "5"), Fill("水杯", "G1", "十", "5"), Fill("水杯", "G1", "10", "40000"), Fill("水杯", "G1", "10", "5"), Fill("雨伞", "G2", "30", "3"), Fill("毛巾", "G3", "5", "9") })
                 {
                     dialogs.On(gift);
                     Dialogs.ClickItem(screen, "mnuAdd");
                 }
-                Assert.Equal("礼品编码不能为空！", dialogs.Messages[0]);
+                Assert.Equal(new[] { "礼品编码不能为空！", "礼品积分必须为数字！", "礼品库存必须为不大于32767的整数！" }, dialogs.Messages.Take(3));
                 Assert.Equal(new[] { "水杯|G1|5|10", "雨伞|G2|3|30", "毛巾|G3|9|5" }, rows());
 
                 Dialogs.SelectRow(grid, "礼品名", "雨伞");
