@@ -61,9 +61,8 @@ namespace JiGuang.PersonalEdition.UC
                 dt.Columns.Add(node.InnerText, Type.GetType("System.String"));
             }
 
-            // One attribute node is shared by every custom-field element; SetNamedItem attaches
-            // this same instance each time, so test the result before relying on several elements
-            // carrying IsShow.
+            // Each custom-field element that is shown gets its own copy of this attribute, since an
+            // attribute node belongs to one element only.
             XmlNode attr = doc.CreateNode(XmlNodeType.Attribute, "IsShow", null); // 创建新节点必须有CreateNode     
             attr.Value = "IsShow";
 
@@ -84,7 +83,7 @@ namespace JiGuang.PersonalEdition.UC
                         // column's value renders through ToString.
                         if (rows[0]["IsDisplay"].ToString().Equals("True"))
                         {
-                            xn.Attributes.SetNamedItem(attr);
+                            xn.Attributes.SetNamedItem(attr.CloneNode(true));
                         }
 
                         xn.InnerText = kvp.Key;
@@ -101,8 +100,7 @@ namespace JiGuang.PersonalEdition.UC
             Titleattribute.Attributes.SetNamedItem(attr1);
             XmlElement xn1 = doc.CreateElement("e");
             XmlNode attr2 = doc.CreateNode(XmlNodeType.Attribute, "ShowRowNum", null); // 创建新节点必须有CreateNode     
-            // The value is the literal text shown, not the result of calling GetStringLineNumber.
-            attr2.Value = "GetStringLineNumber(Introduce)";
+            attr2.Value = GetStringLineNumber(Introduce).ToString();
 
             xn1.Attributes.SetNamedItem(attr2);xn1.InnerText =Introduce;
             Titleattribute.AppendChild(xn1);
@@ -214,12 +212,12 @@ namespace JiGuang.PersonalEdition.UC
         {
             StringBuilder newstr = new StringBuilder();
             string displayName = "";
-            // This query reads deleted rows as well: every row can add to the display list, and
-            // only rows with IsDel False are listed in brackets.
+            // This query reads deleted rows as well; only rows with IsDel False are listed, in
+            // brackets and among the displayed fields.
             DataSet ds = DbHelperOleDb.Query("select * from Tlookup where Type=" + ctype);
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                if (dr["IsDisplay"].ToString().Equals("True"))
+                if (dr["IsDisplay"].ToString().Equals("True") && dr["IsDel"].ToString().Equals("False"))
                 {
                     if (!string.IsNullOrEmpty(displayName))
                         displayName += "、";

@@ -143,11 +143,11 @@ namespace JiGuang.PersonalEdition.UC.Member
                 }
             }
 
-            // An empty bonus field is allowed and counts as zero; only non-empty text must be
-            // numeric, and negative bonus values are not rejected here.
+            // An empty bonus field is allowed and counts as zero; non-empty text must be a number
+            // that is not negative.
             if (!string.IsNullOrEmpty(txt_PresentAmount.Text))
             {
-                if (!StringPlus.IsNumber(txt_PresentAmount.Text))
+                if (!StringPlus.IsNumber(txt_PresentAmount.Text) || decimal.Parse(txt_PresentAmount.Text) < 0)
                 {
                     MessageBox.Show("请输入有效的赠送金额");
                     txt_PresentAmount.Focus();

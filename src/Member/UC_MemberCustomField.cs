@@ -242,6 +242,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 			this.lbl_fieldID.Text = string.Empty;
 			this.tb_fieldName.Text = string.Empty;
 			this.tb_field.Text = string.Empty;
+			this.tb_field.Enabled =true;
 			this.cbx_isMust.Checked =true;
 			this.tb_fieldValue.Text = string.Empty;
 			// Guards the case where the type list has no items yet.
@@ -255,7 +256,8 @@ namespace JiGuang.PersonalEdition.UC.Member
 		protected void SetValue(DataRowView drv)
 		{
 			this.lbl_fieldID.Text = drv["ID"].ToString();
-			this.tb_field.Enabled =true;
+			// The column of a saved field is not changed; only a new field takes one.
+			this.tb_field.Enabled =false;
 			this.tb_fieldName.Text = drv["FieldName"].ToString();
 			this.tb_field.Text = drv["Field"].ToString();
 			this.tb_fieldValue.Text = drv["Remark"].ToString();

@@ -108,7 +108,8 @@ namespace JiGuang.PersonalEdition.UC.Member
             bool blCheck = true;
             // All tiers are read once, and both the name map and the numeric duplicate checks run
             // against this snapshot.
-            DataTable tb = new JiGuangPE.BLL.MemberLevel().GetList("").Tables[0];
+            DataTable tb;
+            using (JiGuangPE.BLL.MemberLevel bll = new JiGuangPE.BLL.MemberLevel()) tb = bll.GetList("").Tables[0];
             Hashtable hashTableStation = new Hashtable();
             foreach (DataRow dr in tb.Rows)
             {
@@ -392,8 +393,8 @@ namespace JiGuang.PersonalEdition.UC.Member
         {
             //点击右键一次就把右键点击菜单隐藏了，保证改右键菜单只能弹出一次
             DataContextMenu.Visible = false;
-            // The row is read before the switch, so every menu item assumes a row is selected.
-            DataRowView drv = dgvData.SelectedRows[0].DataBoundItem as DataRowView;
+            // The row is read before the switch; reset needs none, edit and delete act on the selected row.
+            DataRowView drv = dgvData.SelectedRows.Count > 0 ? dgvData.SelectedRows[0].DataBoundItem as DataRowView : null;
             switch (e.ClickedItem.Name)
             {
                 case "ReturnMenuStrip":
@@ -408,6 +409,8 @@ namespace JiGuang.PersonalEdition.UC.Member
                     }
                     break;
                 case "DeleteMenuStrip":
+                    if (drv == null)
+                        break;
                     Hashtable ht = GetUsedLevelIDS();
                     // A tier referenced by any member in ViewMember cannot be deleted.
                     if (ht.ContainsKey(drv["Tid"].ToString()))

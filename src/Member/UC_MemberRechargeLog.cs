@@ -414,8 +414,8 @@ namespace JiGuang.PersonalEdition.UC.Member
                 if (decimal.TryParse(txtMoney.Text, out money))
                 {
                     // The operator is "=", ">" or "<" from the list. For example, 50 with ">"
-                    // appends " and money > '50'".
-                    sb.AppendFormat(" and money {0} '{1}'", cboOption.SelectedItem, money);
+                    // appends " and money > 50".
+                    sb.AppendFormat(" and money {0} {1}", cboOption.SelectedItem, money);
                 }
             }
             if (dtpStartDate.Checked)
@@ -426,7 +426,7 @@ namespace JiGuang.PersonalEdition.UC.Member
             }
             if (dtpEndDate.Checked)
             {
-                sb.AppendFormat(" and rechargedate <= #{0}#", dtpEndDate.Text);
+                sb.AppendFormat(" and rechargedate <= #{0} 23:59:59#", dtpEndDate.Text);
             }
             return sb.ToString();
         }

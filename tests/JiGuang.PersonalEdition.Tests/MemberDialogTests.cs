@@ -229,7 +229,7 @@ namespace JiGuang.PersonalEdition.Tests
             FormMain main = BehindLogin.Start();
             new JiGuangPE.BLL.CustomField().AddCustomField(new JiGuangPE.Model.CustomField { FieldName = "血型", Field = "Field1", FieldType = "LIST", IsNull = 0, Remark = "A|B|O" });
             DialogTests.AddMember("8001", "老会员");
-            string file = Sheet(new[] { "血型" },
+            string file = Sheet(new[] { "血型", "", "" }, // two columns without a header
                 // 姓名 性别 出生日期 座机 手机 QQ 有效期 现金帐户 总消费 总积分 总充值 级别 介绍人 血型
                 new[] { "张三", "1", "1990-01-01", "", "13800000011", "", "2030-12-31", "100", "0", "0", "100", "普通会员", "老会员", "B" },
                 new[] { "李四", "0", "1991-02-02", "", "1380000", "", "", "", "", "", "", "", "", "O" },

@@ -30,11 +30,14 @@ namespace JiGuang.PersonalEdition.Tests
                 BehindLogin.Menu(main, "会员等级");
                 Control screen = BehindLogin.Find<UC.Member.UC_MemberLevel>(main, "UC_MemberLevel");
                 DataGridView grid = (DataGridView)Dialogs.Field(screen, "dgvData");
+                grid.ClearSelection();
+                Dialogs.ClickItem(screen, "ReturnMenuStrip");
                 FillLevel(screen, "金卡", "1000", "100", "2", "0.9");
+                FillLevel(screen, "铁卡", "300", "100", "1", "0.9");
                 FillLevel(screen, "银卡", "1000", "50", "1", "0.95");
                 FillLevel(screen, "银卡", "500", "50", "1", "0.95");
                 FillLevel(screen, "铜卡", "200", "", "1", "1.5");
-                Assert.Equal(new[] { "添加成功！", "所需累计消费金额值重复，请更换别的值", "添加成功！", "会员优惠折扣不是有效数值，值介于0~1之间" }, dialogs.Messages);
+                Assert.Equal(new[] { "添加成功！", "所需累计积分值重复，请更换别的值", "所需累计消费金额值重复，请更换别的值", "添加成功！", "会员优惠折扣不是有效数值，值介于0~1之间" }, dialogs.Messages);
                 Assert.Equal("100", BehindLogin.Value("SELECT LevelPoint FROM MemberLevel WHERE LevelName = '金卡'"));
 
                 Dialogs.SelectRow(grid, "LevelName", "金卡");
@@ -86,10 +89,12 @@ namespace JiGuang.PersonalEdition.Tests
                 DataGridView grid = (DataGridView)Dialogs.Field(screen, "dgv_field");
                 Dialogs.SelectRow(grid, "FieldName", "爱好");
                 Dialogs.ClickItem(screen, "tsmi_update");
+                Assert.False(Dialogs.Field(screen, "tb_field").Enabled);
                 Dialogs.Field(screen, "tb_fieldName").Text = "兴趣爱好";
                 Dialogs.Click(screen, "btn_save");
                 Dialogs.SelectRow(grid, "FieldName", "入会日期");
                 Dialogs.ClickItem(screen, "tsmi_delete");
+                Assert.True(Dialogs.Field(screen, "tb_field").Enabled);
                 Assert.Equal(new[] { "修改成功", "确认永久删除这条自定义字段吗？如果该字段数据已经被输入后续操作会影响数据的读取。", "删除成功" }, dialogs.Messages.Skip(4));
                 Assert.Equal(new[] { "兴趣爱好|Field1|STRING|", "血型|Field3|LIST|A|B|O" },
                     DbHelperOleDb.Query("SELECT FieldName || '|' || Field || '|' || FieldType || '|' || Remark FROM CustomField ORDER BY ID").Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString()));
@@ -119,6 +124,9 @@ namespace JiGuang.PersonalEdition.Tests
             DateTimePicker start = (DateTimePicker)Dialogs.Field(screen, "dtpStartDate");
             start.Value = new DateTime(2024, 5, 2);
             start.Checked = true;
+            DateTimePicker end = (DateTimePicker)Dialogs.Field(screen, "dtpEndDate");
+            end.Value = new DateTime(2024, 5, 3);
+            end.Checked = true;
             Dialogs.Click(screen, "btnQuery");
             Assert.Equal(new[] { "9002:300", "8001:200" }, rows());
             main.Dispose();
