@@ -72,7 +72,7 @@ namespace JiGuang.PersonalEdition.Tests
             string[] roots = null;
             using (Dialogs dialogs = new Dialogs())
             {
-                dialogs.On<Form16>(f => { roots = ((TreeView)Dialogs.Field(f, "treeView1")).Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray(); f.Close(); });
+                dialogs.On<Form_AuthorityList>(f => { roots = ((TreeView)Dialogs.Field(f, "treeView1")).Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray(); f.Close(); });
                 BehindLogin.Menu(main, "权限列表");
             }
             Assert.Equal(new[] { "会员管理", "消费管理", "礼品管理", "报表查询", "系统设置", "短信管理" }, roots);

@@ -151,7 +151,7 @@ namespace JiGuang.PersonalEdition.Tests
             FormMain main = BehindLogin.Start();
             using (Dialogs dialogs = new Dialogs())
             {
-                dialogs.On<Form16>(f =>
+                dialogs.On<Form_AuthorityList>(f =>
                 {
                     TreeView tree = (TreeView)Dialogs.Field(f, "treeView1");
                     TreeNode consume = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "消费管理");

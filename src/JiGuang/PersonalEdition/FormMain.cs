@@ -59,7 +59,7 @@ namespace JiGuang.PersonalEdition
             ToolStripMenuItem config = Group(5, "系统设置");
             Item(config, 501, "系统配置", delegate { ShowScreen(new UC.SysConfig.UC_GlobalConfig()); });
             Item(config, 502, "商家管理", delegate { ShowScreen(new UC.SysConfig.UC_MasterConfig()); });
-            Item(config, 503, "权限列表", delegate { new Form16().ShowDialog(); });
+            Item(config, 503, "权限列表", delegate { new Form_AuthorityList().ShowDialog(); });
             ToolStripMenuItem sms = Group(6, "短信管理");
             Item(sms, 601, "发送短信", delegate { ShowScreen(new UC.ExtraService.UC_SendSms()); });
             Item(sms, 602, "添加短信模板", delegate { ShowTemplet(null); });

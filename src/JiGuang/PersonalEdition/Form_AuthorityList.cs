@@ -11,9 +11,8 @@ using JiGuang.PersonalEdition.UC.UCControl;
 
 namespace JiGuang.PersonalEdition
 {
-	public class Form16 : Form
+	public class Form_AuthorityList : Form
 	{
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -23,7 +22,6 @@ namespace JiGuang.PersonalEdition
 			base.Dispose(disposing);
 		}
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
 		{
 			this.treeView1 = new TreeView();
@@ -66,7 +64,7 @@ namespace JiGuang.PersonalEdition
 			this.btnAbove.TabIndex = 4;
 			this.btnAbove.UseVisualStyleBackColor = false;
 			this.btnAbove.Click += new EventHandler(this.btnAbove_Click);
-			this.btnAbove.MouseDown += new MouseEventHandler(this.Form10_MouseDown);
+			this.btnAbove.MouseDown += new MouseEventHandler(this.btnAbove_MouseDown);
 			this.btnLst.BackColor = System.Drawing.Color.Transparent;
 			this.btnLst.Cursor = Cursors.Hand;
 			this.btnLst.FlatAppearance.BorderColor = Color.FromArgb(44, 89, 150);
@@ -89,36 +87,32 @@ namespace JiGuang.PersonalEdition
 			this.Controls.Add(this.qQButton1);
 			this.Controls.Add(this.treeView1);
 			this.FormBorderStyle = FormBorderStyle.FixedSingle;
-			this.Name = "Form16";
+			this.Name = "Form_AuthorityList";
 			this.Text = "尚科印码管理系统-添加生产线";
-			this.Load += new EventHandler(this.Form16_Load);
+			this.Load += new EventHandler(this.Form_AuthorityList_Load);
 			this.ResumeLayout(false);
 		}
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public Form16()
+        public Form_AuthorityList()
 		{
 			this.components = null;
 			this.InitializeComponent();
 		}
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public Form16(string[] args)
+        public Form_AuthorityList(string[] args)
 		{
 			this.components = null;
 			this.InitializeComponent();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void Form16_Load(object sender, EventArgs e)
+		private void Form_AuthorityList_Load(object sender, EventArgs e)
 		{
 		    System.Data.DataTable allLine = DbHelperOleDb.Query("select line.pid,line.cid,line.position,line.model,line.FidEnum  from line ").Tables[0];
 			// This node is a placeholder; the top-level call adds roots to treeView1 directly.
-			TreeNode v = new TreeNode();
-			this.BindTreeView(allLine, this.treeView1, v, "-1");
+			TreeNode placeholder = new TreeNode();
+			this.BindTreeView(allLine, this.treeView1, placeholder, "-1");
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void BindTreeView(System.Data.DataTable dt, TreeView tv, TreeNode node, string parentId)
 		{
 			// The top-level call passes the TreeView and adds roots to it. Recursive calls pass
@@ -127,49 +121,47 @@ namespace JiGuang.PersonalEdition
 			{
 				// Rows are linked by pid against a parent's cid; the root level uses "-1".
 				// parentId is concatenated into the filter unquoted, so it must be numeric text.
-				DataRow[] array = dt.Select("PID=" + parentId + "");
-				for (int i = 0; i < array.Length; i = i + 1)
+				DataRow[] rows = dt.Select("PID=" + parentId);
+				for (int i = 0; i < rows.Length; i++)
 				{
-					DataRow dataRow = array[i];
-					TreeNode value = new TreeNode();
-					value.Text = dataRow["position"].ToString();
+					DataRow dataRow = rows[i];
+					TreeNode rootNode = new TreeNode();
+					rootNode.Text = dataRow["position"].ToString();
 					// The Tag holds the row's cid (its menu number) as a string, and that string is
 					// what the selection collects.
-					value.Tag = dataRow["cid"].ToString();
-					tv.Nodes.Add(value);
-					this.BindTreeView(dt, null, value, dataRow["cid"].ToString());
+					rootNode.Tag = dataRow["cid"].ToString();
+					tv.Nodes.Add(rootNode);
+					this.BindTreeView(dt, null, rootNode, dataRow["cid"].ToString());
 				}
 				return;
 			}
-			DataRow[] array2 = dt.Select("PID=" + parentId + "");
-			for (int j = 0; j < array2.Length; j = j + 1)
+			DataRow[] childRows = dt.Select("PID=" + parentId);
+			for (int j = 0; j < childRows.Length; j++)
 			{
-				DataRow dataRow2 = array2[j];
-				TreeNode value2 = new TreeNode();
-				value2.Text = dataRow2["position"].ToString();
-				value2.Tag = dataRow2["cid"].ToString();
-				node.Nodes.Add(value2);
-				this.BindTreeView(dt, null, value2, dataRow2["cid"].ToString());
+				DataRow childRow = childRows[j];
+				TreeNode childNode = new TreeNode();
+				childNode.Text = childRow["position"].ToString();
+				childNode.Tag = childRow["cid"].ToString();
+				node.Nodes.Add(childNode);
+				this.BindTreeView(dt, null, childNode, childRow["cid"].ToString());
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void treeView1_AfterCheck(object sender, TreeViewEventArgs e)
 		{
 			// Children are only set by user clicks; e.Action is Unknown when Checked is set from
 			// code, so the cascaded child and parent updates below do not cascade again.
 			if (e.Node.Nodes.Count > 0 && e.Action != TreeViewAction.Unknown)
 			{
-				foreach (object obj in e.Node.Nodes)
+				foreach (TreeNode child in e.Node.Nodes)
 				{
-					TreeNode treeNode = (TreeNode)obj;
 					if (e.Node.Checked)
 					{
-						treeNode.Checked = true;
+						child.Checked = true;
 					}
 					else
 					{
-						treeNode.Checked = false;
+						child.Checked = false;
 					}
 				}
 			}
@@ -183,16 +175,15 @@ namespace JiGuang.PersonalEdition
 				}
 				else
 				{
-					int num = 0;
-					foreach (object obj2 in e.Node.Parent.Nodes)
+					int checkedCount = 0;
+					foreach (TreeNode sibling in e.Node.Parent.Nodes)
 					{
-						TreeNode treeNode2 = (TreeNode)obj2;
-						if (treeNode2.Checked)
+						if (sibling.Checked)
 						{
-							num++;
+							checkedCount++;
 						}
 					}
-					if (num == 0)
+					if (checkedCount == 0)
 					{
 						e.Node.Parent.Checked = false;
 					}
@@ -200,28 +191,24 @@ namespace JiGuang.PersonalEdition
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void qQButton1_Click(object sender, EventArgs e)
 		{
 			List<string> selectedNodes = new List<string>();
-			foreach (object obj in this.treeView1.Nodes)
+			foreach (TreeNode tn in this.treeView1.Nodes)
 			{
-				TreeNode tn = (TreeNode)obj;
 				this.GetSelectedTreeNode(tn, selectedNodes);
 			}
 			// The collected ids are joined with commas before being encrypted and shown.
-			string text = StringPlus.GetArrayStr(selectedNodes, ",");
-			MessageBox.Show(DEncrypt.DEncrypt.Encrypt(text));
+			string authority = StringPlus.GetArrayStr(selectedNodes, ",");
+			MessageBox.Show(DEncrypt.DEncrypt.Encrypt(authority));
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected void GetSelectedTreeNode(TreeNode tn, List<string> selectedNodes)
 		{
 			// Only descendants are visited, never tn itself, so checked root nodes in
 			// treeView1.Nodes are not collected.
-			foreach (object obj in tn.Nodes)
+			foreach (TreeNode treeNode in tn.Nodes)
 			{
-				TreeNode treeNode = (TreeNode)obj;
 				if (treeNode.Checked)
 				{
 					// Tags are collected depth-first in tree order; a node is added once per
@@ -232,20 +219,17 @@ namespace JiGuang.PersonalEdition
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void btnLst_Click(object sender, EventArgs e)
 		{
 			MessageBox.Show("请选择你要加入的生产线");
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void btnAbove_Click(object sender, EventArgs e)
 		{
 			MessageBox.Show("请选择权限！（选中根节点表示全选选中分支表示此分支全选）");
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void Form10_MouseDown(object sender, MouseEventArgs e)
+		private void btnAbove_MouseDown(object sender, MouseEventArgs e)
 		{
 		}
 
