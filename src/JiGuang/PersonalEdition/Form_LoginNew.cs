@@ -61,7 +61,6 @@ namespace JiGuang.PersonalEdition
                 return createParams;
             }
         }
-        // MainForm property
         public Form MainForm
         {
             get
@@ -77,8 +76,7 @@ namespace JiGuang.PersonalEdition
         {
             UInt32 result = 0u;
             Form_LoginNew.SystemParametersInfo(8192u, 0u, ref result, 0u);
-            bool flag = result >= 100u;
-            if (flag)
+            if (result >= 100u)
             {
                 Form_LoginNew.SystemParametersInfo(8193u, 0u, 0u, 3u);
             }
@@ -94,38 +92,34 @@ namespace JiGuang.PersonalEdition
         }
         private void Form_LoginNew_MouseMove(object sender, MouseEventArgs e)
         {
-            bool flag = e.Button == MouseButtons.Left;
-            if (flag)
+            if (e.Button == MouseButtons.Left)
             {
                 this.Location = new Point(this.Location.X + e.X - this.dragStartPoint.X, this.Location.Y + e.Y - this.dragStartPoint.Y);
             }
         }
         private void qqButton_Login_Click(object sender, EventArgs e)
         {
-            bool flag = string.IsNullOrEmpty(this.textBoxEx1.Text);
-            if (flag)
+            if (string.IsNullOrEmpty(this.textBoxEx1.Text))
             {
                 MessageBox.Show(StringTable.Get(44130));
                 this.textBoxEx1.Focus();
             }
             else
             {
-                bool flag2 = string.IsNullOrEmpty(this.textBoxEx2.Text);
-                if (flag2)
+                if (string.IsNullOrEmpty(this.textBoxEx2.Text))
                 {
                     MessageBox.Show(StringTable.Get(44144));
                     this.textBoxEx2.Focus();
                 }
                 else
                 {
-                    String text = this.textBoxEx1.Text.Trim();
-                    String text2 = DEncrypt.MD5.md5_upper(this.textBoxEx2.Text.Trim(), 16);
-                    List<JiGuangPE.Model.SysMaster> modelList = new JiGuangPE.BLL.SysMaster().GetModelList(string.Format(StringTable.Get(44158), text.Replace("'", "''"), text2));
-                    bool flag3 = modelList.Count == 1;
-                    if (flag3)
+                    String account = this.textBoxEx1.Text.Trim();
+                    String password = DEncrypt.MD5.md5_upper(this.textBoxEx2.Text.Trim(), 16);
+                    List<JiGuangPE.Model.SysMaster> modelList = new JiGuangPE.BLL.SysMaster().GetModelList(string.Format(StringTable.Get(44158), account.Replace("'", "''"), password));
+                    if (modelList.Count == 1)
                     {
                         JiGuangPE.Model.Shop shop = new JiGuangPE.BLL.Shop().GetModel(int.Parse(modelList[0].ShopID.ToString()));
-                        MasterInfo.Account = text;
+                        MasterInfo.Account = account;
                         MasterInfo.IsSuper = (modelList[0].IsSuper == 1);
                         MasterInfo.MasterID = modelList[0].ID;
                         MasterInfo.Name = modelList[0].Name;
@@ -147,14 +141,12 @@ namespace JiGuang.PersonalEdition
                         AppParameter.RechargeGetPoint = decimal.Parse(table.Rows[0][StringTable.Get(44518)].ToString());
                         AppParameter.TicketHeader = table.Rows[0][StringTable.Get(44554)].ToString();
                         AppParameter.TicketFooter = table.Rows[0][StringTable.Get(44582)].ToString();
-                        bool flag4 = AppParameter.EnableClearSysLog == 1;
-                        if (flag4)
+                        if (AppParameter.EnableClearSysLog == 1)
                         {
-                            UCHelper uchelper = new UCHelper();
-                            uchelper.ClearSysLog();
+                            new UCHelper().ClearSysLog();
                         }
-                        String text3 = string.Format(StringTable.Get(44610), DateTime.Now.ToString(StringTable.Get(44800)));
-                        DbHelperOleDb.ExecuteSql(text3);
+                        String sql = string.Format(StringTable.Get(44610), DateTime.Now.ToString(StringTable.Get(44800)));
+                        DbHelperOleDb.ExecuteSql(sql);
                         ArrayList arrayList = new ArrayList();
                         JiGuangPE.Model.SysLog sysLog = new JiGuangPE.Model.SysLog();
                         sysLog.MasterID = MasterInfo.MasterID;
@@ -163,8 +155,7 @@ namespace JiGuang.PersonalEdition
                         sysLog.ShopID = MasterInfo.ShopID;
                         sysLog.CreateTime = DateTime.Now.ToString(StringTable.Get(44856));
                         JiGuangPE.BLL.SysLog.AddSysLog(arrayList, sysLog);
-                        bool flag5 = this.MainForm != null;
-                        if (flag5)
+                        if (this.MainForm != null)
                         {
                             this.MainForm.Show();
                         }
@@ -189,17 +180,14 @@ namespace JiGuang.PersonalEdition
         {
             Application.Exit();
         }
-        // Dispose method
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
             base.Dispose(disposing);
         }
-        // Component initialization
         private void InitializeComponent()
         {
             this.pictureBox1 = new PictureBox();
@@ -356,7 +344,6 @@ namespace JiGuang.PersonalEdition
         public static extern Boolean SystemParametersInfo(UInt32 uiAction, UInt32 uiParam, ref UInt32 pvParam, UInt32 fWinIni);
         [DllImport("user32.dll", EntryPoint = "SystemParametersInfo")]
         public static extern Boolean SystemParametersInfo(UInt32 uiAction, UInt32 uiParam, UInt32 pvParam, UInt32 fWinIni);
-        // Fields
         private String[] startupArgs;
         private Point dragStartPoint;
         private IContainer components;
