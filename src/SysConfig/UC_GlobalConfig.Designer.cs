@@ -48,12 +48,11 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
         private QQTextBoxEx txtGatherNo;
         private Label label11;
         /// <summary>
-        /// Despite its prefix this is a plain TextBox. Saving parses its text as a decimal, and an
-        /// empty box saves 1.
+        /// Saving parses its text as a decimal, and an empty box saves 1.
         /// </summary>
-        private TextBox cmbWxMakeNumber;
+        private TextBox txtWxMakeNumber;
         private Label label15;
-        private QQButton button3;
+        private QQButton btnSave;
 
         /// <summary>
         /// 清理所有正在使用的资源
@@ -77,7 +76,7 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(UC_GlobalConfig));
             this.groupBox1 = new GroupBox();
-            this.cmbWxMakeNumber = new TextBox();
+            this.txtWxMakeNumber = new TextBox();
             this.label15 = new Label();
             this.cmbPriceType = new ComboBox();
             this.label8 = new Label();
@@ -106,7 +105,7 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
             this.txtCurHyBegin = new QQTextBoxEx();
             this.label10 = new Label();
             this.label9 = new Label();
-            this.button3 = new QQButton();
+            this.btnSave = new QQButton();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.groupBox3.SuspendLayout();
@@ -114,7 +113,7 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.cmbWxMakeNumber);
+            this.groupBox1.Controls.Add(this.txtWxMakeNumber);
             this.groupBox1.Controls.Add(this.label15);
             this.groupBox1.Controls.Add(this.cmbPriceType);
             this.groupBox1.Controls.Add(this.label8);
@@ -134,13 +133,13 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "";
             // 
-            // cmbWxMakeNumber
+            // txtWxMakeNumber
             // 
-            this.cmbWxMakeNumber.Location = new System.Drawing.Point(291, 124);
-            this.cmbWxMakeNumber.Name = "cmbWxMakeNumber";
-            this.cmbWxMakeNumber.Size = new System.Drawing.Size(100, 21);
-            this.cmbWxMakeNumber.TabIndex = 14;
-            this.cmbWxMakeNumber.Text = "";
+            this.txtWxMakeNumber.Location = new System.Drawing.Point(291, 124);
+            this.txtWxMakeNumber.Name = "txtWxMakeNumber";
+            this.txtWxMakeNumber.Size = new System.Drawing.Size(100, 21);
+            this.txtWxMakeNumber.TabIndex = 14;
+            this.txtWxMakeNumber.Text = "";
             // 
             // label15
             // 
@@ -542,27 +541,27 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
             this.label9.TabIndex = 0;
             this.label9.Text = "";
             // 
-            // button3
+            // btnSave
             // 
-            this.button3.BackColor = System.Drawing.Color.Transparent;
-            this.button3.DownImage = ((System.Drawing.Image)(resources.GetObject("button3.DownImage")));
-            this.button3.Image = null;
-            this.button3.IsShowBorder = true;
-            this.button3.Location = new System.Drawing.Point(239, 471);
-            this.button3.MoveImage = ((System.Drawing.Image)(resources.GetObject("button3.MoveImage")));
-            this.button3.Name = "button3";
-            this.button3.NormalImage = ((System.Drawing.Image)(resources.GetObject("button3.NormalImage")));
-            this.button3.Size = new System.Drawing.Size(75, 28);
-            this.button3.TabIndex = 3;
-            this.button3.Text = "";
-            this.button3.UseVisualStyleBackColor = false;
-            this.button3.Click += new EventHandler(this.btnSave_Click);
+            this.btnSave.BackColor = System.Drawing.Color.Transparent;
+            this.btnSave.DownImage = ((System.Drawing.Image)(resources.GetObject("btnSave.DownImage")));
+            this.btnSave.Image = null;
+            this.btnSave.IsShowBorder = true;
+            this.btnSave.Location = new System.Drawing.Point(239, 471);
+            this.btnSave.MoveImage = ((System.Drawing.Image)(resources.GetObject("btnSave.MoveImage")));
+            this.btnSave.Name = "btnSave";
+            this.btnSave.NormalImage = ((System.Drawing.Image)(resources.GetObject("btnSave.NormalImage")));
+            this.btnSave.Size = new System.Drawing.Size(75, 28);
+            this.btnSave.TabIndex = 3;
+            this.btnSave.Text = "";
+            this.btnSave.UseVisualStyleBackColor = false;
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
             // 
             // UC_GlobalConfig
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.Controls.Add(this.button3);
+            this.Controls.Add(this.btnSave);
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);

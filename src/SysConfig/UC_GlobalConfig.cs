@@ -34,10 +34,10 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
         /// </summary>
         protected void SetInfo()
         {
-            DataTable dtnvarchar = DbHelperOleDb.Query("select * from SysConfig").Tables[0];
-            DataTable dtresult = DbHelperOleDb.Query("select * from UserConfig").Tables[0];
+            DataTable dtSysConfig = DbHelperOleDb.Query("select * from SysConfig").Tables[0];
+            DataTable dtUserConfig = DbHelperOleDb.Query("select * from UserConfig").Tables[0];
 
-            foreach (DataRow row in dtnvarchar.Rows)
+            foreach (DataRow row in dtSysConfig.Rows)
             {
                 txtTitle.Text = row["SysName"].ToString();
                 txtAddress.Text = row["SysAddress"].ToString();
@@ -45,7 +45,7 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
                 txtShopFax.Text = row["ShopFax"].ToString();
             }
 
-            foreach (DataRow row in dtresult.Rows)
+            foreach (DataRow row in dtUserConfig.Rows)
             {
                 txtGatherNo.Text = row["GatherNo"].ToString();
 
@@ -97,7 +97,7 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
                     cmbPriceType.SelectedItem = "标准";
                 }
 
-                cmbWxMakeNumber.Text = row["GlobalMakeNumCount"].ToString();
+                txtWxMakeNumber.Text = row["GlobalMakeNumCount"].ToString();
 
                 txtCurHyBegin.Text = row["CurHyzhkhyBegintime"].ToString();
 
@@ -132,13 +132,13 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
             short result_blbz = 0;
             short result_yhfs = 0;
             short tclb = 30;
-            short csychkBlbz = 0;
+            short result_price = 0;
             string strMzxzMsg = "0";
-            short iPrice = 0;
+            short result_allow = 0;
             string strcmbPriceType = "2";
             decimal MakeNumber = 1;
-            string curBirthday = "0";
-            string selBirthday = "0";
+            string strCurHyBegin = "0";
+            string strCurHyEnd = "0";
             string venNo = string.Empty;
             string sReceiptTitle = "";
             string sShopAddress = "";
@@ -168,7 +168,7 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
 
             if (this.chkPrice.Checked)
             {
-                csychkBlbz = 1;
+                result_price = 1;
             }
 
             if (!string.IsNullOrEmpty(this.txtMzxzMsg.Text))
@@ -178,7 +178,7 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
 
             if (this.chkMzxzAllow.Checked)
             {
-                iPrice = 1;
+                result_allow = 1;
             }
 
             if ("手工".Equals(this.cmbPriceType.SelectedItem))
@@ -186,12 +186,12 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
                 strcmbPriceType = "1";
             }
 
-            if (!string.IsNullOrEmpty(this.cmbWxMakeNumber.Text))
+            if (!string.IsNullOrEmpty(this.txtWxMakeNumber.Text))
             {
-                if (!decimal.TryParse(this.cmbWxMakeNumber.Text, out MakeNumber))
+                if (!decimal.TryParse(this.txtWxMakeNumber.Text, out MakeNumber))
                 {
                     MessageBox.Show("商品号码位数必须为数值型");
-                    this.cmbWxMakeNumber.Focus();
+                    this.txtWxMakeNumber.Focus();
 
                     return;
                 }
@@ -221,25 +221,23 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
 
             if (!string.IsNullOrEmpty(this.txtCurHyBegin.Text))
             {
-                curBirthday = this.txtCurHyBegin.Text;
+                strCurHyBegin = this.txtCurHyBegin.Text;
             }
 
             if (!string.IsNullOrEmpty(this.txtCurHyEnd.Text))
             {
-                selBirthday = this.txtCurHyEnd.Text;
+                strCurHyEnd = this.txtCurHyEnd.Text;
             }
 
             System.Collections.ArrayList arrSql = new System.Collections.ArrayList();
-            string strInsertMzxz = string.Empty;
-
-            strInsertMzxz =
+            string strUpdateSql =
                 string.Format(
                 @"update UserConfig set GatherNo='{0}',WXDefaultMzBlbz={1},WXDefaultMzYhfs={2},WXTcbl={3},WXMzxzPrice={4},MzxzPriceLimit='{5}',WXMzxzAllow={6},MzxzDefaultPriceType={7},GlobalMakeNumCount={8},CurHyzhkhyBegintime='{9}',CurHyzhkhyEndtime='{10}'",
-                EscapeSql(venNo), result_blbz, result_yhfs, tclb, csychkBlbz, EscapeSql(strMzxzMsg), iPrice, strcmbPriceType, MakeNumber, EscapeSql(curBirthday), EscapeSql(selBirthday));
-            arrSql.Add(strInsertMzxz);
+                EscapeSql(venNo), result_blbz, result_yhfs, tclb, result_price, EscapeSql(strMzxzMsg), result_allow, strcmbPriceType, MakeNumber, EscapeSql(strCurHyBegin), EscapeSql(strCurHyEnd));
+            arrSql.Add(strUpdateSql);
 
-            strInsertMzxz = string.Format(@"update SysConfig set SysName='{0}',ShopTel='{1}',SysAddress='{2}',ShopFax='{3}'", EscapeSql(sReceiptTitle), EscapeSql(sShopTel), EscapeSql(sShopAddress), EscapeSql(sShopFax));
-            arrSql.Add(strInsertMzxz);
+            strUpdateSql = string.Format(@"update SysConfig set SysName='{0}',ShopTel='{1}',SysAddress='{2}',ShopFax='{3}'", EscapeSql(sReceiptTitle), EscapeSql(sShopTel), EscapeSql(sShopAddress), EscapeSql(sShopFax));
+            arrSql.Add(strUpdateSql);
 
             JiGuangPE.Model.SysLog obj_sl = new JiGuangPE.Model.SysLog();
             obj_sl.MasterID = MasterInfo.MasterID;

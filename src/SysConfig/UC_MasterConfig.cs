@@ -53,7 +53,7 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
             var dt = DbHelperOleDb.Query(strSql).Tables[0];
             dataGridView1.DataSource = dt;
         }
-        private void UC_SysUser_Load(object sender, EventArgs e)
+        private void UC_MasterConfig_Load(object sender, EventArgs e)
         {
             // Fill docking is set at load time, so the control takes all the space its host gives
             // it.
@@ -104,10 +104,9 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
                         {
                             //写入日志
                             ArrayList arrList = new ArrayList();
-                            string strSql = string.Empty;
                             // MasterID goes through int.Parse, so only a number reaches the SQL
                             // text; a non-numeric value throws here before anything is sent.
-                            strSql = string.Format("delete from SysMaster where MasterID ={0}", int.Parse(drv["MasterID"].ToString()));
+                            string strSql = string.Format("delete from SysMaster where MasterID ={0}", int.Parse(drv["MasterID"].ToString()));
                             arrList.Add(strSql);
                             JiGuangPE.Model.SysLog syslog = new JiGuangPE.Model.SysLog();
                             syslog.MasterID = MasterInfo.MasterID;
@@ -152,13 +151,13 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
 
 
         private System.Windows.Forms.Panel panel_top;
-        private System.Windows.Forms.Panel panel_sysbuttom;
-        private System.Windows.Forms.MenuStrip toolStrip_CreateTask;
+        private System.Windows.Forms.Panel panel_content;
+        private System.Windows.Forms.MenuStrip toolStrip_Master;
         private System.Windows.Forms.ToolStripMenuItem toolStripButton_add;
         private System.Windows.Forms.ToolStripMenuItem toolStripButton_edit;
         private System.Windows.Forms.ToolStripMenuItem toolStripButton_delete;
         private System.Windows.Forms.DataGridView dataGridView1;
-        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel panel_bottom;
         private Pager pager1;
         private System.Windows.Forms.DataGridViewTextBoxColumn MasterID;
         private System.Windows.Forms.DataGridViewTextBoxColumn MasterName;
@@ -186,11 +185,11 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
         private void InitializeComponent()
         {
             this.panel_top = new System.Windows.Forms.Panel();
-            this.toolStrip_CreateTask = new System.Windows.Forms.MenuStrip();
+            this.toolStrip_Master = new System.Windows.Forms.MenuStrip();
             this.toolStripButton_add = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripButton_edit = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripButton_delete = new System.Windows.Forms.ToolStripMenuItem();
-            this.panel_sysbuttom = new System.Windows.Forms.Panel();
+            this.panel_content = new System.Windows.Forms.Panel();
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
             this.MasterID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.MasterName = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -198,38 +197,38 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
             this.Abbreviate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.WebSite = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.EMAIL = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.panel2 = new System.Windows.Forms.Panel();
+            this.panel_bottom = new System.Windows.Forms.Panel();
             this.pager1 = new WHC.Pager.WinControl.Pager();
             this.panel_top.SuspendLayout();
-            this.toolStrip_CreateTask.SuspendLayout();
-            this.panel_sysbuttom.SuspendLayout();
+            this.toolStrip_Master.SuspendLayout();
+            this.panel_content.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
-            this.panel2.SuspendLayout();
+            this.panel_bottom.SuspendLayout();
             this.SuspendLayout();
             // 
             // panel_top
             // 
-            this.panel_top.Controls.Add(this.toolStrip_CreateTask);
+            this.panel_top.Controls.Add(this.toolStrip_Master);
             this.panel_top.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_top.Location = new System.Drawing.Point(0, 0);
             this.panel_top.Name = "panel_top";
             this.panel_top.Size = new System.Drawing.Size(581, 50);
             this.panel_top.TabIndex = 0;
             // 
-            // toolStrip_CreateTask
+            // toolStrip_Master
             // 
-            this.toolStrip_CreateTask.BackColor = System.Drawing.Color.Transparent;
-            this.toolStrip_CreateTask.Dock = System.Windows.Forms.DockStyle.None;
-            this.toolStrip_CreateTask.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStrip_Master.BackColor = System.Drawing.Color.Transparent;
+            this.toolStrip_Master.Dock = System.Windows.Forms.DockStyle.None;
+            this.toolStrip_Master.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripButton_add,
             this.toolStripButton_edit,
             this.toolStripButton_delete});
-            this.toolStrip_CreateTask.Location = new System.Drawing.Point(4, 13);
-            this.toolStrip_CreateTask.Name = "toolStrip_CreateTask";
-            this.toolStrip_CreateTask.Size = new System.Drawing.Size(131, 24);
-            this.toolStrip_CreateTask.TabIndex = 4;
-            this.toolStrip_CreateTask.Text = "addTask";
-            this.toolStrip_CreateTask.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.toolStrip_CreateTask_ItemClicked);
+            this.toolStrip_Master.Location = new System.Drawing.Point(4, 13);
+            this.toolStrip_Master.Name = "toolStrip_Master";
+            this.toolStrip_Master.Size = new System.Drawing.Size(131, 24);
+            this.toolStrip_Master.TabIndex = 4;
+            this.toolStrip_Master.Text = "addTask";
+            this.toolStrip_Master.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.toolStrip_CreateTask_ItemClicked);
             // 
             // toolStripButton_add
             // 
@@ -249,14 +248,14 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
             this.toolStripButton_delete.Size = new System.Drawing.Size(41, 20);
             this.toolStripButton_delete.Text = "删除";
             // 
-            // panel_sysbuttom
+            // panel_content
             // 
-            this.panel_sysbuttom.Controls.Add(this.dataGridView1);
-            this.panel_sysbuttom.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel_sysbuttom.Location = new System.Drawing.Point(0, 50);
-            this.panel_sysbuttom.Name = "panel_sysbuttom";
-            this.panel_sysbuttom.Size = new System.Drawing.Size(581, 305);
-            this.panel_sysbuttom.TabIndex = 1;
+            this.panel_content.Controls.Add(this.dataGridView1);
+            this.panel_content.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel_content.Location = new System.Drawing.Point(0, 50);
+            this.panel_content.Name = "panel_content";
+            this.panel_content.Size = new System.Drawing.Size(581, 305);
+            this.panel_content.TabIndex = 1;
             // 
             // dataGridView1
             // 
@@ -312,14 +311,14 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
             this.EMAIL.HeaderText = "邮箱";
             this.EMAIL.Name = "EMAIL";
             // 
-            // panel2
+            // panel_bottom
             // 
-            this.panel2.Controls.Add(this.pager1);
-            this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panel2.Location = new System.Drawing.Point(0, 305);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(581, 50);
-            this.panel2.TabIndex = 2;
+            this.panel_bottom.Controls.Add(this.pager1);
+            this.panel_bottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel_bottom.Location = new System.Drawing.Point(0, 305);
+            this.panel_bottom.Name = "panel_bottom";
+            this.panel_bottom.Size = new System.Drawing.Size(581, 50);
+            this.panel_bottom.TabIndex = 2;
             // 
             // pager1
             // 
@@ -337,19 +336,19 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.panel2);
-            this.Controls.Add(this.panel_sysbuttom);
+            this.Controls.Add(this.panel_bottom);
+            this.Controls.Add(this.panel_content);
             this.Controls.Add(this.panel_top);
             this.Name = "UC_MasterConfig";
             this.Size = new System.Drawing.Size(581, 355);
-            this.Load += new System.EventHandler(this.UC_SysUser_Load);
+            this.Load += new System.EventHandler(this.UC_MasterConfig_Load);
             this.panel_top.ResumeLayout(false);
             this.panel_top.PerformLayout();
-            this.toolStrip_CreateTask.ResumeLayout(false);
-            this.toolStrip_CreateTask.PerformLayout();
-            this.panel_sysbuttom.ResumeLayout(false);
+            this.toolStrip_Master.ResumeLayout(false);
+            this.toolStrip_Master.PerformLayout();
+            this.panel_content.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
-            this.panel2.ResumeLayout(false);
+            this.panel_bottom.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }

@@ -70,7 +70,7 @@ namespace JiGuang.PersonalEdition.Tests
                 end.Checked = true;
                 Dialogs.Click(screen, "btnQuery");
                 Assert.Equal(new[] { "2024-05-03 10:00:00:登录系统" }, rows());
-                Dialogs.Click(screen, "QQremoteSearch");
+                Dialogs.Click(screen, "btnExport");
                 Assert.Equal("导出Excel成功！", dialogs.Messages.Single());
             }
             Assert.Equal(new[] { "操作时间|操作事件|执行总共时间|备注", "2024-05-03 10:00:00|登录系统|2024-05-03 10:00:00|Login" }, Sheet(file));
@@ -107,10 +107,10 @@ namespace JiGuang.PersonalEdition.Tests
                 Assert.True(((CheckBox)Dialogs.Field(screen, "chkYhfs")).Checked);
                 Assert.Equal("本店", Dialogs.Field(screen, "txtTitle").Text);
                 Dialogs.Field(screen, "txtWXTc").Text = "x";
-                Dialogs.Click(screen, "button3");
+                Dialogs.Click(screen, "btnSave");
                 Dialogs.Field(screen, "txtWXTc").Text = "15";
                 Dialogs.Field(screen, "txtTitle").Text = "二号店";
-                try { Dialogs.Click(screen, "button3"); }
+                try { Dialogs.Click(screen, "btnSave"); }
                 catch (ArgumentException) { } // the login window's own Shown handler, whose strings are hidden
                 Assert.Equal(new[] { "返利比例请输入整型", "设置保存完毕。" }, dialogs.Messages);
             }
