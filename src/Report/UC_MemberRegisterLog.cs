@@ -21,7 +21,7 @@ namespace JiGuang.PersonalEdition.UC.Report
         private IContainer components;
         private Panel pnlHead;
         private DataGridView m_DataGridView;
-        private Panel pnlButtom;
+        private Panel pnlBottom;
         private Paway.Windows.Forms.QQButton btnSearch;
         private Label lblRegDateRange;
         private DateTimePicker begDate;
@@ -76,7 +76,7 @@ namespace JiGuang.PersonalEdition.UC.Report
             this.begDate = new DateTimePicker();
             this.endDate = new DateTimePicker();
             this.label2 = new Label();
-            this.pnlButtom = new Panel();
+            this.pnlBottom = new Panel();
             this._pagerCtrl = new Pager();
             this.m_DataGridView = new DataGridView();
             this.colAutoID = new DataGridViewTextBoxColumn();
@@ -92,7 +92,7 @@ namespace JiGuang.PersonalEdition.UC.Report
             this.pnlContent = new Panel();
             this.saveFileDialog = new SaveFileDialog();
             this.pnlHead.SuspendLayout();
-            this.pnlButtom.SuspendLayout();
+            this.pnlBottom.SuspendLayout();
             ((ISupportInitialize)this.m_DataGridView).BeginInit();
             this.pnlContent.SuspendLayout();
             base.SuspendLayout();
@@ -172,12 +172,12 @@ namespace JiGuang.PersonalEdition.UC.Report
             #endregion
 
             #region 底部
-            this.pnlButtom.Controls.Add(this._pagerCtrl);
-            this.pnlButtom.Dock = DockStyle.Bottom;
-            this.pnlButtom.Location = new Point(0, 0x177);
-            this.pnlButtom.Name = "pnlButtom";
-            this.pnlButtom.Size = new Size(0x2a8, 50);
-            this.pnlButtom.TabIndex = 2;
+            this.pnlBottom.Controls.Add(this._pagerCtrl);
+            this.pnlBottom.Dock = DockStyle.Bottom;
+            this.pnlBottom.Location = new Point(0, 0x177);
+            this.pnlBottom.Name = "pnlBottom";
+            this.pnlBottom.Size = new Size(0x2a8, 50);
+            this.pnlBottom.TabIndex = 2;
 
             this._pagerCtrl.CurrentPageIndex = 1;
             this._pagerCtrl.Cursor = Cursors.Hand;
@@ -254,13 +254,13 @@ namespace JiGuang.PersonalEdition.UC.Report
             this.AutoScaleMode = AutoScaleMode.Font;
 
             this.Controls.Add(this.pnlContent);
-            this.Controls.Add(this.pnlButtom);
+            this.Controls.Add(this.pnlBottom);
             this.Controls.Add(this.pnlHead);
             this.Name = "UC_MemberRegisterLog";
             this.Size = new Size(0x2a8, 0x1a9);
             this.pnlHead.ResumeLayout(false);
             this.pnlHead.PerformLayout();
-            this.pnlButtom.ResumeLayout(false);
+            this.pnlBottom.ResumeLayout(false);
             ((ISupportInitialize)this.m_DataGridView).EndInit();
             this.pnlContent.ResumeLayout(false);
             base.ResumeLayout(false);
@@ -292,7 +292,7 @@ namespace JiGuang.PersonalEdition.UC.Report
         }
         #endregion
 
-        #region methned
+        #region 方法
         /// <summary>
         /// Builds the WHERE clause shared by the row count and the paged query, so both always see
         /// the same set of rows. "(0=0)" lets every date filter start with " and". Only type 2 rows
@@ -320,7 +320,7 @@ namespace JiGuang.PersonalEdition.UC.Report
         /// </summary>
         protected void BindData()
         {
-            string condition2 = GetCondition(); 
+            string condition = GetCondition(); 
             this.m_ExcelData = new DataTable();
             DataView view = DbHelperOleDb.Query(string.Format(@"SELECT (select cardid from  tb_MemberInfo where tb_MemberTransactions.MemCardno=tb_MemberInfo.MemCardNo) AS 卡号,
     TotalMoney AS 充值金额,
@@ -330,12 +330,11 @@ namespace JiGuang.PersonalEdition.UC.Report
     OperUserName AS 操作员,
     CashierDesk AS 充值柜台,
     BranchName AS 充值门店编码, Remark AS 备注,
-    * FROM tb_MemberTransactions where {0}", condition2)).Tables[0].DefaultView;
+    * FROM tb_MemberTransactions where {0}", condition)).Tables[0].DefaultView;
             // The full unpaged result is kept in m_ExcelData, so Export writes every matching row,
             // not just the page on screen. Remark/备注 is left out of this column list, so it is not
             // exported.
-            bool distinct = false;
-            this.m_ExcelData = view.ToTable(distinct, new string[] { "AutoId", "卡号", "充值金额", "金额", "账期", "充值时间", "操作员", "充值柜台", "充值门店编码" });
+            this.m_ExcelData = view.ToTable(false, new string[] { "AutoId", "卡号", "充值金额", "金额", "账期", "充值时间", "操作员", "充值柜台", "充值门店编码" });
             // RecordCount has to be set before InitPageInfo and before the page SQL is built,
             // because FastPaging.Paging is given the pager's RecordCount and CurrentPageIndex.
             int totalCount = this.m_ExcelData.Rows.Count;
@@ -343,7 +342,7 @@ namespace JiGuang.PersonalEdition.UC.Report
             this._pagerCtrl.InitPageInfo();
             // The grid page is loaded with "*"; tb_MemberTransactions also gives its columns under
             // the Chinese names the grid is bound to.
-            string sql = FastPaging.Paging(this._pagerCtrl.PageSize, this._pagerCtrl.CurrentPageIndex, this._pagerCtrl.RecordCount, "*", "AutoId", "tb_MemberTransactions", false, condition2);
+            string sql = FastPaging.Paging(this._pagerCtrl.PageSize, this._pagerCtrl.CurrentPageIndex, this._pagerCtrl.RecordCount, "*", "AutoId", "tb_MemberTransactions", false, condition);
             DataTable dtData = DbHelperOleDb.Query(sql).Tables[0];
             this.m_DataGridView.DataSource = dtData;
         }

@@ -29,8 +29,8 @@ namespace JiGuang.PersonalEdition.UC.Report
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UC_SysLog));
-            this.PanelConSuit = new System.Windows.Forms.Panel();
-            this.QQremoteSearch = new Paway.Windows.Forms.QQButton();
+            this.pnlHead = new System.Windows.Forms.Panel();
+            this.btnExport = new Paway.Windows.Forms.QQButton();
             this.txbSearchCondition = new Paway.Windows.Forms.QQTextBoxEx();
             this.lblSearchMenu = new System.Windows.Forms.Label();
             this.btnQuery = new Paway.Windows.Forms.QQButton();
@@ -44,47 +44,47 @@ namespace JiGuang.PersonalEdition.UC.Report
             this.dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.pnlAdd = new System.Windows.Forms.Panel();
+            this.pnlBottom = new System.Windows.Forms.Panel();
             this.pager1 = new WHC.Pager.WinControl.Pager();
-            this.tbn1GridViewData = new System.Windows.Forms.Panel();
-            this.pnlMainShow = new System.Windows.Forms.SaveFileDialog();
-            this.PanelConSuit.SuspendLayout();
+            this.pnlContent = new System.Windows.Forms.Panel();
+            this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
+            this.pnlHead.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvShow)).BeginInit();
-            this.pnlAdd.SuspendLayout();
-            this.tbn1GridViewData.SuspendLayout();
+            this.pnlBottom.SuspendLayout();
+            this.pnlContent.SuspendLayout();
             this.SuspendLayout();
             // 
-            // PanelConSuit
+            // pnlHead
             // 
-            this.PanelConSuit.Controls.Add(this.QQremoteSearch);
-            this.PanelConSuit.Controls.Add(this.txbSearchCondition);
-            this.PanelConSuit.Controls.Add(this.lblSearchMenu);
-            this.PanelConSuit.Controls.Add(this.btnQuery);
-            this.PanelConSuit.Controls.Add(this.lblStartTime);
-            this.PanelConSuit.Controls.Add(this.dtTimeStart);
-            this.PanelConSuit.Controls.Add(this.dtTimeEnd);
-            this.PanelConSuit.Controls.Add(this.lblEndTime);
-            this.PanelConSuit.Dock = System.Windows.Forms.DockStyle.Top;
-            this.PanelConSuit.Location = new System.Drawing.Point(0, 0);
-            this.PanelConSuit.Name = "PanelConSuit";
-            this.PanelConSuit.Size = new System.Drawing.Size(690, 100);
-            this.PanelConSuit.TabIndex = 0;
+            this.pnlHead.Controls.Add(this.btnExport);
+            this.pnlHead.Controls.Add(this.txbSearchCondition);
+            this.pnlHead.Controls.Add(this.lblSearchMenu);
+            this.pnlHead.Controls.Add(this.btnQuery);
+            this.pnlHead.Controls.Add(this.lblStartTime);
+            this.pnlHead.Controls.Add(this.dtTimeStart);
+            this.pnlHead.Controls.Add(this.dtTimeEnd);
+            this.pnlHead.Controls.Add(this.lblEndTime);
+            this.pnlHead.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlHead.Location = new System.Drawing.Point(0, 0);
+            this.pnlHead.Name = "pnlHead";
+            this.pnlHead.Size = new System.Drawing.Size(690, 100);
+            this.pnlHead.TabIndex = 0;
             // 
-            // QQremoteSearch
+            // btnExport
             // 
-            this.QQremoteSearch.BackColor = System.Drawing.Color.Transparent;
-            this.QQremoteSearch.DownImage = ((System.Drawing.Image)(resources.GetObject("QQremoteSearch.DownImage")));
-            this.QQremoteSearch.Image = null;
-            this.QQremoteSearch.IsShowBorder = true;
-            this.QQremoteSearch.Location = new System.Drawing.Point(583, 59);
-            this.QQremoteSearch.MoveImage = ((System.Drawing.Image)(resources.GetObject("QQremoteSearch.MoveImage")));
-            this.QQremoteSearch.Name = "QQremoteSearch";
-            this.QQremoteSearch.NormalImage = ((System.Drawing.Image)(resources.GetObject("QQremoteSearch.NormalImage")));
-            this.QQremoteSearch.Size = new System.Drawing.Size(75, 28);
-            this.QQremoteSearch.TabIndex = 42;
-            this.QQremoteSearch.Text = "导出Excel";
-            this.QQremoteSearch.UseVisualStyleBackColor = false;
-            this.QQremoteSearch.Click += new System.EventHandler(this.QQremoteSearch_Click);
+            this.btnExport.BackColor = System.Drawing.Color.Transparent;
+            this.btnExport.DownImage = ((System.Drawing.Image)(resources.GetObject("btnExport.DownImage")));
+            this.btnExport.Image = null;
+            this.btnExport.IsShowBorder = true;
+            this.btnExport.Location = new System.Drawing.Point(583, 59);
+            this.btnExport.MoveImage = ((System.Drawing.Image)(resources.GetObject("btnExport.MoveImage")));
+            this.btnExport.Name = "btnExport";
+            this.btnExport.NormalImage = ((System.Drawing.Image)(resources.GetObject("btnExport.NormalImage")));
+            this.btnExport.Size = new System.Drawing.Size(75, 28);
+            this.btnExport.TabIndex = 42;
+            this.btnExport.Text = "导出Excel";
+            this.btnExport.UseVisualStyleBackColor = false;
+            this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
             // 
             // txbSearchCondition
             // 
@@ -220,14 +220,14 @@ namespace JiGuang.PersonalEdition.UC.Report
             this.dataGridViewTextBoxColumn5.HeaderText = "备注";
             this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
             // 
-            // pnlAdd
+            // pnlBottom
             // 
-            this.pnlAdd.Controls.Add(this.pager1);
-            this.pnlAdd.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.pnlAdd.Location = new System.Drawing.Point(0, 219);
-            this.pnlAdd.Name = "pnlAdd";
-            this.pnlAdd.Size = new System.Drawing.Size(690, 100);
-            this.pnlAdd.TabIndex = 2;
+            this.pnlBottom.Controls.Add(this.pager1);
+            this.pnlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlBottom.Location = new System.Drawing.Point(0, 219);
+            this.pnlBottom.Name = "pnlBottom";
+            this.pnlBottom.Size = new System.Drawing.Size(690, 100);
+            this.pnlBottom.TabIndex = 2;
             // 
             // pager1
             // 
@@ -241,38 +241,38 @@ namespace JiGuang.PersonalEdition.UC.Report
             this.pager1.TabIndex = 0;
             this.pager1.PageChanged += new WHC.Pager.WinControl.PageChangedEventHandler(this.pager1_PageChanged);
             // 
-            // tbn1GridViewData
+            // pnlContent
             // 
-            this.tbn1GridViewData.Controls.Add(this.dgvShow);
-            this.tbn1GridViewData.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tbn1GridViewData.Location = new System.Drawing.Point(0, 100);
-            this.tbn1GridViewData.Name = "tbn1GridViewData";
-            this.tbn1GridViewData.Size = new System.Drawing.Size(690, 119);
-            this.tbn1GridViewData.TabIndex = 3;
+            this.pnlContent.Controls.Add(this.dgvShow);
+            this.pnlContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlContent.Location = new System.Drawing.Point(0, 100);
+            this.pnlContent.Name = "pnlContent";
+            this.pnlContent.Size = new System.Drawing.Size(690, 119);
+            this.pnlContent.TabIndex = 3;
             // 
             // UC_SysLog
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.tbn1GridViewData);
-            this.Controls.Add(this.pnlAdd);
-            this.Controls.Add(this.PanelConSuit);
+            this.Controls.Add(this.pnlContent);
+            this.Controls.Add(this.pnlBottom);
+            this.Controls.Add(this.pnlHead);
             this.Name = "UC_SysLog";
             this.Size = new System.Drawing.Size(690, 319);
             this.Load += new System.EventHandler(this.UC_SysLog_Load);
-            this.PanelConSuit.ResumeLayout(false);
-            this.PanelConSuit.PerformLayout();
+            this.pnlHead.ResumeLayout(false);
+            this.pnlHead.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvShow)).EndInit();
-            this.pnlAdd.ResumeLayout(false);
-            this.tbn1GridViewData.ResumeLayout(false);
+            this.pnlBottom.ResumeLayout(false);
+            this.pnlContent.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
 
         #endregion
 
-        private System.Windows.Forms.Panel PanelConSuit;
-        private System.Windows.Forms.Panel pnlAdd;
+        private System.Windows.Forms.Panel pnlHead;
+        private System.Windows.Forms.Panel pnlBottom;
         private WHC.Pager.WinControl.Pager pager1;
         private Paway.Windows.Forms.QQButton btnQuery;
         private System.Windows.Forms.Label lblStartTime;
@@ -287,8 +287,8 @@ namespace JiGuang.PersonalEdition.UC.Report
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
         private Paway.Windows.Forms.QQTextBoxEx txbSearchCondition;
         private System.Windows.Forms.Label lblSearchMenu;
-        private Paway.Windows.Forms.QQButton QQremoteSearch;
-        private System.Windows.Forms.Panel tbn1GridViewData;
-        private System.Windows.Forms.SaveFileDialog pnlMainShow;
+        private Paway.Windows.Forms.QQButton btnExport;
+        private System.Windows.Forms.Panel pnlContent;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog;
     }
 }

@@ -111,15 +111,15 @@ namespace JiGuang.PersonalEdition.UC.Report
             BindData();
         }
 
-        private void QQremoteSearch_Click(object sender, EventArgs e)
+        private void btnExport_Click(object sender, EventArgs e)
         {
-            pnlMainShow.Filter = "Excel文件|*.Xls";
-            pnlMainShow.RestoreDirectory = true;
-            pnlMainShow.FilterIndex = 1;
-            pnlMainShow.FileName = string.Format("{0} 系统日志", DateTime.Now.ToString("yyyyMMddHHmmss"));
-            if (pnlMainShow.ShowDialog() == DialogResult.OK)
+            saveFileDialog.Filter = "Excel文件|*.Xls";
+            saveFileDialog.RestoreDirectory = true;
+            saveFileDialog.FilterIndex = 1;
+            saveFileDialog.FileName = string.Format("{0} 系统日志", DateTime.Now.ToString("yyyyMMddHHmmss"));
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string fileName = pnlMainShow.FileName;
+                string fileName = saveFileDialog.FileName;
                 if (!string.IsNullOrEmpty(fileName))
                 {
                     // Any failure, from loading the template to writing the file, ends in the same

@@ -84,7 +84,7 @@ namespace JiGuang.PersonalEdition.UC.UCControl
         #region 加载广告信息
         private void LoadData()
         {
-            Thread getDataThread = new Thread(new ThreadStart(GetADateThreadStart));
+            Thread getDataThread = new Thread(new ThreadStart(GetAdDataThreadStart));
             getDataThread.IsBackground = true;
             getDataThread.Start();
         }
@@ -92,7 +92,7 @@ namespace JiGuang.PersonalEdition.UC.UCControl
         /// <summary>
         /// 获取数据委托实例
         /// </summary>
-        private void GetADateThreadStart()
+        private void GetAdDataThreadStart()
         {
             Thread.Sleep(200);
             string xmlString = "";
@@ -150,9 +150,9 @@ namespace JiGuang.PersonalEdition.UC.UCControl
             if (_indexTemp >= _document.DocumentElement.SelectNodes("*").Count)
                 _indexTemp = 0;
             XmlNode node = _document.DocumentElement.SelectNodes("*")[_indexTemp];
-            llbContent.Text = (node.Attributes["text"] != null) ? node.Attributes["text"].Value.ToString() : "";
-            llbContent.LinkColor = (node.Attributes["color"] != null) ? Color.FromName(node.Attributes["color"].Value.ToString()) : Color.Black;
-            llbContent.Tag = (node.Attributes["url"] != null) ? HttpUtility.UrlDecode(node.Attributes["url"].Value.ToString()) : "";
+            llbContent.Text = (node.Attributes["text"] != null) ? node.Attributes["text"].Value : "";
+            llbContent.LinkColor = (node.Attributes["color"] != null) ? Color.FromName(node.Attributes["color"].Value) : Color.Black;
+            llbContent.Tag = (node.Attributes["url"] != null) ? HttpUtility.UrlDecode(node.Attributes["url"].Value) : "";
             _indexTemp++;
         }
         #endregion
