@@ -20,8 +20,8 @@ namespace JiGuang.PersonalEdition.UC.Gift
             this.colCheck = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.colID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colGiftName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colLinkMan = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colLinkTel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colGiftCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colStock = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colConvertInteger = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colRemark = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.contextForm = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -50,8 +50,8 @@ namespace JiGuang.PersonalEdition.UC.Gift
             this.colCheck,
             this.colID,
             this.colGiftName,
-            this.colLinkMan,
-            this.colLinkTel,
+            this.colGiftCode,
+            this.colStock,
             this.colConvertInteger,
             this.colRemark});
             this.pDataGrid.ContextMenuStrip = this.contextForm;
@@ -87,21 +87,21 @@ namespace JiGuang.PersonalEdition.UC.Gift
             this.colGiftName.Name = "礼品名";
             this.colGiftName.ReadOnly = true;
             // 
-            // colLinkMan
+            // colGiftCode
             // 
-            this.colLinkMan.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colLinkMan.DataPropertyName = "礼品编号";
-            this.colLinkMan.HeaderText = "礼品编号";
-            this.colLinkMan.Name = "礼品编号";
-            this.colLinkMan.ReadOnly = true;
+            this.colGiftCode.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.colGiftCode.DataPropertyName = "礼品编号";
+            this.colGiftCode.HeaderText = "礼品编号";
+            this.colGiftCode.Name = "礼品编号";
+            this.colGiftCode.ReadOnly = true;
             // 
-            // colLinkTel
+            // colStock
             // 
-            this.colLinkTel.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colLinkTel.DataPropertyName = "库存";
-            this.colLinkTel.HeaderText = "库存";
-            this.colLinkTel.Name = "库存";
-            this.colLinkTel.ReadOnly = true;
+            this.colStock.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.colStock.DataPropertyName = "库存";
+            this.colStock.HeaderText = "库存";
+            this.colStock.Name = "库存";
+            this.colStock.ReadOnly = true;
             // 
             // colConvertInteger
             // 
@@ -126,7 +126,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
             this.mnuListDelete});
             this.contextForm.Name = "contextForm";
             this.contextForm.Size = new System.Drawing.Size(153, 70);
-            this.contextForm.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.mnuListDelete_ItemClicked);
+            this.contextForm.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.contextForm_ItemClicked);
             // 
             // mnuListEditor
             // 
@@ -232,8 +232,8 @@ namespace JiGuang.PersonalEdition.UC.Gift
         private System.Windows.Forms.DataGridViewCheckBoxColumn colCheck;
         private System.Windows.Forms.DataGridViewTextBoxColumn colID;
         private System.Windows.Forms.DataGridViewTextBoxColumn colGiftName;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colLinkMan;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colLinkTel;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colGiftCode;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colStock;
         private System.Windows.Forms.DataGridViewTextBoxColumn colConvertInteger;
         private System.Windows.Forms.DataGridViewTextBoxColumn colRemark;
     }

@@ -186,7 +186,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void mnuListDelete_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void contextForm_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             // The menu is hidden first so it does not stay open behind the modal dialog or message
             // box.

@@ -26,7 +26,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
             this.panel_session = new System.Windows.Forms.Panel();
             this.panel_main = new System.Windows.Forms.Panel();
             this.btn_confirm = new Paway.Windows.Forms.QQButton();
-            this.qqButton2 = new Paway.Windows.Forms.QQButton();
+            this.btn_batchDelete = new Paway.Windows.Forms.QQButton();
             this.btn_chooseGift = new Paway.Windows.Forms.QQButton();
             this.groupBox_gift = new System.Windows.Forms.GroupBox();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_exchange)).BeginInit();
@@ -113,7 +113,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
             // panel_main
             // 
             this.panel_main.Controls.Add(this.btn_confirm);
-            this.panel_main.Controls.Add(this.qqButton2);
+            this.panel_main.Controls.Add(this.btn_batchDelete);
             this.panel_main.Controls.Add(this.btn_chooseGift);
             this.panel_main.Controls.Add(this.groupBox_gift);
             this.panel_main.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -138,21 +138,21 @@ namespace JiGuang.PersonalEdition.UC.Gift
             this.btn_confirm.UseVisualStyleBackColor = false;
             this.btn_confirm.Click += new System.EventHandler(this.btn_confirm_Click);
             // 
-            // qqButton2
+            // btn_batchDelete
             // 
-            this.qqButton2.BackColor = System.Drawing.Color.Transparent;
-            this.qqButton2.DownImage = ((System.Drawing.Image)(resources.GetObject("qqButton2.DownImage")));
-            this.qqButton2.Image = null;
-            this.qqButton2.IsShowBorder = true;
-            this.qqButton2.Location = new System.Drawing.Point(90, 6);
-            this.qqButton2.MoveImage = ((System.Drawing.Image)(resources.GetObject("qqButton2.MoveImage")));
-            this.qqButton2.Name = "qqButton2";
-            this.qqButton2.NormalImage = ((System.Drawing.Image)(resources.GetObject("qqButton2.NormalImage")));
-            this.qqButton2.Size = new System.Drawing.Size(75, 28);
-            this.qqButton2.TabIndex = 11;
-            this.qqButton2.Text = "批量删除";
-            this.qqButton2.UseVisualStyleBackColor = false;
-            this.qqButton2.Click += new System.EventHandler(this.qqButton2_Click);
+            this.btn_batchDelete.BackColor = System.Drawing.Color.Transparent;
+            this.btn_batchDelete.DownImage = ((System.Drawing.Image)(resources.GetObject("btn_batchDelete.DownImage")));
+            this.btn_batchDelete.Image = null;
+            this.btn_batchDelete.IsShowBorder = true;
+            this.btn_batchDelete.Location = new System.Drawing.Point(90, 6);
+            this.btn_batchDelete.MoveImage = ((System.Drawing.Image)(resources.GetObject("btn_batchDelete.MoveImage")));
+            this.btn_batchDelete.Name = "btn_batchDelete";
+            this.btn_batchDelete.NormalImage = ((System.Drawing.Image)(resources.GetObject("btn_batchDelete.NormalImage")));
+            this.btn_batchDelete.Size = new System.Drawing.Size(75, 28);
+            this.btn_batchDelete.TabIndex = 11;
+            this.btn_batchDelete.Text = "批量删除";
+            this.btn_batchDelete.UseVisualStyleBackColor = false;
+            this.btn_batchDelete.Click += new System.EventHandler(this.btn_batchDelete_Click);
             // 
             // btn_chooseGift
             // 
@@ -188,7 +188,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
             this.Controls.Add(this.panel_session);
             this.Name = "UC_ExchangeGifts";
             this.Size = new System.Drawing.Size(798, 495);
-            this.Load += new System.EventHandler(this.UC_DoSomething_Load);
+            this.Load += new System.EventHandler(this.UC_ExchangeGifts_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_exchange)).EndInit();
             this.panel_main.ResumeLayout(false);
             this.groupBox_gift.ResumeLayout(false);
@@ -202,7 +202,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
         private System.Windows.Forms.GroupBox groupBox_gift;
         private Paway.Windows.Forms.QQButton btn_chooseGift;
         private Paway.Windows.Forms.QQButton btn_confirm;
-        private Paway.Windows.Forms.QQButton qqButton2;
+        private Paway.Windows.Forms.QQButton btn_batchDelete;
         private System.Windows.Forms.DataGridViewTextBoxColumn col_GiftID;
         private System.Windows.Forms.DataGridViewCheckBoxColumn col_IsChecked;
         private System.Windows.Forms.DataGridViewTextBoxColumn col_GiftName;

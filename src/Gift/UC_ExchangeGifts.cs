@@ -25,7 +25,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
         /// <summary>
         /// 赠品选择窗体
         /// </summary>
-        public Form_ChooseoGift form_choose = new Form_ChooseoGift();
+        public Form_ChooseGift form_choose = new Form_ChooseGift();
 
         public UC_ExchangeGifts()
         {
@@ -74,7 +74,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
         /// 检查返回会员信息
         /// </summary>
         /// <param name="obj"></param>
-        protected void DoSomething(Object obj)
+        protected void CheckSwipeMember(Object obj)
         {
         }
 
@@ -133,7 +133,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
         /// 一次性添加多条记录
         /// </summary>
         /// <param name="obj"></param>
-        protected void AddMulitiExchangeItem(Object obj)
+        protected void AddMultiExchangeItem(Object obj)
         {
             if (obj != null)
             {
@@ -150,7 +150,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void UC_DoSomething_Load(System.Object sender, System.EventArgs e)
+        private void UC_ExchangeGifts_Load(System.Object sender, System.EventArgs e)
         {
             this.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ForeColor = Color.Black;
@@ -160,9 +160,9 @@ namespace JiGuang.PersonalEdition.UC.Gift
             //注册session实体定义的事件
             panel_session.Controls.Clear();
             panel_session.Controls.Add(uc_swipe);
-            uc_swipe.Calculate += new UCHelper.ReturnObjectToParentForm(DoSomething);
+            uc_swipe.Calculate += new UCHelper.ReturnObjectToParentForm(CheckSwipeMember);
             form_choose.SelectedGift += new UCHelper.ReturnObjectToParentForm(AddExchangeItem);
-            form_choose.MulitiSelectedGift += new UCHelper.ReturnObjectToParentForm(AddMulitiExchangeItem);
+            form_choose.MultiSelectedGift += new UCHelper.ReturnObjectToParentForm(AddMultiExchangeItem);
             ExchangeDataTable = new DataTable();
             ExchangeDataTable.Columns.Add("GiftID", Type.GetType("System.Int32"));
             ExchangeDataTable.Columns.Add("GiftName", Type.GetType("System.String"));
@@ -232,7 +232,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void qqButton2_Click(object sender, EventArgs e)
+        private void btn_batchDelete_Click(object sender, EventArgs e)
         {
             List<DataRow> removeRowsList = new List<DataRow>();
             foreach (DataGridViewRow row in dgv_exchange.Rows)

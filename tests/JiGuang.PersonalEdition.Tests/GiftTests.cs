@@ -74,7 +74,7 @@ namespace JiGuang.PersonalEdition.Tests
 
         private static void Choose(Dialogs dialogs, Control screen, params string[] gifts)
         {
-            dialogs.On<UC.Gift.Form_ChooseoGift>(f =>
+            dialogs.On<UC.Gift.Form_ChooseGift>(f =>
             {
                 DataGridView grid = (DataGridView)Dialogs.Field(f, "dgvGift");
                 foreach (DataGridViewRow row in grid.Rows) row.Cells["IsChecked"].Value = gifts.Contains(row.Cells["GiftName"].Value.ToString());
@@ -103,7 +103,7 @@ namespace JiGuang.PersonalEdition.Tests
                 SetNumber(grid, 0, 3);
                 SetNumber(grid, 2, 0);
                 grid.Rows[1].Cells["IsChecked"].Value = true;
-                Dialogs.Click(screen, "qqButton2");
+                Dialogs.Click(screen, "btn_batchDelete");
                 Assert.Equal(new[] { "水杯:3:30", "毛巾:0:0" }, screen.ExchangeDataTable.Rows.Cast<DataRow>().Select(r => r["GiftName"] + ":" + r["Number"] + ":" + r["Point"]));
                 Dialogs.Click(screen, "btn_confirm");
                 Assert.Equal(new[] { "操作人 :总管理平台 ，可能正在私自兑换门店会员礼品", "兑换成功" }, dialogs.Messages.Where(m => !m.StartsWith("确定")));

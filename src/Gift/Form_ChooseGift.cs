@@ -11,12 +11,12 @@ namespace JiGuang.PersonalEdition.UC.Gift
     /// <summary>
     /// 选择赠品：双击一行选中一个礼品，勾选多行后确定选中多个礼品
     /// </summary>
-    public class Form_ChooseoGift : QQForm
+    public class Form_ChooseGift : QQForm
     {
         /// <summary>选中一个礼品（参数为 DataRow：ID、GiftName、Point）</summary>
         public UCHelper.ReturnObjectToParentForm SelectedGift;
         /// <summary>选中多个礼品（参数为 List&lt;DataRow&gt;）</summary>
-        public UCHelper.ReturnObjectToParentForm MulitiSelectedGift;
+        public UCHelper.ReturnObjectToParentForm MultiSelectedGift;
         /// <summary>礼品编号 → 兑换一个所需的积分</summary>
         public Dictionary<string, double> GiftExchangePoint = new Dictionary<string, double>();
 
@@ -24,7 +24,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
         private QQButton btnOk;
         private DataTable gifts;
 
-        public Form_ChooseoGift()
+        public Form_ChooseGift()
         {
             InitializeComponent();
             UCHelper.DefaultQQFormStyle(this);
@@ -71,7 +71,7 @@ namespace JiGuang.PersonalEdition.UC.Gift
                 MessageBox.Show("请勾选要兑换的礼品");
                 return;
             }
-            if (MulitiSelectedGift != null) MulitiSelectedGift(rows);
+            if (MultiSelectedGift != null) MultiSelectedGift(rows);
             Close();
         }
 
