@@ -95,12 +95,12 @@ namespace JiGuang.PersonalEdition.UC
                         WriteSW(@"          易记发票     消费管理系统" + "\n");
                         // A missing key throws KeyNotFoundException, which is caught and turns into a
                         // false return.
-                        WriteSW(@"机器编号:                      " + dic["mac_num"].ToString());
-                        WriteSW(@"记录类型:                      " + dic["m_type"].ToString());
-                        WriteSW(@"交易流水:                      " + dic["order_num"].ToString());
-                        WriteSW(@"店铺名:                        " + dic["store_name"].ToString());
-                        WriteSW(@"交易日期:                      " + dic["order_date"].ToString());
-                        WriteSW(@"消费品名:                      " + dic["goods_name"].ToString());
+                        WriteSW(@"机器编号:                      " + dic["mac_num"]);
+                        WriteSW(@"记录类型:                      " + dic["m_type"]);
+                        WriteSW(@"交易流水:                      " + dic["order_num"]);
+                        WriteSW(@"店铺名:                        " + dic["store_name"]);
+                        WriteSW(@"交易日期:                      " + dic["order_date"]);
+                        WriteSW(@"消费品名:                      " + dic["goods_name"]);
                         WriteSW(@"------------------------------------------");
                     }
                     finally

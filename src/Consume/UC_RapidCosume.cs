@@ -50,7 +50,7 @@ namespace JiGuang.PersonalEdition.UC.Consume
         /// 支付成功后打印凭条并清空输入
         /// </summary>
         /// <param name="obj"></param>
-        protected void SendSmsAndPrintTicket(object obj)
+        protected void PrintTicketAndClear(object obj)
         {
             // Values hold the change and the amount paid; they are stored before printing because
             // the PrintPage handler reads KeepTheChange and RealPay when building the ticket.
@@ -107,10 +107,9 @@ namespace JiGuang.PersonalEdition.UC.Consume
                     {
                         this.lbl_SuggestTip.Text = string.Format("应收优惠金额，可赠送{0}积分!", this.uc_swipe.CurrentGetPoint.ToString());
                     }
-                    double discount = 0d;
                     // Discount is the total times the member's discount rate, rounded to 2 places:
                     // a total of 100 at a rate of 0.15 gives 15.
-                    discount = StringPlus.Round(double.Parse(this.txt_TotalMoney.Text.Trim()) * this.uc_swipe.CurrentDiscount, 2);
+                    double discount = StringPlus.Round(double.Parse(this.txt_TotalMoney.Text.Trim()) * this.uc_swipe.CurrentDiscount, 2);
                     this.txt_Discount.Text = discount.ToString();
                     // Points are granted only after a card swipe; otherwise the point box is set
                     // to "0" even if a point rate is set.
@@ -166,7 +165,7 @@ namespace JiGuang.PersonalEdition.UC.Consume
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void SucceedAndSendMsg_Click(object sender, EventArgs e)
+        private void btn_Succeed_Click(object sender, EventArgs e)
         {
             // This allows a swiped card or a walk-in sale (ID 0); a member picked without a swipe
             // is refused.
@@ -193,12 +192,12 @@ namespace JiGuang.PersonalEdition.UC.Consume
                     return;
                 }
                 Form_Pay pay = new Form_Pay();
-                pay.Success += new UCHelper.ReturnObjectToParentForm(SendSmsAndPrintTicket);
+                pay.Success += new UCHelper.ReturnObjectToParentForm(PrintTicketAndClear);
                 pay.MemberID = this.uc_swipe.SwipeMember.ID;
                 pay.DiscountMoney = discountMoney;
                 pay.GetPoint = getPoint;
                 pay.Remark = this.qqTextBox_Remark.Text;
-                // SendSmsAndPrintTicket runs only if the dialog raises Success, so a cancelled
+                // PrintTicketAndClear runs only if the dialog raises Success, so a cancelled
                 // payment leaves the inputs in place.
                 pay.ShowDialog();
                 pay.Dispose();
@@ -341,7 +340,7 @@ namespace JiGuang.PersonalEdition.UC.Consume
             this.btn_Succeed.TabIndex = 2;
             this.btn_Succeed.Text = "确定(&S)";
             this.btn_Succeed.UseVisualStyleBackColor = false;
-            this.btn_Succeed.Click += new System.EventHandler(this.SucceedAndSendMsg_Click);
+            this.btn_Succeed.Click += new System.EventHandler(this.btn_Succeed_Click);
             // 
             // label1
             // 

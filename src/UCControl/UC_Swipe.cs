@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using JiGuangPE.Common;
 using JiGuangPE.DBUtility;
-using Paway.Class;
 using System.Data;
 using static JiGuang.PersonalEdition.UC.UCHelper;
 using System.Text;
@@ -180,10 +179,9 @@ namespace JiGuang.PersonalEdition.UC.UCControl
             // filter.
             if (!string.IsNullOrWhiteSpace(this.txtSwipeCardCode.Text))     //刷卡
             {
-                DataTable dataTable = new DataTable();
                 // Deleted members are excluded. If several rows share a card number, only the
                 // first row is used.
-                dataTable = DbHelperOleDb.Query(string.Format("Select  a.ID, a.CardID, a.Name, a.Birth, a.LevelID, a.Mobile, a.IsForever, a.IsDel, a.MasterID, a.Money, a.Password, a.InfoFrom, a.PastTime, a.Photo, a.Point, a.RefererID, a.Sex, a.ShopID, a.StaffID, a.State, a.TotalMoney, a.TotalPoint, a.OpenTime, 0 AS OpenDiscount, a.CardFee, b.Caption AS LevelCaption,b.Discount AS LevelDiscount,b.PointScale,b.SpendType,b.Depreciate,c.Name as StaffName from JG_Member a LEFT JOIN JG_MemberLevel b ON a.LevelID = b.ID LEFT JOIN JG_Staff  c ON a.StaffID = c.ID  where a.Isdel = 0 {0}",GetCondition())).Tables[0];
+                DataTable dataTable = DbHelperOleDb.Query(string.Format("Select  a.ID, a.CardID, a.Name, a.Birth, a.LevelID, a.Mobile, a.IsForever, a.IsDel, a.MasterID, a.Money, a.Password, a.InfoFrom, a.PastTime, a.Photo, a.Point, a.RefererID, a.Sex, a.ShopID, a.StaffID, a.State, a.TotalMoney, a.TotalPoint, a.OpenTime, 0 AS OpenDiscount, a.CardFee, b.Caption AS LevelCaption,b.Discount AS LevelDiscount,b.PointScale,b.SpendType,b.Depreciate,c.Name as StaffName from JG_Member a LEFT JOIN JG_MemberLevel b ON a.LevelID = b.ID LEFT JOIN JG_Staff  c ON a.StaffID = c.ID  where a.Isdel = 0 {0}",GetCondition())).Tables[0];
                 if (dataTable.Rows.Count > 0)
                 {
                     DataRowView tempdataRow = dataTable.DefaultView[0];
@@ -231,9 +229,9 @@ namespace JiGuang.PersonalEdition.UC.UCControl
 
         private void txtSwipeCardCode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only Enter (char 13) triggers a lookup; every other key reaches the text box
+            // Only Enter triggers a lookup; every other key reaches the text box
             // unchanged.
-            if (e.KeyChar != (char)13)
+            if (e.KeyChar != (char)Keys.Enter)
             {
                 e.Handled = false;
             }

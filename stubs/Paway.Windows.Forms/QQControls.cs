@@ -187,11 +187,3 @@ namespace Paway.Windows.Forms
         public Color PageColor { get; set; }
     }
 }
-
-namespace Paway.Class
-{
-    // The library's namespace of helper classes; the program imports it (UC_Swipe) and uses none of them.
-    internal static class NamespaceHolder
-    {
-    }
-}
