@@ -17,7 +17,6 @@ using JiGuangPE.Common.DEncrypt;
 using System.Collections;
 using System.Drawing.Printing;
 using JiGuangPE.DBUtility;
-using System.Runtime.CompilerServices;
 using JiGuang.PersonalEdition.cn.lanrator.webservice;
 using BLL = JiGuangPE.BLL;
 using Model = JiGuangPE.Model;
@@ -36,7 +35,6 @@ namespace JiGuang.PersonalEdition.UC
         {
             // "bin\" is removed from the base directory, so "C:\app\bin\Debug\" becomes
             // "C:\app\Debug\" and the database is looked up there.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get{return string.Format(@"{0}\jiguangpos.db", AppDomain.CurrentDomain.BaseDirectory.Replace(@"bin\", ""));}
         }
         
@@ -65,7 +63,6 @@ namespace JiGuang.PersonalEdition.UC
         /// </summary>
         /// <param name="uc">WinformControl</param>
         /// <param name="text">面板上名称Label Text</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetMainFormCurrentPosition(UserControl uc, string text)
         {
             // The search covers direct children of the parent form only. The caption is set only
@@ -91,7 +88,6 @@ namespace JiGuang.PersonalEdition.UC
         /// </summary>
         /// <param name="comobox">ComboBox</param>
         /// <param name="value">数据表主键Colunm名称</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetCheckedItemByValue(ComboBox comobox, string value)
         {
             int index = 0;
@@ -121,7 +117,6 @@ namespace JiGuang.PersonalEdition.UC
         /// </summary>
         /// <param name="comobox">ComboBox</param>
         /// <param name="text">数据表名称Colunm名称</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetCheckedItemByText(ComboBox comobox, string text)
         {
             int index = 0;
@@ -154,7 +149,6 @@ namespace JiGuang.PersonalEdition.UC
         /// <param name="dt">数据表</param>
         /// <param name="DisPlayMember">DisPlayMemberName</param>
         /// <param name="ValueMember">ValueMemberName</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void FillDropDownList(ComboBox comobox, DataTable dt,string DisPlayMember,string ValueMember)
         {
             comobox.DataSource = dt;
@@ -169,7 +163,6 @@ namespace JiGuang.PersonalEdition.UC
         /// 自定义字段类型填充
         /// </summary>
         /// <param name="comobox"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void FillDropDownList_CustomFieldType(ComboBox comobox)
         {
             DataTable dt = new DataTable();
@@ -191,7 +184,6 @@ namespace JiGuang.PersonalEdition.UC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void TextBoxInputDecimal(object sender, KeyPressEventArgs e)
         {
             TextBox txt = (TextBox)sender;
@@ -243,7 +235,6 @@ namespace JiGuang.PersonalEdition.UC
         /// <param name="Authority"></param>
         /// <param name="MenuID"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsPermission(string Authority, string MenuID)
         {
             bool IsPermission = false;
@@ -269,7 +260,6 @@ namespace JiGuang.PersonalEdition.UC
         /// </summary>
         /// <param name="info"></param>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void PrintTicket_KS(TicketInfoKS info, ref PrintPageEventArgs e)
         {
             Font font = new Font("宋体", 8f, FontStyle.Regular);
@@ -300,7 +290,6 @@ namespace JiGuang.PersonalEdition.UC
         /// </summary>
         /// <param name="info"></param>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void PrintTicket_CZ(TicketInfoCZ info, ref PrintPageEventArgs e)
         {
             Font font = new Font("宋体", 8f, FontStyle.Regular);
@@ -330,7 +319,6 @@ namespace JiGuang.PersonalEdition.UC
         /// 供"导入会员Excle表"方法调用
         /// </summary>
         /// <param name="dtImport"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ImportMember(DataTable dtImport,ProgressBar pBar1,Label msg)
         {
             #region[获取数据前准备,将需要的要数据存入泛型集合,方便调用]
@@ -841,7 +829,6 @@ namespace JiGuang.PersonalEdition.UC
         /// <param name="value"></param>
         /// <param name="defaultValue"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected object CheckValue(string type, string value, string defaultValue)
         {
             // An unknown type string falls through the switch and returns this bare object.
@@ -916,7 +903,6 @@ namespace JiGuang.PersonalEdition.UC
         /// <summary>
         /// 清理系统日志
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ClearSysLog()
         {
             
@@ -951,7 +937,6 @@ namespace JiGuang.PersonalEdition.UC
         /// <summary>
         /// 自动创建会员卡数据库备份
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void AutoBackup()
         {
             // No backup is made when BackupPath is not set.
@@ -978,7 +963,6 @@ namespace JiGuang.PersonalEdition.UC
         /// 充值消费自动升级
         /// </summary>
         /// <param name="MemberID">会员ID</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void AutoUpgradeMemberLevel(int MemberID)
         {
 
@@ -1076,7 +1060,6 @@ namespace JiGuang.PersonalEdition.UC
         /// <param name="mobile"></param>
         /// <param name="SmsLogType"></param>
         /// <param name="IsWriteSysLog"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SendMemberSms(string templete, string mobile, string SmsLogType,bool IsWriteSysLog)
         {
             string Sql = string.Empty;
@@ -1196,7 +1179,6 @@ namespace JiGuang.PersonalEdition.UC
         /// <param name="templete"></param>
         /// <param name="mobile"></param>
         /// <param name="SmsLogType"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SendNonMemberSms(string templete, string mobile, string SmsLogType)
         {
             string Sql = string.Empty;
@@ -1323,7 +1305,6 @@ namespace JiGuang.PersonalEdition.UC
         /// <param name="templete"></param>
         /// <param name="createtime"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string ReplaceWildcardByMemID(DataTable dt, DataTable dtWildcard, int memberID, string templete, string createtime)
         {
             if (dtWildcard.Rows.Count > 0)
@@ -1353,7 +1334,6 @@ namespace JiGuang.PersonalEdition.UC
         /// 一次性读取所有会员通配符，方便存储多次调用
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetMemberMappingDataTable()
         {
             string sql = "SELECT * FROM SmsMemberMapping";
@@ -1366,7 +1346,6 @@ namespace JiGuang.PersonalEdition.UC
         /// 验证自定义的CustomKey
         /// </summary>
         /// <returns>是否验证通过</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool ValidateCustomKey()
         {
             bool IsValidateCustomKey = false;
@@ -1394,7 +1373,6 @@ namespace JiGuang.PersonalEdition.UC
         /// 自定义字段添加至界面上
         /// </summary>
         /// <param name="Container"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void LoadCustomField(Control Container)
         {
             using (BLL.CustomField bll = new BLL.CustomField())
@@ -1484,7 +1462,6 @@ namespace JiGuang.PersonalEdition.UC
         /// </summary>
         /// <param name="CardID"></param>
         /// <param name="Container"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetCustomFieldValue(string CardID, Control Container)
         {
             BLL.CustomField bll = new BLL.CustomField();
@@ -1523,7 +1500,6 @@ namespace JiGuang.PersonalEdition.UC
         /// </summary>
         /// <param name="Container"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public Dictionary<string, string> GetCustomFieldValue(Control Container)
         {
             Dictionary<string, string> set_FieldValue = new Dictionary<string, string>();
@@ -1562,7 +1538,6 @@ namespace JiGuang.PersonalEdition.UC
         /// 设定表格默认样式
         /// </summary>
         /// <param name="dgv">需要加载设置的DataGirdView控件</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void DefaultDataGridViewStyle(DataGridView dgv)
         {
             #region 通用设定
@@ -1589,7 +1564,6 @@ namespace JiGuang.PersonalEdition.UC
         /// 设置带单选或checkbox的列表
         /// </summary>
         /// <param name="dgv"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void DataGridViewStyle(DataGridView dgv)
         {
             dgv.Cursor = Cursors.Hand;
@@ -1637,7 +1611,6 @@ namespace JiGuang.PersonalEdition.UC
         /// </summary>
         /// <param name="dgv">需要加载设置的DataGirdView控件</param>
         /// <param name="columnset">列表中特殊列属性设置</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void DefaultDataGridViewStyle(DataGridView dgv, Dictionary<string, string> columnset)
         {
             DataGridViewStyle(dgv);
@@ -1695,7 +1668,6 @@ namespace JiGuang.PersonalEdition.UC
         /// 设定窗面的样式
         /// </summary>
         /// <param name="qqform"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void DefaultQQFormStyle(QQForm qqform)
         {
             qqform.StartPosition = FormStartPosition.CenterScreen;
@@ -1716,7 +1688,6 @@ namespace JiGuang.PersonalEdition.UC
         /// </summary>
         /// <param name="filename"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Image GetImageFromResources(string filename)
         {
             Image Img = null;
@@ -1739,7 +1710,6 @@ namespace JiGuang.PersonalEdition.UC
         /// <summary>
         /// 实时检查是否有新的软件版本
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void CheckVersion()
         {
             try
@@ -1785,7 +1755,6 @@ namespace JiGuang.PersonalEdition.UC
         /// </summary>
         /// <param name="uri"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string GetResponseText(Uri uri)
         {
             WebRequest webRequest = WebRequest.Create(uri);
@@ -1803,7 +1772,6 @@ namespace JiGuang.PersonalEdition.UC
         }
         #endregion
         #region 数据库特殊更新程序,如果数据库升级后,自动执行Sql脚本
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void DoSql()
         {
             try

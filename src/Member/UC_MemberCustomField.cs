@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
@@ -20,7 +19,6 @@ namespace JiGuang.PersonalEdition.UC.Member
 	public class UC_MemberCustomField : UserControl
 	{
 		
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public UC_MemberCustomField()
 		{
 			this.components = null;
@@ -59,7 +57,6 @@ namespace JiGuang.PersonalEdition.UC.Member
 		
 		public string CurrentText
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return "会员自定义字段";
@@ -72,7 +69,6 @@ namespace JiGuang.PersonalEdition.UC.Member
 		/// </summary>
 		public string CurrentState
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				// An unset or empty state counts as add mode.
@@ -82,7 +78,6 @@ namespace JiGuang.PersonalEdition.UC.Member
 				}
 				return this.currentState;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.currentState = value;
@@ -93,8 +88,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 		/// Runs on Load: styles the grid, fills the type list, clears the form, then loads the
 		/// rows.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void LoadData(object e, EventArgs o)
+		private void LoadData(object sender, EventArgs e)
 		{
 			Dictionary<string, string> dictionary = new Dictionary<string, string>();
 			dictionary.Add("ID", "ID");
@@ -110,8 +104,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 			this.BindData();
 		}
 		
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void drp_type_SelectedIndexChanged(object e, EventArgs o)
+		private void drp_type_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// Only single-choice ("LIST") fields take option values, so the options box is
 			// enabled only for them.
@@ -129,8 +122,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 		/// Validates the form, then adds or updates depending on CurrentState. It logs and rebinds
 		/// only when the data call reports success.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void _SaveCustomField(object e, EventArgs o)
+		private void btn_save_Click(object sender, EventArgs e)
 		{
 			using (JiGuangPE.BLL.CustomField customFieldBLL = new JiGuangPE.BLL.CustomField())
 			{
@@ -173,10 +165,10 @@ namespace JiGuang.PersonalEdition.UC.Member
 						if (customFieldBLL.AddCustomField(customFieldModel))
 						{
 							JiGuangPE.Model.SysLog sysLog = new JiGuangPE.Model.SysLog();
-							sysLog.MasterID = new int?(MasterInfo.MasterID);
+							sysLog.MasterID = MasterInfo.MasterID;
 							sysLog.KeyWord = CommonEnumHelper.SysLogKeyWord.MemberCustomFieldAdd.ToString();
 							sysLog.Content = string.Format("添加了会员自定义字段:{0}={1}", customFieldModel.FieldName, customFieldModel.Field);
-							sysLog.ShopID = new int?(MasterInfo.ShopID);
+							sysLog.ShopID = MasterInfo.ShopID;
 							sysLog.CreateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 							JiGuangPE.BLL.SysLog.AddSysLog(arrayList, sysLog);
 							MessageBox.Show("添加成功");
@@ -201,10 +193,10 @@ namespace JiGuang.PersonalEdition.UC.Member
 						if (customFieldBLL.UpdateCustomField(customFieldModel, fieldID))
 						{
 							JiGuangPE.Model.SysLog sysLog = new JiGuangPE.Model.SysLog();
-							sysLog.MasterID = new int?(MasterInfo.MasterID);
+							sysLog.MasterID = MasterInfo.MasterID;
 							sysLog.KeyWord = CommonEnumHelper.SysLogKeyWord.MemberCustomFieldUpdate.ToString();
 							sysLog.Content = string.Format("修改了会员自定义字段:{0}={1}", customFieldModel.FieldName, customFieldModel.Field);
-							sysLog.ShopID = new int?(MasterInfo.ShopID);
+							sysLog.ShopID = MasterInfo.ShopID;
 							sysLog.CreateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 							JiGuangPE.BLL.SysLog.AddSysLog(arrayList, sysLog);
 							MessageBox.Show("修改成功");
@@ -219,7 +211,6 @@ namespace JiGuang.PersonalEdition.UC.Member
 			}
 		}
 		
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected void BindData()
 		{
 			using (JiGuangPE.BLL.CustomField customFieldBLL = new JiGuangPE.BLL.CustomField())
@@ -234,7 +225,6 @@ namespace JiGuang.PersonalEdition.UC.Member
 		/// <summary>
 		/// Returns the form to add mode with empty inputs and the "must be entered" box checked.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected void Reset()
 		{
 			this.currentState = "添加";
@@ -252,7 +242,6 @@ namespace JiGuang.PersonalEdition.UC.Member
 			}
 		}
 		
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected void SetValue(DataRowView drv)
 		{
 			this.lbl_fieldID.Text = drv["ID"].ToString();
@@ -273,13 +262,12 @@ namespace JiGuang.PersonalEdition.UC.Member
 			ucHelper.SetCheckedItemByValue(this.drp_type, drv["FieldType"].ToString());
 		}
 		
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void GenerateMenu(object e, ToolStripItemClickedEventArgs o)
+		private void cms_eventSetting_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
 		{
 			// The menu is hidden first, so it does not stay open behind the message boxes that
 			// follow.
 			this.cms_eventSetting.Visible =false;
-			string text = o.ClickedItem.Name;
+			string text = e.ClickedItem.Name;
 			DataRowView drv;
 			// Menu items are told apart by their Name values "RESET", "UPDATE" and "DELETE", set
 			// in InitializeComponent.
@@ -311,10 +299,10 @@ namespace JiGuang.PersonalEdition.UC.Member
 							{
 								ArrayList arrayList = new ArrayList();
 								JiGuangPE.Model.SysLog sysLog = new JiGuangPE.Model.SysLog();
-								sysLog.MasterID = new int?(MasterInfo.MasterID);
+								sysLog.MasterID = MasterInfo.MasterID;
 								sysLog.KeyWord = CommonEnumHelper.SysLogKeyWord.MemberCustomFieldDelete.ToString();
 								sysLog.Content = string.Format("删除了会员自定义字段:{0}={1}", drv["FieldName"].ToString(), drv["Field"].ToString());
-								sysLog.ShopID = new int?(MasterInfo.ShopID);
+								sysLog.ShopID = MasterInfo.ShopID;
 								sysLog.CreateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 								JiGuangPE.BLL.SysLog.AddSysLog(arrayList, sysLog);
 								MessageBox.Show("删除成功");
@@ -333,21 +321,19 @@ namespace JiGuang.PersonalEdition.UC.Member
 			}
 		}
 		
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void dgv_field_CellMouseDown(object e, DataGridViewCellMouseEventArgs o)
+		private void dgv_field_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
 		{
 			// A right click on a data row selects that row alone before the context menu opens, so
 			// that the menu acts on the clicked row. Header clicks have a row index of -1 and are
 			// ignored.
-			if (o.Button == MouseButtons.Right && o.RowIndex >= 0)
+			if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
 			{
 				this.dgv_field.ClearSelection();
-				this.dgv_field.Rows[o.RowIndex].Selected =true;
-				this.dgv_field.CurrentCell =this.dgv_field.Rows[o.RowIndex].Cells[o.ColumnIndex];
+				this.dgv_field.Rows[e.RowIndex].Selected =true;
+				this.dgv_field.CurrentCell =this.dgv_field.Rows[e.RowIndex].Cells[e.ColumnIndex];
 			}
 		}
 		
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -357,7 +343,6 @@ namespace JiGuang.PersonalEdition.UC.Member
 			base.Dispose(disposing);
 		}
 		
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			this.components = new Container();
@@ -551,7 +536,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 			this.btn_save.TabIndex = 13;
 			this.btn_save.Text = "保存(&E)";
 			this.btn_save.UseVisualStyleBackColor = false;
-			this.btn_save.Click += this._SaveCustomField;
+			this.btn_save.Click += this.btn_save_Click;
 			this.dgv_field.AllowUserToAddRows = false;
 			this.dgv_field.AllowUserToDeleteRows = false;
 			this.dgv_field.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -611,7 +596,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 			this.cms_eventSetting.RenderMode = ToolStripRenderMode.Professional;
 			this.cms_eventSetting.ShowItemToolTips = false;
 			this.cms_eventSetting.Size = new Size(119, 70);
-			this.cms_eventSetting.ItemClicked += this.GenerateMenu;
+			this.cms_eventSetting.ItemClicked += this.cms_eventSetting_ItemClicked;
 			this.tsmi_reset.Name = "RESET";
 			this.tsmi_reset.Size = new Size(118, 22);
 			this.tsmi_reset.Text = "添加信息";
