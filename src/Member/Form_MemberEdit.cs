@@ -102,7 +102,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 		/// can be selected. The custom-field controls are built before their values are set. Those
 		/// values are looked up by tbxCardID.Text, which BindData fills first.
 		/// </summary>
-		private void Form_MemberEdit_Load(object e, EventArgs o)
+		private void Form_MemberEdit_Load(object sender, EventArgs e)
 		{
 			JiGuangPE.BLL.MemberLevel.FillDropDownList(this.cmbMemberLevelName);
 			JiGuangPE.BLL.MemberState.FillDropDownList(this.cmbMemberStateName);
@@ -115,7 +115,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 		/// With ckbFemale_Click, this makes the two boxes act as a radio pair: clearing one checks
 		/// the other, so one sex is always picked.
 		/// </summary>
-		private void ckbMale_Click(object e, EventArgs o)
+		private void ckbMale_Click(object sender, EventArgs e)
 		{
 			if (this.ckbMale.Checked)
 			{
@@ -127,7 +127,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 			}
 		}
 
-		private void ckbFemale_Click(object e, EventArgs o)
+		private void ckbFemale_Click(object sender, EventArgs e)
 		{
 			if (this.ckbFemale.Checked)
 			{
@@ -142,7 +142,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 		/// <summary>
 		/// 永久有效的卡没有有效期
 		/// </summary>
-		private void ckbForever_Click(object e, EventArgs o)
+		private void ckbForever_Click(object sender, EventArgs e)
 		{
 			this.dtmPastTime.Enabled = !this.ckbForever.Checked;
 		}
@@ -182,7 +182,7 @@ namespace JiGuang.PersonalEdition.UC.Member
 			}
 		}
 
-		private void btnSave_Click(object e, EventArgs o)
+		private void btnSave_Click(object sender, EventArgs e)
 		{
 			using (JiGuangPE.BLL.Member member = new JiGuangPE.BLL.Member())
 			{
