@@ -46,8 +46,8 @@ namespace JiGuang.PersonalEdition.UC.Member
             this.ReturnMenuStrip = new System.Windows.Forms.ToolStripMenuItem();
             this.DeleteMenuStrip = new System.Windows.Forms.ToolStripMenuItem();
             this.pager1 = new WHC.Pager.WinControl.Pager();
-            this.qqButton2 = new Paway.Windows.Forms.QQButton();
-            this.qqHButton2 = new Paway.Windows.Forms.QQButton();
+            this.btnSave = new Paway.Windows.Forms.QQButton();
+            this.btnDelAll = new Paway.Windows.Forms.QQButton();
             this.pInput = new System.Windows.Forms.Panel();
             this.label7 = new System.Windows.Forms.Label();
             this.chkAllowAuto = new Paway.Windows.Forms.QQCheckBox();
@@ -210,37 +210,37 @@ namespace JiGuang.PersonalEdition.UC.Member
             this.pager1.TabIndex = 1;
             this.pager1.PageChanged += new WHC.Pager.WinControl.PageChangedEventHandler(this.btnQuery_Click);
             // 
-            // qqButton2
+            // btnSave
             // 
-            this.qqButton2.BackColor = System.Drawing.Color.Transparent;
-            this.qqButton2.DownImage = ((System.Drawing.Image)(resources.GetObject("qqButton2.DownImage")));
-            this.qqButton2.Image = null;
-            this.qqButton2.IsShowBorder = true;
-            this.qqButton2.Location = new System.Drawing.Point(513, 112);
-            this.qqButton2.MoveImage = ((System.Drawing.Image)(resources.GetObject("qqButton2.MoveImage")));
-            this.qqButton2.Name = "qqButton2";
-            this.qqButton2.NormalImage = ((System.Drawing.Image)(resources.GetObject("qqButton2.NormalImage")));
-            this.qqButton2.Size = new System.Drawing.Size(77, 28);
-            this.qqButton2.TabIndex = 2;
-            this.qqButton2.Text = "保存";
-            this.qqButton2.UseVisualStyleBackColor = false;
-            this.qqButton2.Click += new System.EventHandler(this.btnAdd_Click);
+            this.btnSave.BackColor = System.Drawing.Color.Transparent;
+            this.btnSave.DownImage = ((System.Drawing.Image)(resources.GetObject("btnSave.DownImage")));
+            this.btnSave.Image = null;
+            this.btnSave.IsShowBorder = true;
+            this.btnSave.Location = new System.Drawing.Point(513, 112);
+            this.btnSave.MoveImage = ((System.Drawing.Image)(resources.GetObject("btnSave.MoveImage")));
+            this.btnSave.Name = "btnSave";
+            this.btnSave.NormalImage = ((System.Drawing.Image)(resources.GetObject("btnSave.NormalImage")));
+            this.btnSave.Size = new System.Drawing.Size(77, 28);
+            this.btnSave.TabIndex = 2;
+            this.btnSave.Text = "保存";
+            this.btnSave.UseVisualStyleBackColor = false;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
-            // qqHButton2
+            // btnDelAll
             // 
-            this.qqHButton2.BackColor = System.Drawing.Color.Transparent;
-            this.qqHButton2.DownImage = ((System.Drawing.Image)(resources.GetObject("qqHButton2.DownImage")));
-            this.qqHButton2.Image = null;
-            this.qqHButton2.IsShowBorder = true;
-            this.qqHButton2.Location = new System.Drawing.Point(68, 11);
-            this.qqHButton2.MoveImage = ((System.Drawing.Image)(resources.GetObject("qqHButton2.MoveImage")));
-            this.qqHButton2.Name = "qqHButton2";
-            this.qqHButton2.NormalImage = ((System.Drawing.Image)(resources.GetObject("qqHButton2.NormalImage")));
-            this.qqHButton2.Size = new System.Drawing.Size(93, 28);
-            this.qqHButton2.TabIndex = 4;
-            this.qqHButton2.Text = "删除等级";
-            this.qqHButton2.UseVisualStyleBackColor = false;
-            this.qqHButton2.Click += new System.EventHandler(this.btnDelAll_Click);
+            this.btnDelAll.BackColor = System.Drawing.Color.Transparent;
+            this.btnDelAll.DownImage = ((System.Drawing.Image)(resources.GetObject("btnDelAll.DownImage")));
+            this.btnDelAll.Image = null;
+            this.btnDelAll.IsShowBorder = true;
+            this.btnDelAll.Location = new System.Drawing.Point(68, 11);
+            this.btnDelAll.MoveImage = ((System.Drawing.Image)(resources.GetObject("btnDelAll.MoveImage")));
+            this.btnDelAll.Name = "btnDelAll";
+            this.btnDelAll.NormalImage = ((System.Drawing.Image)(resources.GetObject("btnDelAll.NormalImage")));
+            this.btnDelAll.Size = new System.Drawing.Size(93, 28);
+            this.btnDelAll.TabIndex = 4;
+            this.btnDelAll.Text = "删除等级";
+            this.btnDelAll.UseVisualStyleBackColor = false;
+            this.btnDelAll.Click += new System.EventHandler(this.btnDelAll_Click);
             // 
             // pInput
             // 
@@ -257,7 +257,7 @@ namespace JiGuang.PersonalEdition.UC.Member
             this.pInput.Controls.Add(this.lblLevelName);
             this.pInput.Controls.Add(this.txtLevelName);
             this.pInput.Controls.Add(this.lblTid);
-            this.pInput.Controls.Add(this.qqButton2);
+            this.pInput.Controls.Add(this.btnSave);
             this.pInput.Dock = System.Windows.Forms.DockStyle.Top;
             this.pInput.Location = new System.Drawing.Point(0, 0);
             this.pInput.Name = "pInput";
@@ -481,7 +481,7 @@ namespace JiGuang.PersonalEdition.UC.Member
             // 
             // panel1
             // 
-            this.panel1.Controls.Add(this.qqHButton2);
+            this.panel1.Controls.Add(this.btnDelAll);
             this.panel1.Controls.Add(this.lblAllowAuto);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Location = new System.Drawing.Point(0, 150);
@@ -514,8 +514,8 @@ namespace JiGuang.PersonalEdition.UC.Member
 
         private System.Windows.Forms.DataGridView dgvData;
         private WHC.Pager.WinControl.Pager pager1;
-        private Paway.Windows.Forms.QQButton qqButton2;
-        private Paway.Windows.Forms.QQButton qqHButton2;
+        private Paway.Windows.Forms.QQButton btnSave;
+        private Paway.Windows.Forms.QQButton btnDelAll;
         private System.Windows.Forms.Panel pInput;
         private Paway.Windows.Forms.QQTextBoxEx txtDiscount;
         private Paway.Windows.Forms.QQTextBoxEx txtLevelMoney;

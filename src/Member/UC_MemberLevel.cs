@@ -303,7 +303,7 @@ namespace JiGuang.PersonalEdition.UC.Member
         /// One handler saves both new and edited tiers. CurrentMode decides whether it adds or
         /// updates.
         /// </summary>
-        void btnAdd_Click(object sender, System.EventArgs e)
+        void btnSave_Click(object sender, System.EventArgs e)
         {
             if(CheckValue())
             {

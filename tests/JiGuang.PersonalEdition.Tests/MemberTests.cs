@@ -18,7 +18,7 @@ namespace JiGuang.PersonalEdition.Tests
             Dialogs.Field(screen, "txtLevelPoint").Text = point;
             Dialogs.Field(screen, "txtGetPoint").Text = getPoint;
             Dialogs.Field(screen, "txtDiscount").Text = discount;
-            Dialogs.Click(screen, "qqButton2");
+            Dialogs.Click(screen, "btnSave");
         }
 
         [Fact]
@@ -44,7 +44,7 @@ namespace JiGuang.PersonalEdition.Tests
                 Dialogs.ClickItem(screen, "EditMenuStrip");
                 Assert.Equal("1000", Dialogs.Field(screen, "txtLevelMoney").Text);
                 Dialogs.Field(screen, "txtDiscount").Text = "0.8";
-                Dialogs.Click(screen, "qqButton2");
+                Dialogs.Click(screen, "btnSave");
                 Assert.Equal("修改成功！", dialogs.Messages.Last());
                 Assert.Equal("0.8", BehindLogin.Value("SELECT Discount FROM MemberLevel WHERE LevelName = '金卡'"));
 
@@ -55,7 +55,7 @@ namespace JiGuang.PersonalEdition.Tests
                 Assert.Equal("编号为：" + gold + "的会员等级正在被使用，不能删除！", dialogs.Messages.Last());
 
                 grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["LevelName"].Value.ToString() == "银卡").Cells["EditCol"].Value = true;
-                Dialogs.Click(screen, "qqHButton2");
+                Dialogs.Click(screen, "btnDelAll");
                 Assert.Equal("删除成功！", dialogs.Messages.Last());
                 Assert.Equal(new[] { "普通会员", "金卡" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["LevelName"].Value.ToString()));
             }
