@@ -49,61 +49,59 @@ namespace JiGuang.PersonalEdition.UC
 
             DataTable tlookup = DbHelperOleDb.Query(string.Format(@"select DescriptionCode,DescriptionValue,IsDisplay from Tlookup where (Type={0} and IsDel=false)", type)).Tables[0];
 
-            SortedList<string,string> SortcusList = CustomField.GetCustomField(type);
-            //Set SheetTitle Attribute's Value
-            //1. Get Attribute
-            XmlNode titleattribute=onode.SelectSingleNode("SheetTitle");
+            SortedList<string,string> sortedCustomFields = CustomField.GetCustomField(type);
+            XmlNode sheetTitle=onode.SelectSingleNode("SheetTitle");
             
             // Template columns are added to dt before the custom fields, so dt's column order
             // matches the order of the "e" children under SheetTitle.
-            foreach (XmlNode node in titleattribute)
+            foreach (XmlNode node in sheetTitle)
             {
-                dt.Columns.Add(node.InnerText, Type.GetType("System.String"));
+                dt.Columns.Add(node.InnerText, typeof(string));
             }
 
             // Each custom-field element that is shown gets its own copy of this attribute, since an
             // attribute node belongs to one element only.
-            XmlNode attr = doc.CreateNode(XmlNodeType.Attribute, "IsShow", null); // 创建新节点必须有CreateNode     
-            attr.Value = "IsShow";
+            XmlNode isShow = doc.CreateNode(XmlNodeType.Attribute, "IsShow", null); // 创建新节点必须有CreateNode     
+            isShow.Value = "IsShow";
 
-            // SortcusList maps display name (Key) to DescriptionCode (Value); the Key becomes both
+            // sortedCustomFields maps display name (Key) to DescriptionCode (Value); the Key becomes both
             // the element text and the DataTable column name, so duplicate names make Columns.Add
             // throw.
-            if (SortcusList.Count > 0)
+            if (sortedCustomFields.Count > 0)
             {
-                foreach (KeyValuePair<string, string> kvp in SortcusList)
+                foreach (KeyValuePair<string, string> kvp in sortedCustomFields)
                 {
                         // rows[0] assumes every custom field has a live Tlookup row of the same
                         // type; an unmatched or deleted code gives an empty array and an
                         // IndexOutOfRangeException.
                         DataRow[] rows = tlookup.Select(string.Format("DescriptionCode='{0}'", kvp.Value));
-                        XmlElement xn = doc.CreateElement("e");
+                        XmlElement fieldElement = doc.CreateElement("e");
 
                         // IsDisplay is compared as the text "True", which is how a boolean
                         // column's value renders through ToString.
                         if (rows[0]["IsDisplay"].ToString().Equals("True"))
                         {
-                            xn.Attributes.SetNamedItem(attr.CloneNode(true));
+                            fieldElement.Attributes.SetNamedItem(isShow.CloneNode(true));
                         }
 
-                        xn.InnerText = kvp.Key;
-                        titleattribute.AppendChild(xn);
-                        dt.Columns.Add(kvp.Key, Type.GetType("System.String"));
+                        fieldElement.InnerText = kvp.Key;
+                        sheetTitle.AppendChild(fieldElement);
+                        dt.Columns.Add(kvp.Key, typeof(string));
                 }            
             }
 
-            XmlNode Titleattribute = onode.SelectSingleNode("SubTitle");
-            XmlNode attr1 = doc.CreateNode(XmlNodeType.Attribute, "SubShowRowNum", null);
+            XmlNode subTitle = onode.SelectSingleNode("SubTitle");
+            XmlNode subShowRowNum = doc.CreateNode(XmlNodeType.Attribute, "SubShowRowNum", null);
             // The row height is 16 units per newline, e.g. an introduce with 2 line breaks gives
             // "32"; a single-line introduce gives "0".
-            attr1.Value = (GetStringLineNumber(Introduce) * 16).ToString();
-            Titleattribute.Attributes.SetNamedItem(attr1);
-            XmlElement xn1 = doc.CreateElement("e");
-            XmlNode attr2 = doc.CreateNode(XmlNodeType.Attribute, "ShowRowNum", null); // 创建新节点必须有CreateNode     
-            attr2.Value = GetStringLineNumber(Introduce).ToString();
+            subShowRowNum.Value = (GetStringLineNumber(Introduce) * 16).ToString();
+            subTitle.Attributes.SetNamedItem(subShowRowNum);
+            XmlElement introduceElement = doc.CreateElement("e");
+            XmlNode showRowNum = doc.CreateNode(XmlNodeType.Attribute, "ShowRowNum", null); // 创建新节点必须有CreateNode     
+            showRowNum.Value = GetStringLineNumber(Introduce).ToString();
 
-            xn1.Attributes.SetNamedItem(attr2);xn1.InnerText =Introduce;
-            Titleattribute.AppendChild(xn1);
+            introduceElement.Attributes.SetNamedItem(showRowNum);introduceElement.InnerText =Introduce;
+            subTitle.AppendChild(introduceElement);
             
             return onode;
         }
