@@ -34,9 +34,9 @@ namespace JiGuang.PersonalEdition.UC.ExtraService
         private Label label8;
         private Label label9;
         private Label label10;
-        private OpenFileDialog OFDXmlSource;
+        private OpenFileDialog OFDMobileSource;
         private Label LblCustomKeyWildCard;
-        private Label LblSourceKeyWildCard;
+        private Label LblMobileCount;
         private GroupBox groupBox1;
         private DataGridView dgvMemberList;
         private GroupBox groupBox2;
@@ -117,7 +117,7 @@ namespace JiGuang.PersonalEdition.UC.ExtraService
             this.label9 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
             this.LblCustomKeyWildCard = new System.Windows.Forms.Label();
-            this.LblSourceKeyWildCard = new System.Windows.Forms.Label();
+            this.LblMobileCount = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.QQButtonSendSms = new Paway.Windows.Forms.QQButton();
             this.txtSmsContent = new Paway.Windows.Forms.QQTextBoxEx();
@@ -146,7 +146,7 @@ namespace JiGuang.PersonalEdition.UC.ExtraService
             this.QQButtonSendMessage = new Paway.Windows.Forms.QQButton();
             this.txtMessage = new Paway.Windows.Forms.QQTextBoxEx();
             this.cmbWildCardSmsTemplet = new System.Windows.Forms.ComboBox();
-            this.OFDXmlSource = new System.Windows.Forms.OpenFileDialog();
+            this.OFDMobileSource = new System.Windows.Forms.OpenFileDialog();
             this.qqTabControl1.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.tabPage2.SuspendLayout();
@@ -180,7 +180,7 @@ namespace JiGuang.PersonalEdition.UC.ExtraService
             this.tabPage1.Controls.Add(this.label9);
             this.tabPage1.Controls.Add(this.label10);
             this.tabPage1.Controls.Add(this.LblCustomKeyWildCard);
-            this.tabPage1.Controls.Add(this.LblSourceKeyWildCard);
+            this.tabPage1.Controls.Add(this.LblMobileCount);
             this.tabPage1.Controls.Add(this.label1);
             this.tabPage1.Controls.Add(this.QQButtonSendSms);
             this.tabPage1.Controls.Add(this.txtSmsContent);
@@ -248,14 +248,14 @@ namespace JiGuang.PersonalEdition.UC.ExtraService
             this.LblCustomKeyWildCard.TabIndex = 11;
             this.LblCustomKeyWildCard.Text = "自定义变量可以在参数设置中修改";
             // 
-            // LblSourceKeyWildCard
+            // LblMobileCount
             // 
-            this.LblSourceKeyWildCard.AutoSize = true;
-            this.LblSourceKeyWildCard.Location = new System.Drawing.Point(87, 147);
-            this.LblSourceKeyWildCard.Name = "LblSourceKeyWildCard";
-            this.LblSourceKeyWildCard.Size = new System.Drawing.Size(11, 12);
-            this.LblSourceKeyWildCard.TabIndex = 10;
-            this.LblSourceKeyWildCard.Text = "0";
+            this.LblMobileCount.AutoSize = true;
+            this.LblMobileCount.Location = new System.Drawing.Point(87, 147);
+            this.LblMobileCount.Name = "LblMobileCount";
+            this.LblMobileCount.Size = new System.Drawing.Size(11, 12);
+            this.LblMobileCount.TabIndex = 10;
+            this.LblMobileCount.Text = "0";
             // 
             // label1
             // 
@@ -600,11 +600,11 @@ namespace JiGuang.PersonalEdition.UC.ExtraService
             this.cmbWildCardSmsTemplet.Name = "cmbWildCardSmsTemplet";
             this.cmbWildCardSmsTemplet.Size = new System.Drawing.Size(225, 20);
             this.cmbWildCardSmsTemplet.TabIndex = 8;
-            this.cmbWildCardSmsTemplet.SelectedIndexChanged += new System.EventHandler(this.QQComboBoxSmsTemplet_SelectedIndexChanged);
+            this.cmbWildCardSmsTemplet.SelectedIndexChanged += new System.EventHandler(this.cmbWildCardSmsTemplet_SelectedIndexChanged);
             // 
-            // OFDXmlSource
+            // OFDMobileSource
             // 
-            this.OFDXmlSource.FileName = "Sample";
+            this.OFDMobileSource.FileName = "Sample";
             // 
             // UC_SendSms
             // 
@@ -723,7 +723,7 @@ namespace JiGuang.PersonalEdition.UC.ExtraService
             string[] arrMobiles = mobiles.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             // The member-count label shows how many numbers were split out, even when some of them
             // fail validation.
-            LblSourceKeyWildCard.Text = arrMobiles.Length.ToString();
+            LblMobileCount.Text = arrMobiles.Length.ToString();
             foreach (string mobile in arrMobiles)
             {
                 // Every invalid number gets its own message box, and the method returns false if
@@ -810,16 +810,13 @@ namespace JiGuang.PersonalEdition.UC.ExtraService
         /// <param name="value">数据</param>
         protected void HighQueryBindData(object value)
         {
-            using (JiGuangPE.BLL.Member bllMember = new JiGuangPE.BLL.Member())
-            {
-                // The mode must be High before BindData runs, or BindData would overwrite the
-                // condition from the advanced query form.
-                CurrentQueryMode = QueryMode.High;
-                // The value passed back from the advanced query form is used as the whole SQL
-                // condition.
-                CurrentCondition = value.ToString();
-                BindData();
-            }
+            // The mode must be High before BindData runs, or BindData would overwrite the
+            // condition from the advanced query form.
+            CurrentQueryMode = QueryMode.High;
+            // The value passed back from the advanced query form is used as the whole SQL
+            // condition.
+            CurrentCondition = value.ToString();
+            BindData();
         }
 
         #endregion
@@ -835,8 +832,6 @@ namespace JiGuang.PersonalEdition.UC.ExtraService
             {
                 return;
             }
-            string mobiles = txtMobiles.Text.Trim();
-            int count = mobiles.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Length;
             // The ';' separators typed or imported are turned into ',' for sending. For example,
             // "a;b" becomes "a,b".
             string outputMobiles = txtMobiles.Text.Trim().Replace(';', ',');
@@ -852,13 +847,13 @@ namespace JiGuang.PersonalEdition.UC.ExtraService
         /// </summary>
         void LLImportNumber_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            OFDXmlSource.Filter = "文本文件|*.txt";
-            OFDXmlSource.RestoreDirectory = true;
-            OFDXmlSource.FilterIndex = 1;
-            OFDXmlSource.FileName = string.Empty;
-            if (OFDXmlSource.ShowDialog() == DialogResult.OK)
+            OFDMobileSource.Filter = "文本文件|*.txt";
+            OFDMobileSource.RestoreDirectory = true;
+            OFDMobileSource.FilterIndex = 1;
+            OFDMobileSource.FileName = string.Empty;
+            if (OFDMobileSource.ShowDialog() == DialogResult.OK)
             {
-                string path = OFDXmlSource.FileName;
+                string path = OFDMobileSource.FileName;
                 // The whole file is read line by line, with one number expected per line.
                 FileStream file = new FileStream(path, FileMode.Open, FileAccess.Read);
                 StreamReader sr = new StreamReader(file);
@@ -876,7 +871,7 @@ namespace JiGuang.PersonalEdition.UC.ExtraService
                 }
                 // The count shows the lines in the imported file, not the total numbers in the
                 // box.
-                LblSourceKeyWildCard.Text = lineCount.ToString();
+                LblMobileCount.Text = lineCount.ToString();
                 string mobiles = sb.ToString().DelLastChar(";");
                 string mobileSource = txtMobiles.Text;
                 // Imported numbers are appended after any numbers already typed, joined with ';'.
@@ -959,7 +954,7 @@ namespace JiGuang.PersonalEdition.UC.ExtraService
         /// <summary>
         /// 短信模板选择
         /// </summary>
-        void QQComboBoxSmsTemplet_SelectedIndexChanged(object sender, EventArgs e)
+        void cmbWildCardSmsTemplet_SelectedIndexChanged(object sender, EventArgs e)
         {
             txtMessage.Text = cmbWildCardSmsTemplet.SelectedValue.ToString();
         }
