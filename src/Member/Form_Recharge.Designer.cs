@@ -34,9 +34,9 @@ namespace JiGuang.PersonalEdition.UC.Member
             this.comb_Employee = new System.Windows.Forms.ComboBox();
             this.lbl_Employee = new System.Windows.Forms.Label();
             this.chk_PrintMoney = new Paway.Windows.Forms.QQCheckBox();
-            this.txt_RechargeMount = new Paway.Windows.Forms.QQTextBoxEx();
+            this.txt_RechargeAmount = new Paway.Windows.Forms.QQTextBoxEx();
             this.btn_OK = new Paway.Windows.Forms.QQButton();
-            this.lbl_RechargeMount = new System.Windows.Forms.Label();
+            this.lbl_RechargeAmount = new System.Windows.Forms.Label();
             this.txt_Memo = new Paway.Windows.Forms.QQTextBoxEx();
             this.lbl_PresentAmount = new System.Windows.Forms.Label();
             this.txt_PresentAmount = new Paway.Windows.Forms.QQTextBoxEx();
@@ -108,9 +108,9 @@ namespace JiGuang.PersonalEdition.UC.Member
             this.tabPage1.Controls.Add(this.comb_Employee);
             this.tabPage1.Controls.Add(this.lbl_Employee);
             this.tabPage1.Controls.Add(this.chk_PrintMoney);
-            this.tabPage1.Controls.Add(this.txt_RechargeMount);
+            this.tabPage1.Controls.Add(this.txt_RechargeAmount);
             this.tabPage1.Controls.Add(this.btn_OK);
-            this.tabPage1.Controls.Add(this.lbl_RechargeMount);
+            this.tabPage1.Controls.Add(this.lbl_RechargeAmount);
             this.tabPage1.Controls.Add(this.txt_Memo);
             this.tabPage1.Controls.Add(this.lbl_PresentAmount);
             this.tabPage1.Controls.Add(this.txt_PresentAmount);
@@ -166,28 +166,28 @@ namespace JiGuang.PersonalEdition.UC.Member
             this.chk_PrintMoney.TabIndex = 9;
             this.chk_PrintMoney.UseVisualStyleBackColor = false;
             // 
-            // txt_RechargeMount
+            // txt_RechargeAmount
             // 
-            this.txt_RechargeMount.BackColor = System.Drawing.Color.Transparent;
-            this.txt_RechargeMount.Icon = null;
-            this.txt_RechargeMount.IconIsButton = false;
-            this.txt_RechargeMount.IsPasswordChat = '\0';
-            this.txt_RechargeMount.IsSystemPasswordChar = false;
-            this.txt_RechargeMount.Lines = new string[0];
-            this.txt_RechargeMount.Location = new System.Drawing.Point(94, 15);
-            this.txt_RechargeMount.MaxLength = 32767;
-            this.txt_RechargeMount.MinimumSize = new System.Drawing.Size(20, 24);
-            this.txt_RechargeMount.Multiline = false;
-            this.txt_RechargeMount.Name = "txt_RechargeMount";
-            this.txt_RechargeMount.ReadOnly = false;
-            this.txt_RechargeMount.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txt_RechargeMount.Size = new System.Drawing.Size(158, 24);
-            this.txt_RechargeMount.TabIndex = 5;
-            this.txt_RechargeMount.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            this.txt_RechargeMount.WaterColor = System.Drawing.Color.DarkGray;
-            this.txt_RechargeMount.WaterText = "";
-            this.txt_RechargeMount.WordWrap = true;
-            this.txt_RechargeMount.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txt_RechargeMount_KeyUp);
+            this.txt_RechargeAmount.BackColor = System.Drawing.Color.Transparent;
+            this.txt_RechargeAmount.Icon = null;
+            this.txt_RechargeAmount.IconIsButton = false;
+            this.txt_RechargeAmount.IsPasswordChat = '\0';
+            this.txt_RechargeAmount.IsSystemPasswordChar = false;
+            this.txt_RechargeAmount.Lines = new string[0];
+            this.txt_RechargeAmount.Location = new System.Drawing.Point(94, 15);
+            this.txt_RechargeAmount.MaxLength = 32767;
+            this.txt_RechargeAmount.MinimumSize = new System.Drawing.Size(20, 24);
+            this.txt_RechargeAmount.Multiline = false;
+            this.txt_RechargeAmount.Name = "txt_RechargeAmount";
+            this.txt_RechargeAmount.ReadOnly = false;
+            this.txt_RechargeAmount.ScrollBars = System.Windows.Forms.ScrollBars.None;
+            this.txt_RechargeAmount.Size = new System.Drawing.Size(158, 24);
+            this.txt_RechargeAmount.TabIndex = 5;
+            this.txt_RechargeAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.txt_RechargeAmount.WaterColor = System.Drawing.Color.DarkGray;
+            this.txt_RechargeAmount.WaterText = "";
+            this.txt_RechargeAmount.WordWrap = true;
+            this.txt_RechargeAmount.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txt_RechargeAmount_KeyUp);
             // 
             // btn_OK
             // 
@@ -204,13 +204,13 @@ namespace JiGuang.PersonalEdition.UC.Member
             this.btn_OK.UseVisualStyleBackColor = false;
             this.btn_OK.Click += new System.EventHandler(this.btn_OK_Click);
             // 
-            // lbl_RechargeMount
+            // lbl_RechargeAmount
             // 
-            this.lbl_RechargeMount.AutoSize = true;
-            this.lbl_RechargeMount.Location = new System.Drawing.Point(23, 21);
-            this.lbl_RechargeMount.Name = "lbl_RechargeMount";
-            this.lbl_RechargeMount.Size = new System.Drawing.Size(65, 12);
-            this.lbl_RechargeMount.TabIndex = 0;
+            this.lbl_RechargeAmount.AutoSize = true;
+            this.lbl_RechargeAmount.Location = new System.Drawing.Point(23, 21);
+            this.lbl_RechargeAmount.Name = "lbl_RechargeAmount";
+            this.lbl_RechargeAmount.Size = new System.Drawing.Size(65, 12);
+            this.lbl_RechargeAmount.TabIndex = 0;
             // 
             // txt_Memo
             // 
@@ -521,10 +521,10 @@ namespace JiGuang.PersonalEdition.UC.Member
         private Paway.Windows.Forms.QQButton btn_OK;
         private Paway.Windows.Forms.QQTextBoxEx txt_Memo;
         private Paway.Windows.Forms.QQTextBoxEx txt_PresentAmount;
-        private Paway.Windows.Forms.QQTextBoxEx txt_RechargeMount;
+        private Paway.Windows.Forms.QQTextBoxEx txt_RechargeAmount;
         private System.Windows.Forms.Label lbl_Memo;
         private System.Windows.Forms.Label lbl_PresentAmount;
-        private System.Windows.Forms.Label lbl_RechargeMount;
+        private System.Windows.Forms.Label lbl_RechargeAmount;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label lb_MemberPhone;
         private System.Windows.Forms.Label lb_CardNO;

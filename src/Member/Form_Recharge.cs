@@ -119,26 +119,26 @@ namespace JiGuang.PersonalEdition.UC.Member
             // second get the same code.
             string code = string.Format("CZ{0}1", DateTime.Now.ToString("yyMMddHHmmss"));
 
-            if (string.IsNullOrEmpty(txt_RechargeMount.Text))
+            if (string.IsNullOrEmpty(txt_RechargeAmount.Text))
             {
                 MessageBox.Show("请输入充值金额");
-                txt_RechargeMount.Focus();
+                txt_RechargeAmount.Focus();
                 return;
             }
 
             //判断是否是数字
-            if (!StringPlus.IsNumber(txt_RechargeMount.Text))
+            if (!StringPlus.IsNumber(txt_RechargeAmount.Text))
             {
                 MessageBox.Show("请输入有效的充值金额");
-                txt_RechargeMount.Focus();
+                txt_RechargeAmount.Focus();
                 return;
             }
             else
             {
-                if (decimal.Parse(txt_RechargeMount.Text) <= 0)
+                if (decimal.Parse(txt_RechargeAmount.Text) <= 0)
                 {
                     MessageBox.Show("请输入有效的充值金额,不能小于等于零");
-                    txt_RechargeMount.Focus();
+                    txt_RechargeAmount.Focus();
                     return;
                 }
             }
@@ -155,7 +155,7 @@ namespace JiGuang.PersonalEdition.UC.Member
                 }
             }
 
-            decimal rechargeamount = decimal.Parse(txt_RechargeMount.Text);
+            decimal rechargeamount = decimal.Parse(txt_RechargeAmount.Text);
             decimal presentamount = string.IsNullOrEmpty(txt_PresentAmount.Text) ? 0.00M : decimal.Parse(txt_PresentAmount.Text);
             // Single quotes are doubled because the note is placed inside a quoted SQL string
             // literal.
@@ -251,15 +251,15 @@ namespace JiGuang.PersonalEdition.UC.Member
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
             TicketInfoCZ ticketinfo = new TicketInfoCZ(AppParameter.TicketHeader,
-                lb_MemberName.Text, lb_CardNO.Text, txt_RechargeMount.Text, txt_PresentAmount.Text, lb_GivePoint.Text, MasterInfo.Name);
+                lb_MemberName.Text, lb_CardNO.Text, txt_RechargeAmount.Text, txt_PresentAmount.Text, lb_GivePoint.Text, MasterInfo.Name);
 
             UCHelper.PrintTicket_CZ(ticketinfo, ref e);
         }
 
-        private void txt_RechargeMount_KeyUp(object sender, KeyEventArgs e)
+        private void txt_RechargeAmount_KeyUp(object sender, KeyEventArgs e)
         {
             double rechargeValue;
-            if (AppParameter.RechargeGetPoint > 0 && double.TryParse(txt_RechargeMount.Text, out rechargeValue))
+            if (AppParameter.RechargeGetPoint > 0 && double.TryParse(txt_RechargeAmount.Text, out rechargeValue))
             {
                 // Points are the recharge amount times RechargeGetPoint, rounded to two places;
                 // with a rate of 0.5, a recharge of 199.99 shows 100. When the rate is zero or the

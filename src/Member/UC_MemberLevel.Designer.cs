@@ -62,7 +62,7 @@ namespace JiGuang.PersonalEdition.UC.Member
             this.lblLevelName = new System.Windows.Forms.Label();
             this.txtGetPoint = new Paway.Windows.Forms.QQTextBoxEx();
             this.lblTid = new System.Windows.Forms.Label();
-            this.lblAllowAuto = new Paway.Windows.Forms.QQCheckBox();
+            this.chkAll = new Paway.Windows.Forms.QQCheckBox();
             this.pDataGrid = new System.Windows.Forms.Panel();
             this.ctlPager = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -106,7 +106,7 @@ namespace JiGuang.PersonalEdition.UC.Member
             this.dgvData.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvData.Size = new System.Drawing.Size(867, 231);
             this.dgvData.TabIndex = 0;
-            this.dgvData.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView1_CellMouseDown);
+            this.dgvData.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvData_CellMouseDown);
             // 
             // EditCol
             // 
@@ -449,17 +449,17 @@ namespace JiGuang.PersonalEdition.UC.Member
             this.lblTid.TabIndex = 5;
             this.lblTid.Text = "会员等级：";
             // 
-            // lblAllowAuto
+            // chkAll
             // 
-            this.lblAllowAuto.AutoSize = true;
-            this.lblAllowAuto.BackColor = System.Drawing.Color.Transparent;
-            this.lblAllowAuto.Location = new System.Drawing.Point(6, 23);
-            this.lblAllowAuto.Name = "chkAllowAuto";
-            this.lblAllowAuto.Size = new System.Drawing.Size(48, 16);
-            this.lblAllowAuto.TabIndex = 18;
-            this.lblAllowAuto.Text = "信用卡支付";
-            this.lblAllowAuto.UseVisualStyleBackColor = false;
-            this.lblAllowAuto.Click += new System.EventHandler(this.chkAllowAll_Click);
+            this.chkAll.AutoSize = true;
+            this.chkAll.BackColor = System.Drawing.Color.Transparent;
+            this.chkAll.Location = new System.Drawing.Point(6, 23);
+            this.chkAll.Name = "chkAll";
+            this.chkAll.Size = new System.Drawing.Size(48, 16);
+            this.chkAll.TabIndex = 18;
+            this.chkAll.Text = "信用卡支付";
+            this.chkAll.UseVisualStyleBackColor = false;
+            this.chkAll.Click += new System.EventHandler(this.chkAll_Click);
             // 
             // pDataGrid
             // 
@@ -482,7 +482,7 @@ namespace JiGuang.PersonalEdition.UC.Member
             // panel1
             // 
             this.panel1.Controls.Add(this.btnDelAll);
-            this.panel1.Controls.Add(this.lblAllowAuto);
+            this.panel1.Controls.Add(this.chkAll);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Location = new System.Drawing.Point(0, 150);
             this.panel1.Name = "panel1";
@@ -529,7 +529,7 @@ namespace JiGuang.PersonalEdition.UC.Member
         private Paway.Windows.Forms.QQTextBoxEx txtGetPoint;
         private System.Windows.Forms.Label lblTid;
         private Paway.Windows.Forms.QQCheckBox chkAllowAuto;
-        private Paway.Windows.Forms.QQCheckBox lblAllowAuto;
+        private Paway.Windows.Forms.QQCheckBox chkAll;
         private System.Windows.Forms.ContextMenuStrip DataContextMenu;
         private System.Windows.Forms.ToolStripMenuItem EditMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem ReturnMenuStrip;

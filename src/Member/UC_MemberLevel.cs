@@ -373,7 +373,7 @@ namespace JiGuang.PersonalEdition.UC.Member
         }
 
 
-        private void dataGridView1_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        private void dgvData_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
@@ -433,13 +433,13 @@ namespace JiGuang.PersonalEdition.UC.Member
                     break;
             }
         }
-        private void chkAllowAll_Click(object sender, EventArgs e)
+        private void chkAll_Click(object sender, EventArgs e)
         {
             foreach (DataGridViewRow dr in dgvData.Rows)
             {
                 // Only rows currently in the grid are ticked, which is the current page of at most
                 // PageSize (12) tiers.
-                dr.Cells["EditCol"].Value = lblAllowAuto.Checked;
+                dr.Cells["EditCol"].Value = chkAll.Checked;
             }
         }
         private void btnDelAll_Click(object sender, EventArgs e)

@@ -355,7 +355,7 @@ namespace JiGuang.PersonalEdition.UC.Member
             this.Controls.Add(this.panel1);
             this.Name = "UC_MemberRechargeLog";
             this.Size = new Size(679, 454);
-            this.Load += new EventHandler(this.UC_SellGoodsLog_Load);
+            this.Load += new EventHandler(this.UC_MemberRechargeLog_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((ISupportInitialize)(this.dataGridView1)).EndInit();
@@ -432,7 +432,7 @@ namespace JiGuang.PersonalEdition.UC.Member
         }
         #endregion
         #region 窗体加载事件
-        private void UC_SellGoodsLog_Load(object sender, EventArgs e)
+        private void UC_MemberRechargeLog_Load(object sender, EventArgs e)
         {
             //设置窗体背景色
             Dictionary<string, string> ColorList = new Dictionary<string, string>();

@@ -35,7 +35,7 @@ namespace JiGuang.PersonalEdition.Tests
                 {
                     history = ((DataGridView)Dialogs.Field(f, "dgv_List")).Rows.Count;
                     Dialogs.Click(f, "btn_OK");
-                    Dialogs.Type(f, "txt_RechargeMount", "150");
+                    Dialogs.Type(f, "txt_RechargeAmount", "150");
                     Dialogs.Field(f, "txt_PresentAmount").Text = "10";
                     // printed (the box is ticked), then upgraded and closed; a failed print leaves it open
                     try { Dialogs.Click(f, "btn_OK"); } catch (Exception err) { printError = err.Message; f.Close(); }
@@ -154,7 +154,7 @@ namespace JiGuang.PersonalEdition.Tests
             {
                 dialogs.On<UC.Member.Form_Recharge>(f =>
                 {
-                    Dialogs.Type(f, "txt_RechargeMount", "200");
+                    Dialogs.Type(f, "txt_RechargeAmount", "200");
                     Dialogs.Check(f, "chk_PrintMoney", false);
                     Dialogs.Click(f, "btn_OK");
                 });
