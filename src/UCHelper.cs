@@ -86,16 +86,16 @@ namespace JiGuang.PersonalEdition.UC
         /// <summary>
         /// 设定ComboBox的查询的条件,并填充ITEMS集合
         /// </summary>
-        /// <param name="comobox">ComboBox</param>
+        /// <param name="comboBox">ComboBox</param>
         /// <param name="value">数据表主键Colunm名称</param>
-        public void SetCheckedItemByValue(ComboBox comobox, string value)
+        public void SetCheckedItemByValue(ComboBox comboBox, string value)
         {
             int index = 0;
-            string CombPrimaryKey = comobox.ValueMember;
-            if (comobox.Items.Count > 0)
+            string CombPrimaryKey = comboBox.ValueMember;
+            if (comboBox.Items.Count > 0)
             {
                 DataRowView dr;
-                foreach (var item in comobox.Items)
+                foreach (var item in comboBox.Items)
                 {
                     dr = item as DataRowView;
                     // Items must be DataRowView rows, which means the box must be bound through
@@ -109,22 +109,22 @@ namespace JiGuang.PersonalEdition.UC
             }
             // If no item matches, index ends at Items.Count, and this indexer throws
             // ArgumentOutOfRangeException. An empty box throws too.
-            comobox.SelectedItem = comobox.Items[index];
+            comboBox.SelectedItem = comboBox.Items[index];
         }
 
         /// <summary>
         /// 设定ComboBox的查询的条件,并填充ITEMS集合
         /// </summary>
-        /// <param name="comobox">ComboBox</param>
+        /// <param name="comboBox">ComboBox</param>
         /// <param name="text">数据表名称Colunm名称</param>
-        public void SetCheckedItemByText(ComboBox comobox, string text)
+        public void SetCheckedItemByText(ComboBox comboBox, string text)
         {
             int index = 0;
-            string CombPrimaryKey = comobox.DisplayMember;
-            if (comobox.Items.Count > 0)
+            string CombPrimaryKey = comboBox.DisplayMember;
+            if (comboBox.Items.Count > 0)
             {
                 DataRowView dr;
-                foreach (var item in comobox.Items)
+                foreach (var item in comboBox.Items)
 	            {
                     dr = item as DataRowView;
                     if (dr[CombPrimaryKey].ToString().Equals(text))
@@ -135,7 +135,7 @@ namespace JiGuang.PersonalEdition.UC
 	            }
             }
             // Same out-of-range behaviour when no display text matches.
-            comobox.SelectedItem = comobox.Items[index];
+            comboBox.SelectedItem = comboBox.Items[index];
         }
 
         #endregion
@@ -145,15 +145,15 @@ namespace JiGuang.PersonalEdition.UC
         /// <summary>
         /// 下拉列表添加项
         /// </summary>
-        /// <param name="comobox">ComboBox</param>
+        /// <param name="comboBox">ComboBox</param>
         /// <param name="dt">数据表</param>
         /// <param name="DisPlayMember">DisPlayMemberName</param>
         /// <param name="ValueMember">ValueMemberName</param>
-        public void FillDropDownList(ComboBox comobox, DataTable dt,string DisPlayMember,string ValueMember)
+        public void FillDropDownList(ComboBox comboBox, DataTable dt,string DisPlayMember,string ValueMember)
         {
-            comobox.DataSource = dt;
-            comobox.DisplayMember = DisPlayMember;
-            comobox.ValueMember = ValueMember;
+            comboBox.DataSource = dt;
+            comboBox.DisplayMember = DisPlayMember;
+            comboBox.ValueMember = ValueMember;
         }
         #endregion
 
@@ -162,8 +162,8 @@ namespace JiGuang.PersonalEdition.UC
         /// <summary>
         /// 自定义字段类型填充
         /// </summary>
-        /// <param name="comobox"></param>
-        public void FillDropDownList_CustomFieldType(ComboBox comobox)
+        /// <param name="comboBox"></param>
+        public void FillDropDownList_CustomFieldType(ComboBox comboBox)
         {
             DataTable dt = new DataTable();
             dt.Columns.Add("DisplayMember");
@@ -173,7 +173,7 @@ namespace JiGuang.PersonalEdition.UC
             dt.Rows.Add(new object[] { "文本", "STRING" });
             dt.Rows.Add(new object[] { "日期", "DATETIME" });
             dt.Rows.Add(new object[] { "下拉菜单", "LIST" });
-            FillDropDownList(comobox, dt,"DisplayMember","ValueMember");
+            FillDropDownList(comboBox, dt,"DisplayMember","ValueMember");
         }
 
         #endregion
@@ -395,25 +395,25 @@ namespace JiGuang.PersonalEdition.UC
 
             #region 创建导入结果表
             DataTable dtSuccess = new DataTable();
-            dtSuccess.Columns.Add("姓名", Type.GetType("System.String"));
-            dtSuccess.Columns.Add("性别", Type.GetType("System.String"));
-            dtSuccess.Columns.Add("出生日期", Type.GetType("System.String"));
-            dtSuccess.Columns.Add("座机", Type.GetType("System.String"));
-            dtSuccess.Columns.Add("手机", Type.GetType("System.String"));
-            dtSuccess.Columns.Add("QQ", Type.GetType("System.String"));
-            dtSuccess.Columns.Add("有效期", Type.GetType("System.String"));
-            dtSuccess.Columns.Add("现金帐户", Type.GetType("System.Decimal"));
-            dtSuccess.Columns.Add("总消费", Type.GetType("System.Decimal"));
-            dtSuccess.Columns.Add("总积分", Type.GetType("System.Decimal"));
-            dtSuccess.Columns.Add("总充值", Type.GetType("System.Decimal"));
-            dtSuccess.Columns.Add("创建时间", Type.GetType("System.String"));
-            dtSuccess.Columns.Add("状态", Type.GetType("System.Int32"));
-            dtSuccess.Columns.Add("介绍人", Type.GetType("System.String"));
-            dtSuccess.Columns.Add("级别", Type.GetType("System.String"));
-            dtSuccess.Columns.Add("是否限期", Type.GetType("System.String"));
-            dtSuccess.Columns.Add("充值积分", Type.GetType("System.Decimal"));
-            dtSuccess.Columns.Add("消费积分", Type.GetType("System.Decimal"));
-            dtSuccess.Columns.Add("MD5密码", Type.GetType("System.String"));
+            dtSuccess.Columns.Add("姓名", typeof(string));
+            dtSuccess.Columns.Add("性别", typeof(string));
+            dtSuccess.Columns.Add("出生日期", typeof(string));
+            dtSuccess.Columns.Add("座机", typeof(string));
+            dtSuccess.Columns.Add("手机", typeof(string));
+            dtSuccess.Columns.Add("QQ", typeof(string));
+            dtSuccess.Columns.Add("有效期", typeof(string));
+            dtSuccess.Columns.Add("现金帐户", typeof(decimal));
+            dtSuccess.Columns.Add("总消费", typeof(decimal));
+            dtSuccess.Columns.Add("总积分", typeof(decimal));
+            dtSuccess.Columns.Add("总充值", typeof(decimal));
+            dtSuccess.Columns.Add("创建时间", typeof(string));
+            dtSuccess.Columns.Add("状态", typeof(int));
+            dtSuccess.Columns.Add("介绍人", typeof(string));
+            dtSuccess.Columns.Add("级别", typeof(string));
+            dtSuccess.Columns.Add("是否限期", typeof(string));
+            dtSuccess.Columns.Add("充值积分", typeof(decimal));
+            dtSuccess.Columns.Add("消费积分", typeof(decimal));
+            dtSuccess.Columns.Add("MD5密码", typeof(string));
 
             //增加自定义字段
             List<string> columnsList = new List<string>();
@@ -429,13 +429,13 @@ namespace JiGuang.PersonalEdition.UC
             foreach (KeyValuePair<string, string> kv in CustomFiled)
             {
                 columnsList.Add(kv.Key);
-                dtSuccess.Columns.Add(string.Format("F{0}", kv.Value), Type.GetType("System.String"));
+                dtSuccess.Columns.Add(string.Format("F{0}", kv.Value), typeof(string));
             }
             DataTable dtFail = new DataTable();
             dtFail = dtSuccess.Clone();
-            dtFail.Columns["现金帐户"].DataType = Type.GetType("System.String");
-            dtFail.Columns["现金帐户"].DataType = Type.GetType("System.String");
-            dtFail.Columns.Add("导入失败原因", Type.GetType("System.String"));
+            dtFail.Columns["现金帐户"].DataType = typeof(string);
+            dtFail.Columns["现金帐户"].DataType = typeof(string);
+            dtFail.Columns.Add("导入失败原因", typeof(string));
             #endregion
 
             #region 检查Excel表
@@ -1720,15 +1720,15 @@ namespace JiGuang.PersonalEdition.UC
                 string LocalVersion = doc.SelectSingleNode(@"PersonCredit3/AppVersion").Attributes["CurrentVersion"].Value;
                 string xmlUrl = doc.SelectSingleNode(@"PersonCredit3/AppVersion").Attributes["CheckVersionXmlUrl"].Value;
                 Uri uri = new Uri(xmlUrl);
-                string aa = GetResponseText(uri);
-                XmlDocument doc1 = new XmlDocument();
-                doc1.LoadXml(aa);
-                string Context = doc1.SelectSingleNode(@"AppVersion/CurrentVersion").InnerText;
-                if (!string.IsNullOrEmpty(LocalVersion) && !string.IsNullOrEmpty(Context))
+                string remoteXml = GetResponseText(uri);
+                XmlDocument remoteDoc = new XmlDocument();
+                remoteDoc.LoadXml(remoteXml);
+                string RemoteVersion = remoteDoc.SelectSingleNode(@"AppVersion/CurrentVersion").InnerText;
+                if (!string.IsNullOrEmpty(LocalVersion) && !string.IsNullOrEmpty(RemoteVersion))
                 {
                     // Any difference between the local and remote version strings offers the
                     // upgrade, whichever version is newer.
-                    if (!LocalVersion.Equals(Context))
+                    if (!LocalVersion.Equals(RemoteVersion))
                     {
                         if (MessageBox.Show("本次升级可能需要一些时间,请确保互联网能正常访问!\n您确定要升级吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                         {

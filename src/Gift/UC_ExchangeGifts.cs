@@ -164,10 +164,10 @@ namespace JiGuang.PersonalEdition.UC.Gift
             form_choose.SelectedGift += new UCHelper.ReturnObjectToParentForm(AddExchangeItem);
             form_choose.MultiSelectedGift += new UCHelper.ReturnObjectToParentForm(AddMultiExchangeItem);
             ExchangeDataTable = new DataTable();
-            ExchangeDataTable.Columns.Add("GiftID", Type.GetType("System.Int32"));
-            ExchangeDataTable.Columns.Add("GiftName", Type.GetType("System.String"));
-            ExchangeDataTable.Columns.Add("Number", Type.GetType("System.Int32"));
-            ExchangeDataTable.Columns.Add("Point", Type.GetType("System.Double"));
+            ExchangeDataTable.Columns.Add("GiftID", typeof(int));
+            ExchangeDataTable.Columns.Add("GiftName", typeof(string));
+            ExchangeDataTable.Columns.Add("Number", typeof(int));
+            ExchangeDataTable.Columns.Add("Point", typeof(double));
 
         }
 
