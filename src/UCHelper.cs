@@ -431,8 +431,7 @@ namespace JiGuang.PersonalEdition.UC
                 columnsList.Add(kv.Key);
                 dtSuccess.Columns.Add(string.Format("F{0}", kv.Value), typeof(string));
             }
-            DataTable dtFail = new DataTable();
-            dtFail = dtSuccess.Clone();
+            DataTable dtFail = dtSuccess.Clone();
             dtFail.Columns["现金帐户"].DataType = typeof(string);
             dtFail.Columns["现金帐户"].DataType = typeof(string);
             dtFail.Columns.Add("导入失败原因", typeof(string));
@@ -1377,8 +1376,7 @@ namespace JiGuang.PersonalEdition.UC
         {
             using (BLL.CustomField bll = new BLL.CustomField())
             {
-                List<Model.CustomField> cllist = null;
-                cllist = bll.GetModelList("order by orderid");
+                List<Model.CustomField> cllist = bll.GetModelList("order by orderid");
                 List<Control> cCollection = new List<Control>();
                 foreach (Model.CustomField cl in cllist)
                 {

@@ -83,10 +83,9 @@ namespace JiGuang.PersonalEdition.UC.Member
             dx = this.rbAdd.Checked == true ? 1 : 2;//1：加上 2：减去
 
             ArrayList listSql = new ArrayList();
-            string sql = string.Empty;
             // For example, adding 10 to the balance of member 7 gives "update CRD_Member set
             // Balance=Balance+10 where MemberID=7".
-            sql = string.Format("update CRD_Member set {0}={0}{1}{2} where MemberID={3}"
+            string sql = string.Format("update CRD_Member set {0}={0}{1}{2} where MemberID={3}"
                 , this.rbBalance.Checked == true ? "Balance" : "Point"
                 , this.rbAdd.Checked == true ? "+" : "-"
                 , changeText, mid);

@@ -78,10 +78,9 @@ namespace JiGuang.PersonalEdition.UC.Member
         /// <param name="memberid"></param>
         protected void GetHistory(int memberid)
         {
-            DataTable dt = new DataTable();
             // Newest records come first; the grid shows only its own designed columns since
             // AutoGenerateColumns is off.
-            dt = DbHelperOleDb.Query(string.Format("SELECT * FROM View_T_Member_ConsumeRecord WHERE MemberID={0} order by ConsumeDate DESC", memberid)).Tables[0];
+            DataTable dt = DbHelperOleDb.Query(string.Format("SELECT * FROM View_T_Member_ConsumeRecord WHERE MemberID={0} order by ConsumeDate DESC", memberid)).Tables[0];
             dgv_List.AutoGenerateColumns = false;
             dgv_List.DataSource = dt;
         }

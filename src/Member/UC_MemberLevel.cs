@@ -280,8 +280,7 @@ namespace JiGuang.PersonalEdition.UC.Member
         /// </summary>
         protected Hashtable GetUsedLevelIDS()
         {
-            DataTable dt = new DataTable();
-            dt = DbHelperOleDb.Query("select MemberLevelId from ViewMember").Tables[0];
+            DataTable dt = DbHelperOleDb.Query("select MemberLevelId from ViewMember").Tables[0];
             Hashtable ht = new Hashtable();
             foreach (DataRow dr in dt.Rows)
             {
