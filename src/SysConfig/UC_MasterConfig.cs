@@ -85,10 +85,12 @@ namespace JiGuang.PersonalEdition.UC.SysConfig
                 case "toolStripButton_add":
                     childform.CurrentMode = UCHelper.ActionMode.Add;
                     childform.ShowDialog();
+                    childform.Dispose();
                     break;
                 case "toolStripButton_edit":
                     childform.CurrentMode = UCHelper.ActionMode.Edit;
                     childform.ShowDialog();
+                    childform.Dispose();
                     break;
                 case "toolStripButton_delete":
                

@@ -72,8 +72,10 @@ namespace JiGuang.PersonalEdition.Tests
             {
                 BehindLogin.Menu(main, "商家管理");
                 UserControl screen = BehindLogin.Find<UC.SysConfig.UC_MasterConfig>(main, "UC_MasterConfig");
+                Form shown = null;
                 dialogs.On<UC.SysConfig.Form_MasterAddEdit>(f =>
                 {
+                    shown = f;
                     Dialogs.Field(f, "txtAccount").Text = "shop2";
                     Dialogs.Click(f, "btnSave");
                     Dialogs.Field(f, "txtPassword").Text = "123";
@@ -82,6 +84,7 @@ namespace JiGuang.PersonalEdition.Tests
                 });
                 Dialogs.ClickItem(screen, "toolStripButton_add");
                 Assert.Equal("请输入账号和商家名称!", dialogs.Messages[0]);
+                Assert.True(shown.IsDisposed);
                 DataGridView grid = (DataGridView)Dialogs.Field(screen, "dataGridView1");
                 Assert.Equal(new[] { "总管理平台", "二号店" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["MasterName"].Value.ToString()));
             }

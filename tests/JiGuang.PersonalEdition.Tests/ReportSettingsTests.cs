@@ -132,8 +132,10 @@ namespace JiGuang.PersonalEdition.Tests
                 Control screen = BehindLogin.Find<UC.SysConfig.UC_MasterConfig>(main, "UC_MasterConfig");
                 DataGridView grid = (DataGridView)Dialogs.Field(screen, "dataGridView1");
                 Dialogs.SelectRow(grid, "MasterName", "二号店");
-                dialogs.On<UC.SysConfig.Form_MasterAddEdit>(f => { Assert.Equal("shop2", Dialogs.Field(f, "txtAccount").Text); Dialogs.Field(f, "txtCompName").Text = "某公司"; Dialogs.Click(f, "btnSave"); });
+                Form shown = null;
+                dialogs.On<UC.SysConfig.Form_MasterAddEdit>(f => { shown = f; Assert.Equal("shop2", Dialogs.Field(f, "txtAccount").Text); Dialogs.Field(f, "txtCompName").Text = "某公司"; Dialogs.Click(f, "btnSave"); });
                 Dialogs.ClickItem(screen, "toolStripButton_edit");
+                Assert.True(shown.IsDisposed);
                 Dialogs.SelectRow(grid, "MasterName", "总管理平台");
                 Dialogs.ClickItem(screen, "toolStripButton_delete");
                 Dialogs.SelectRow(grid, "MasterName", "二号店");
